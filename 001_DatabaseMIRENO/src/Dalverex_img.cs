@@ -29,7 +29,7 @@ namespace Library_MIRENO_Dalverex
             SqlDataReader dr = com.ExecuteReader();
 
             int imag = 0;
-            if (!dr.Read())
+            if (!dr.Read() || dr.IsDBNull(0))
             {
                 con.Close();
                 return null;

@@ -91,7 +91,7 @@ namespace Library_MIRENO_Dalverex
         /// <param name="constring"> строка подключения к базе </param>
         /// <param name="id"> ID в базе </param>
         /// <returns> MP(class) </returns>
-        static public MP GetMPbyId(string constring, int id)
+        static public MP GetMPbyId(string constring, int id, string table = "LS_Dalverex")
         {
             string[] values = new string[8];
             string query = "";
@@ -104,7 +104,7 @@ namespace Library_MIRENO_Dalverex
                 cn.Open();
                 query = @"select
                             Num_reg, Date_reg, Date_unreg, Name, Company, Address, Code, Class
-                        from LS_Dalverex
+                        from " + table + @"
                         where ID = " + id.ToString();
                 SqlCommand cmd = new SqlCommand(query, cn);
                 SqlDataReader rdr = cmd.ExecuteReader();
@@ -134,7 +134,7 @@ namespace Library_MIRENO_Dalverex
         /// <param name="constring"> строка подключения к базе </param>
         /// <param name="name"> название медпрепарата </param>
         /// <returns> List[MP](class) </returns>
-        public static List<MP> GetMPbyName(string constring, string name)
+        public static List<MP> GetMPbyName(string constring, string name, string table = "LS_Dalverex")
         {
             List<MP> mps = new List<MP>();
             string[] values = new string[9];
@@ -146,7 +146,7 @@ namespace Library_MIRENO_Dalverex
             try
             {
                 cn.Open();
-                query = @"select * from LS_Dalverex where Name like '%' + @name + '%'";
+                query = @"select * from " + table + @" where Name like '%' + @name + '%'";
                 SqlCommand cmd = new SqlCommand(query, cn);
                 cmd.Parameters.AddWithValue("@name", name ?? "");
                 SqlDataReader rdr = cmd.ExecuteReader();
@@ -179,7 +179,7 @@ namespace Library_MIRENO_Dalverex
         /// <param name="constring"> строка подключения к базе </param>
         /// <param name="num"> регистрационный номер </param>
         /// <returns> List[MP](class) </returns>
-        public static List<MP> GetMPbyNum(string constring, string num)
+        public static List<MP> GetMPbyNum(string constring, string num, string table = "LS_Dalverex")
         {
             List<MP> mps = new List<MP>();
             string[] values = new string[9];
@@ -191,7 +191,7 @@ namespace Library_MIRENO_Dalverex
             try
             {
                 cn.Open();
-                query = @"select * from LS_Dalverex where Num_reg like @num + '%'";
+                query = @"select * from " + table + @" where Num_reg like @num + '%'";
                 SqlCommand cmd = new SqlCommand(query, cn);
                 cmd.Parameters.AddWithValue("@num", num ?? "");
                 SqlDataReader rdr = cmd.ExecuteReader();
@@ -223,7 +223,7 @@ namespace Library_MIRENO_Dalverex
         /// <param name="constring"> строка подключения к базе </param>
         /// <param name="name"> название компании </param>
         /// <returns> List[MP](class) </returns>
-        public static List<MP> GetMPbyCompany(string constring, string name)
+        public static List<MP> GetMPbyCompany(string constring, string name, string table = "LS_Dalverex")
         {
             List<MP> mps = new List<MP>();
             string[] values = new string[9];
@@ -235,7 +235,7 @@ namespace Library_MIRENO_Dalverex
             try
             {
                 cn.Open();
-                query = @"select * from LS_Dalverex where Company like '%' + @name + '%'";
+                query = @"select * from " + table + @" where Company like '%' + @name + '%'";
                 SqlCommand cmd = new SqlCommand(query, cn);
                 cmd.Parameters.AddWithValue("@name", name ?? "");
                 SqlDataReader rdr = cmd.ExecuteReader();

@@ -330,9 +330,9 @@ namespace Library_MIRENO_Dalverex
                 {
                     for (int i = 0; i < lmol[0].ATC.Count; i++)
                     {
-                        atcout1 = lmol[0].ATC[i].Code;
                         for (int j = 0; j < lmol[1].ATC.Count; j++)
                         {
+                            atcout1 = lmol[0].ATC[i].Code;
                             atcout2 = lmol[1].ATC[j].Code;
 
                             if (atcout1 == atcout2)
@@ -621,7 +621,7 @@ namespace Library_MIRENO_Dalverex
                 {
                     for (r1 = 0; r1 < B1[cnt].GetGroups()[f1].GetRecords().Count; r1++)
                     {
-                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetKey();
+                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
 
                         for (int cnt1 = cnt + 1; cnt1 < B1.Count; cnt1++)
                         {
@@ -629,7 +629,7 @@ namespace Library_MIRENO_Dalverex
                             {
                                 for (r2 = 0; r2 < B1[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
                                 {
-                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetKey();
+                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
 
                                     sqltext = " SELECT H_Interactions_desc.Description, H_Interactions_desc.Link_ref, H_Interactions.IN_Link_ref1 FROM H_Interactions_desc INNER JOIN H_Interactions ON H_Interactions_desc.ID_Interactions = H_Interactions.ID_Interactions where H_Interactions.MI1ID = @id1 AND H_Interactions.MI1TID  = 1 AND H_Interactions.MI2ID = @id2 AND H_Interactions.MI2TID = 1 AND type_interactions = 3 AND t_desc = 'RU' UNION SELECT H_Interactions_desc.Description, H_Interactions_desc.Link_ref, H_Interactions.IN_Link_ref1 FROM H_Interactions_desc INNER JOIN H_Interactions ON H_Interactions_desc.ID_Interactions = H_Interactions.ID_Interactions where H_Interactions.MI2ID = @id1 AND H_Interactions.MI2TID  = 1 AND H_Interactions.MI1ID = @id2 AND H_Interactions.MI1TID = 1  AND type_interactions = 3 AND t_desc = 'RU'";
 
@@ -863,7 +863,7 @@ namespace Library_MIRENO_Dalverex
                 {
                     for (r1 = 0; r1 < B1[cnt].GetGroups()[f1].GetRecords().Count; r1++)
                     {
-                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetKey();
+                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
 
                         for (int cnt1 = cnt + 1; cnt1 < B1.Count; cnt1++)
                         {
@@ -871,7 +871,7 @@ namespace Library_MIRENO_Dalverex
                             {
                                 for (r2 = 0; r2 < B1[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
                                 {
-                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetKey();
+                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
 
                                     sqltext = " SELECT H_Interactions_desc.Description, H_Interactions_desc.Link_ref, H_Interactions.IN_Link_ref1 FROM H_Interactions_desc INNER JOIN H_Interactions ON H_Interactions_desc.ID_Interactions = H_Interactions.ID_Interactions where H_Interactions.MI1ID = @id1 AND H_Interactions.MI1TID  = 1 AND H_Interactions.MI2ID = @id2 AND H_Interactions.MI2TID = 1 AND type_interactions = 3 AND t_desc = 'RU' UNION SELECT H_Interactions_desc.Description, H_Interactions_desc.Link_ref, H_Interactions.IN_Link_ref1 FROM H_Interactions_desc INNER JOIN H_Interactions ON H_Interactions_desc.ID_Interactions = H_Interactions.ID_Interactions where H_Interactions.MI2ID = @id1 AND H_Interactions.MI2TID  = 1 AND H_Interactions.MI1ID = @id2 AND H_Interactions.MI1TID = 1  AND type_interactions = 3 AND t_desc = 'RU'";
 
@@ -1164,7 +1164,7 @@ namespace Library_MIRENO_Dalverex
                 {
                     for (r1 = 0; r1 < B1[cnt].GetGroups()[f1].GetRecords().Count; r1++)
                     {
-                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetKey();
+                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
 
                         for (int cnt1 = cnt + 1; cnt1 < B1.Count; cnt1++)
                         {
@@ -1172,7 +1172,7 @@ namespace Library_MIRENO_Dalverex
                             {
                                 for (r2 = 0; r2 < B1[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
                                 {
-                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetKey();
+                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
 
                                     sqltext = "SELECT prec82.PrecNames.PrefPrecName FROM prec82.PrecNames INNER JOIN prec82.PrecLinksFreeTxt ON prec82.PrecNames.PrecNameID = prec82.PrecLinksFreeTxt.PrecNameID where prec82.PrecLinksFreeTxt.G1  = @id1 AND prec82.PrecLinksFreeTxt.G1_MNN_ATC_IDType = 'MNN' AND prec82.PrecLinksFreeTxt.G2 = @id2 AND prec82.PrecLinksFreeTxt.G2_MNN_ATC_IDType = 'MNN' UNION SELECT prec82.PrecNames.PrefPrecName FROM prec82.PrecNames INNER JOIN prec82.PrecLinksFreeTxt ON prec82.PrecNames.PrecNameID = prec82.PrecLinksFreeTxt.PrecNameID where prec82.PrecLinksFreeTxt.G1  = @id2 AND prec82.PrecLinksFreeTxt.G1_MNN_ATC_IDType = 'MNN' AND prec82.PrecLinksFreeTxt.G2 = @id1 AND prec82.PrecLinksFreeTxt.G2_MNN_ATC_IDType = 'MNN'";
                                     command1.CommandText = sqltext;
@@ -1318,7 +1318,7 @@ namespace Library_MIRENO_Dalverex
                 {
                     for (r1 = 0; r1 < B1[cnt].GetGroups()[f1].GetRecords().Count; r1++)
                     {
-                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetKey();
+                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
 
                         for (int cnt1 = cnt + 1; cnt1 < B1.Count; cnt1++)
                         {
@@ -1326,7 +1326,7 @@ namespace Library_MIRENO_Dalverex
                             {
                                 for (r2 = 0; r2 < B1[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
                                 {
-                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetKey();
+                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
 
                                     sqltext = "SELECT prec82.PrecNames.PrefPrecName FROM prec82.PrecNames INNER JOIN prec82.PrecLinksFreeTxt ON prec82.PrecNames.PrecNameID = prec82.PrecLinksFreeTxt.PrecNameID where prec82.PrecLinksFreeTxt.G1  = @id1 AND prec82.PrecLinksFreeTxt.G1_MNN_ATC_IDType = 'MNN' AND prec82.PrecLinksFreeTxt.G2 = @id2 AND prec82.PrecLinksFreeTxt.G2_MNN_ATC_IDType = 'MNN' UNION SELECT prec82.PrecNames.PrefPrecName FROM prec82.PrecNames INNER JOIN prec82.PrecLinksFreeTxt ON prec82.PrecNames.PrecNameID = prec82.PrecLinksFreeTxt.PrecNameID where prec82.PrecLinksFreeTxt.G1  = @id2 AND prec82.PrecLinksFreeTxt.G1_MNN_ATC_IDType = 'MNN' AND prec82.PrecLinksFreeTxt.G2 = @id1 AND prec82.PrecLinksFreeTxt.G2_MNN_ATC_IDType = 'MNN'";
                                     command1.CommandText = sqltext;
@@ -1839,7 +1839,7 @@ namespace Library_MIRENO_Dalverex
                     {
                         for (r = 0; r < B1[i].GetGroups()[j].GetRecords().Count; r++)
                         {
-                            kd = B1[i].GetGroups()[j].GetRecords()[r].GetKey();
+                            kd = B1[i].GetGroups()[j].GetRecords()[r].GetId();
 
                             sqltext = "select Advice, Advice_Ref from INPHealthIssues_MNN where INPHealthIssues_ID  = @did and ID_Type = 2 AND ID_Prod_Subst = @subst";
                             command1.CommandText = sqltext;

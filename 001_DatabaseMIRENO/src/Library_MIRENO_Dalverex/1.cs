@@ -222,7 +222,7 @@ namespace Library_MIRENO_Dalverex
         {
             SqlConnection conn = new SqlConnection(constring);
             BilingualName Null_return = null;
-            string strDoc = @"Select Count(*) from Company where" + @" Id= " + PrId.ToString() + @"";
+            string strDoc = @"Select Count(*) from Company where" + @" Id in (Select DeveloperID from Product where Id= " + PrId.ToString() + @")";
             SqlCommand cmd = new SqlCommand(strDoc, conn);
             conn.Open();
             SqlDataReader reader = cmd.ExecuteReader();
@@ -237,7 +237,7 @@ namespace Library_MIRENO_Dalverex
             {
                 return Null_return;
             }
-            strDoc = @"Select * from Company where" + @" Id= " + PrId.ToString() + @"";
+            strDoc = @"Select * from Company where" + @" Id in (Select DeveloperID from Product where Id= " + PrId.ToString() + @")";
             cmd.CommandText = strDoc;
             reader = cmd.ExecuteReader();
             string Id = "";

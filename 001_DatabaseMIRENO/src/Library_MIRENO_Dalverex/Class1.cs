@@ -139,10 +139,10 @@ namespace Library_MIRENO_Dalverex
             if (poz)
             {
                 words = new string[5];
-                words[0] = "SELECT COUNT(Prod_Id) FROM PH_Prod WHERE (";
-                words[1] = name;
-                words[2] = ") OR (";
-                words[3] = name;
+                words[0] = "SELECT COUNT(Prod_Id) FROM PH_Prod WHERE (Prod_RusName LIKE ";
+                words[1] = "@name + '%'";
+                words[2] = ") OR (Prod_EngName LIKE ";
+                words[3] = "@name + '%'";
                 words[4] = ")";
             }
             else
@@ -181,10 +181,10 @@ namespace Library_MIRENO_Dalverex
                 if (poz)
                 {
                     words = new string[5];
-                    words[0] = "SELECT Prod_Id FROM PH_Prod WHERE (";
-                    words[1] = name;
-                    words[2] = ") OR (";
-                    words[3] = name;
+                    words[0] = "SELECT Prod_Id FROM PH_Prod WHERE (Prod_RusName LIKE ";
+                    words[1] = "@name + '%'";
+                    words[2] = ") OR (Prod_EngName LIKE ";
+                    words[3] = "@name + '%'";
                     words[4] = ")";
                 	
                 }
@@ -334,10 +334,10 @@ namespace Library_MIRENO_Dalverex
             else
             {
                 words = new string[5];
-                words[0] = "SELECT COUNT(Prod_Id) FROM PH_Prod WHERE (";
-                words[1] = name;
-                words[2] = ") OR (";
-                words[3] = name;
+                words[0] = "SELECT COUNT(Prod_Id) FROM PH_Prod WHERE (Prod_RusName LIKE ";
+                words[1] = "@name + '%'";
+                words[2] = ") OR (Prod_EngName LIKE ";
+                words[3] = "@name + '%'";
                 words[4] = ")";
             }
             skl = string.Concat(words);
@@ -376,10 +376,10 @@ namespace Library_MIRENO_Dalverex
                 else
                 {
                     words = new string[5];
-                    words[0] = "SELECT Prod_Id,Prod_RusName,Prod_EngName FROM PH_Prod WHERE (";
-                    words[1] = name;
-                    words[2] = ") OR (";
-                    words[3] = name;
+                    words[0] = "SELECT Prod_Id,Prod_RusName,Prod_EngName FROM PH_Prod WHERE (Prod_RusName LIKE ";
+                    words[1] = "@name + '%'";
+                    words[2] = ") OR (Prod_EngName LIKE ";
+                    words[3] = "@name + '%'";
                     words[4] = ")";
 
                 }
@@ -410,7 +410,7 @@ namespace Library_MIRENO_Dalverex
             SqlConnection Con = new SqlConnection(constring);
 
             skl = "SELECT COUNT(Prod_Id) FROM PH_Prod WHERE (" +
-                "Prod_Id<" + ProdId.ToString() + ")";
+                "Prod_Id IN (SELECT Prod_Id FROM PH_Pharm WHERE Pharm_Id=" + ProdId.ToString() + "))";
             SqlCommand Command = new SqlCommand(skl, Con);
             Con.Open();
 
@@ -435,7 +435,7 @@ namespace Library_MIRENO_Dalverex
             {
 
                 skl = "SELECT Prod_Id,Prod_RusName,Prod_EngName FROM PH_Prod WHERE (" +
-                    "Prod_Id<" + ProdId.ToString() + ")";
+                    "Prod_Id IN (SELECT Prod_Id FROM PH_Pharm WHERE Pharm_Id=" + ProdId.ToString() + "))";
                 Command.CommandText = skl;
                     
                 Reader = Command.ExecuteReader();

@@ -743,7 +743,7 @@ namespace Library_MIRENO_Dalverex
             SqlConnection con = new SqlConnection(constring);
             string query = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = " + type;
+                        WHERE tblDrugStateTypeID_3 = '" + type + "'";
                         /*Государственно-регистрируемый (type==GRZ)
                         Ксапта_Зоологический (type==KsaZ)
                         Ксапта_Иноземная (type==KsaI)
@@ -782,8 +782,8 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE rname LIKE " + name + " OR " +
-                        "ename LIKE " + name;
+                        WHERE rname LIKE '%' + @name + '%' OR " +
+                        "ename LIKE '%' + @name + '%'";
             }
             else
             {
@@ -817,8 +817,8 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT pId
                         FROM P_DNZ
-                        WHERE rname LIKE " + name + " OR " +
-                        "ename LIKE " + name;
+                        WHERE rname LIKE '%' + @name + '%' OR " +
+                        "ename LIKE '%' + @name + '%'";
             }
             else
             {
@@ -863,14 +863,14 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = "+type +" AND (rname LIKE " + name + " OR " +
-                        "ename LIKE " + name + ")";
+                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND (rname LIKE '%' + @name + '%' OR " +
+                        "ename LIKE '%' + @name + '%')";
             }
             else
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = " + type + " AND (rname LIKE @name + '%' OR " +
+                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND (rname LIKE @name + '%' OR " +
                         "ename LIKE @name + '%')";
             }
 
@@ -898,14 +898,14 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT pId
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = " + type + " AND (rname LIKE " + name + " OR " +
-                        "ename LIKE " + name + ")";
+                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND (rname LIKE '%' + @name + '%' OR " +
+                        "ename LIKE '%' + @name + '%')";
             }
             else
             {
                 q1 = @"SELECT pId
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = " + type + " AND (rname LIKE @name + '%' OR " +
+                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND (rname LIKE @name + '%' OR " +
                         "ename LIKE @name + '%')";
             }
 
@@ -944,16 +944,16 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE rname LIKE " + name + " OR " +
-                        "ename LIKE " + name;
+                        WHERE rname LIKE '%' + @name + '%' OR " +
+                        "ename LIKE '%' + @name + '%'";
             }
             else
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = 1 AND " +
-                        @" ( rname LIKE '%' + @name + '%' OR " +
-                        " ename LIKE '%' + @name + '%' )";
+                        WHERE " +
+                        @" ( rname LIKE @name + '%' OR " +
+                        " ename LIKE @name + '%' )";
             }
 
             SqlConnection con = new SqlConnection(constring);
@@ -980,16 +980,16 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT pId,rname,ename,regDate,reglRegNo,PackId,tblDrugStateTypeID_3
                         FROM P_DNZ
-                        WHERE rname LIKE " + name + " OR " +
-                        "ename LIKE " + name;
+                        WHERE rname LIKE '%' + @name + '%' OR " +
+                        "ename LIKE '%' + @name + '%'";
             }
             else
             {
                 q1 = @"SELECT pId,rname,ename,regDate,reglRegNo,PackId,tblDrugStateTypeID_3
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = 1 AND " +
-                        @" ( rname LIKE '%' + @name + '%' OR " +
-                        " ename LIKE '%' + @name + '%' )";
+                        WHERE " +
+                        @" ( rname LIKE @name + '%' OR " +
+                        " ename LIKE @name + '%' )";
             }
 
             query = q1;
@@ -1035,16 +1035,16 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = " + type + " AND ( rname LIKE " + name + " OR " +
-                        "ename LIKE " + name+" )";
+                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND ( rname LIKE '%' + @name + '%' OR " +
+                        "ename LIKE '%' + @name + '%' )";
             }
             else
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = " + type + " AND " +
-                        @" ( rname LIKE '%' + @name + '%' OR " +
-                        " ename LIKE '%' + @name + '%' )";
+                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND " +
+                        @" ( rname LIKE @name + '%' OR " +
+                        " ename LIKE @name + '%' )";
             }
 
             SqlConnection con = new SqlConnection(constring);
@@ -1071,16 +1071,16 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT pId,rname,ename,regDate,reglRegNo,PackId,tblDrugStateTypeID_3
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = " + type + " AND ( rname LIKE " + name + " OR " +
-                        "ename LIKE " + name+" )";
+                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND ( rname LIKE '%' + @name + '%' OR " +
+                        "ename LIKE '%' + @name + '%' )";
             }
             else
             {
                 q1 = @"SELECT pId,rname,ename,regDate,reglRegNo,PackId,tblDrugStateTypeID_3
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = " + type + " AND " +
-                        @" ( rname LIKE '%' + @name + '%' OR " +
-                        " ename LIKE '%' + @name + '%' )";
+                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND " +
+                        @" ( rname LIKE @name + '%' OR " +
+                        " ename LIKE @name + '%' )";
             }
 
             query = q1;
@@ -1412,7 +1412,7 @@ namespace Library_MIRENO_Dalverex
             }
 
 
-            q1 = @"SELECT pId,pr_re
+            q1 = @"SELECT pId,rname,ename
                         FROM P_DNZ";
 
             query = q1;
@@ -1446,7 +1446,7 @@ namespace Library_MIRENO_Dalverex
             ProductName tot;
             string tmp, tmp1, tmp2;
             SqlConnection con = new SqlConnection(constring);
-            string query = @"SELECT pId,pr_re FROM P_DNZ WHERE pId=" + PrId.ToString();
+            string query = @"SELECT pId,rname,ename FROM P_DNZ WHERE pId=" + PrId.ToString();
             SqlCommand com = new SqlCommand(query, con);
             con.Open();
             SqlDataReader rd = com.ExecuteReader();

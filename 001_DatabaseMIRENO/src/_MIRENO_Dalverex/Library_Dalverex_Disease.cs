@@ -66,14 +66,15 @@ namespace Library_MIRENO_Dalverex
 				string sql;
 				if (poz == false)
 				{
-					sql = "select  COUNT(*) from  [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus2].[MORBUSID] from [Base].[Morbus2] " + "where [Base].[Morbus2].[MORBUS2VAL]" + name + " or [Base].[Morbus2].[MORBUS2VAL]" + name + ")";
+					sql = "select  COUNT(*) from  [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus2].[MORBUSID] from [Base].[Morbus2] " + "where [Base].[Morbus2].[MORBUS2VAL] like '%' + @name + '%')";
 				}
 				else
 				{
-					sql = "select  COUNT(*) from  [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus3].[MORBUSID] from [Base].[Morbus3] " + "where [Base].[Morbus3].[MORBUS3VAL]" + name + " or [Base].[Morbus3].[MORBUS3VAL]" + name + ")";
+					sql = "select  COUNT(*) from  [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus3].[MORBUSID] from [Base].[Morbus3] " + "where [Base].[Morbus3].[MORBUS3VAL] like '%' + @name + '%')";
 				}
 				SqlCommand myCommand;
 				myCommand = new SqlCommand(sql, myConnection);
+				myCommand.Parameters.AddWithValue("@name", name ?? "");
 				myConnection.Open();
 				SqlDataReader Dr = myCommand.ExecuteReader();
 				string s2;
@@ -92,11 +93,11 @@ namespace Library_MIRENO_Dalverex
 				int[] id = new int[n];
 				if (poz == false)
 				{
-					sql = "select [Base].[Morbus].[GALENID] from [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus2].[MORBUSID] from [Base].[Morbus2] " + "where [Base].[Morbus2].[MORBUS2VAL]" + name + " or [Base].[Morbus2].[MORBUS2VAL]" + name + ")";					
+					sql = "select [Base].[Morbus].[GALENID] from [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus2].[MORBUSID] from [Base].[Morbus2] " + "where [Base].[Morbus2].[MORBUS2VAL] like '%' + @name + '%')";					
 				}
 				else
 				{
-					sql = "select [Base].[Morbus].[GALENID] from [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus3].[MORBUSID] from [Base].[Morbus3] " + "where [Base].[Morbus3].[MORBUS3VAL]" + name + " or [Base].[Morbus3].[MORBUS3VAL]" + name + ")";
+					sql = "select [Base].[Morbus].[GALENID] from [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus3].[MORBUSID] from [Base].[Morbus3] " + "where [Base].[Morbus3].[MORBUS3VAL] like '%' + @name + '%')";
 				}
 				myCommand.CommandText = sql;
 				Dr = myCommand.ExecuteReader();
@@ -157,15 +158,16 @@ namespace Library_MIRENO_Dalverex
 				string sql;
 				if (poz == false)
 				{
-					sql = "select  COUNT(*) from  [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus2].[MORBUSID] from [Base].[Morbus2] " + "where [Base].[Morbus2].[MORBUS2VAL]" + name + " or [Base].[Morbus2].[MORBUS2VAL]" + name + ")";
+					sql = "select  COUNT(*) from  [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus2].[MORBUSID] from [Base].[Morbus2] " + "where [Base].[Morbus2].[MORBUS2VAL] like '%' + @name + '%')";
 				}
 				else
 				{
 
-					sql = "select  COUNT(*) from  [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus3].[MORBUSID] from [Base].[Morbus3] " + "where [Base].[Morbus3].[MORBUS3VAL]" + name + " or [Base].[Morbus3].[MORBUS3VAL]" + name + ")";
+					sql = "select  COUNT(*) from  [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus3].[MORBUSID] from [Base].[Morbus3] " + "where [Base].[Morbus3].[MORBUS3VAL] like '%' + @name + '%')";
 				}
 				SqlCommand myCommand;
 				myCommand = new SqlCommand(sql, myConnection);
+				myCommand.Parameters.AddWithValue("@name", name ?? "");
 				myConnection.Open();
 				SqlDataReader Dr = myCommand.ExecuteReader();
 				string s;
@@ -183,11 +185,11 @@ namespace Library_MIRENO_Dalverex
 				}
 				if (poz == false)
 				{
-					sql = "select [Base].[Morbus].[GALENID] , [Base].[Morbus].[RNAME],[Base].[Morbus].[ENAME] from [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus2].[MORBUSID] from [Base].[Morbus2] " + "where [Base].[Morbus2].[MORBUS2VAL]" + name + " or [Base].[Morbus2].[MORBUS2VAL]" + name + ")";					
+					sql = "select [Base].[Morbus].[GALENID] , [Base].[Morbus].[RNAME],[Base].[Morbus].[ENAME] from [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus2].[MORBUSID] from [Base].[Morbus2] " + "where [Base].[Morbus2].[MORBUS2VAL] like '%' + @name + '%')";					
 				}
 				else
 				{
-					sql = "select [Base].[Morbus].[GALENID] , [Base].[Morbus].[RNAME],[Base].[Morbus].[ENAME] from [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus3].[MORBUSID] from [Base].[Morbus3] " + "where [Base].[Morbus3].[MORBUS3VAL]" + name + " or [Base].[Morbus3].[MORBUS3VAL]" + name + ")";
+					sql = "select [Base].[Morbus].[GALENID] , [Base].[Morbus].[RNAME],[Base].[Morbus].[ENAME] from [Base].[Morbus] " + "where [Base].[Morbus].[GALENID] in" + " (select [Base].[Morbus3].[MORBUSID] from [Base].[Morbus3] " + "where [Base].[Morbus3].[MORBUS3VAL] like '%' + @name + '%')";
 				}
 				myCommand.CommandText = sql;
 				Dr = myCommand.ExecuteReader();

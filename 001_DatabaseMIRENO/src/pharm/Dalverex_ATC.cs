@@ -26,7 +26,7 @@ namespace Library_MIRENO_Dalverex
             // Запрос кодов ATC
             string Q = "SELECT \tslATC.AName FROM slATC WHERE slATC.SlATCId=(select SlATCId from slPrATC where PrID=@ProdId)"
             +" UNION SELECT     L1+L2+L3+L4+L5+L6+L7 as ParentID FROM         (SELECT     'ATCG0_'+cast(SlATCGroupID as VARCHAR) as L1, 'ATCG1_'+cast(Level1ID as VARCHAR) as L2, 'ATCG2_'+cast(Level2ID as VARCHAR) as L3, 'ATCG3_'+cast(Level3ID as VARCHAR) as L4,  "
-                      +" 'ATCG4_'+cast(Level4ID as VARCHAR) as L5,  ATCGroupsn.*  FROM          ATCGroupsn  WHERE      (SlPrId = @ProdId)) AS L7 INNER JOIN ATCGroupsn AS L6 ON L7.Parent = L6.Id INNER JOIN "
+                      +" 'ATCG4_'+cast(Level4ID as VARCHAR) as L5, 'ATCG5_'+cast(Level5ID as VARCHAR) as L6, 'ATCG6_'+cast(Level6ID as VARCHAR) as L7, ATCGroupsn.*  FROM          ATCGroupsn  WHERE      (SlPrId = @ProdId)) AS L7 INNER JOIN ATCGroupsn AS L6 ON L7.Parent = L6.Id INNER JOIN "
                       +" ATCGroupsn AS L5 ON L6.Parent = L5.Id INNER JOIN ATCGroupsn AS L4 ON L5.Parent = L4.Id INNER JOIN ATCGroupsn AS L3 ON L4.Parent = L3.Id INNER JOIN ATCGroupsn AS L2 ON L3.Parent = L2.Id INNER JOIN ATCGroupsn AS L1 ON L2.Parent = L1.Id "
             +" WHERE     L1+L2+L3+L4+L5+L6+L7 IS NOT NULL";
 
@@ -94,11 +94,11 @@ namespace Library_MIRENO_Dalverex
             int I = 0;
 
             // Команда
-            string T = "SELECT count(*) FROM slPrATC WHERE SlATCId=(SELECT SLATCId FROM slATC WHERE AName=@Code)"
+            string T = "SELECT count(*) FROM (SELECT PrId FROM slPrATC WHERE SlATCId=(SELECT SLATCId FROM slATC WHERE AName=@Code)"
             +"UNION "
-            +"SELECT count(*) FROM ATCGroupsn AS L6 INNER JOIN ATCGroupsn AS ATCGroupsn_1 ON L6.Id = ATCGroupsn_1.Parent INNER JOIN ATCGroupsn ON "
+            +"SELECT ATCGroupsn_2.SlPrId FROM ATCGroupsn AS L6 INNER JOIN ATCGroupsn AS ATCGroupsn_1 ON L6.Id = ATCGroupsn_1.Parent INNER JOIN ATCGroupsn ON "
             +"ATCGroupsn_1.Id = ATCGroupsn.Parent INNER JOIN ATCGroupsn AS ATCGroupsn_2 ON ATCGroupsn.Id = ATCGroupsn_2.Parent WHERE "
-            +"['ATCG0_'+cast(ATCGroupsn_2.SlATCGroupID as VARCHAR)+'ATCG1_'+cast(ATCGroupsn_2.Level1ID as VARCHAR) +'ATCG2_'+cast(ATCGroupsn_2.Level2ID as VARCHAR) +'ATCG3_'+cast(ATCGroupsn_2.Level3ID as VARCHAR) +'ATCG4_'+cast(ATCGroupsn_2.Level4ID as VARCHAR) +'ATCG5_'+cast(ATCGroupsn_2.Level5ID as VARCHAR) +'ATCG6_'+cast(ATCGroupsn_2.Level6ID as VARCHAR) ]= @Code";
+            +"'ATCG0_'+cast(ATCGroupsn_2.SlATCGroupID as VARCHAR)+'ATCG1_'+cast(ATCGroupsn_2.Level1ID as VARCHAR) +'ATCG2_'+cast(ATCGroupsn_2.Level2ID as VARCHAR) +'ATCG3_'+cast(ATCGroupsn_2.Level3ID as VARCHAR) +'ATCG4_'+cast(ATCGroupsn_2.Level4ID as VARCHAR) +'ATCG5_'+cast(ATCGroupsn_2.Level5ID as VARCHAR) +'ATCG6_'+cast(ATCGroupsn_2.Level6ID as VARCHAR) = @Code) AS V1";
 
             SqlCommand com = new SqlCommand(T, con);
             com.Parameters.AddWithValue("@Code", Code ?? "");
@@ -128,9 +128,9 @@ namespace Library_MIRENO_Dalverex
 
             // Команда
             T = "SELECT     PrId FROM         slPrATC where SlATCId=(SELECT SlATCId  FROM  slATC WHERE AName=@Code) "
-            +"UNION SELECT     PrId FROM  ATCGroupsn AS L6 INNER JOIN ATCGroupsn AS ATCGroupsn_1 ON L6.Id = ATCGroupsn_1.Parent INNER JOIN ATCGroupsn ON "
+            +"UNION SELECT     ATCGroupsn_2.SlPrId FROM  ATCGroupsn AS L6 INNER JOIN ATCGroupsn AS ATCGroupsn_1 ON L6.Id = ATCGroupsn_1.Parent INNER JOIN ATCGroupsn ON "
             +"ATCGroupsn_1.Id = ATCGroupsn.Parent INNER JOIN ATCGroupsn AS ATCGroupsn_2 ON ATCGroupsn.Id = ATCGroupsn_2.Parent WHERE "
-            +"['ATCG0_'+cast(ATCGroupsn_2.SlATCGroupID as VARCHAR)+'ATCG1_'+cast(ATCGroupsn_2.Level1ID as VARCHAR) +'ATCG2_'+cast(ATCGroupsn_2.Level2ID as VARCHAR) +'ATCG3_'+cast(ATCGroupsn_2.Level3ID as VARCHAR) +'ATCG4_'+cast(ATCGroupsn_2.Level4ID as VARCHAR) +'ATCG5_'+cast(ATCGroupsn_2.Level5ID as VARCHAR) +'ATCG6_'+cast(ATCGroupsn_2.Level6ID as VARCHAR) ]= @Code";
+            +"'ATCG0_'+cast(ATCGroupsn_2.SlATCGroupID as VARCHAR)+'ATCG1_'+cast(ATCGroupsn_2.Level1ID as VARCHAR) +'ATCG2_'+cast(ATCGroupsn_2.Level2ID as VARCHAR) +'ATCG3_'+cast(ATCGroupsn_2.Level3ID as VARCHAR) +'ATCG4_'+cast(ATCGroupsn_2.Level4ID as VARCHAR) +'ATCG5_'+cast(ATCGroupsn_2.Level5ID as VARCHAR) +'ATCG6_'+cast(ATCGroupsn_2.Level6ID as VARCHAR) = @Code";
 
             com.CommandText = T;
 
@@ -174,7 +174,7 @@ namespace Library_MIRENO_Dalverex
                      + "SELECT     r.PrId, r.RUSNAME, r.ENGNAME, r.NDATE, r.NUMBER, r.Zip, r.Compos "
                      + "  FROM         dbo.vdrIndForATC P INNER JOIN"
                      + "       REGDATA r ON P.PrId = r.PrId"
-                     + "       where P.NLIST_ID='ATCG0_'+cast(P.SlATCGroupID as VARCHAR)+"
+                     + "       where 'ATCG0_'+cast(P.SlATCGroupID as VARCHAR)+"
                      + "                        'ATCG1_'+cast(P.Level1ID as VARCHAR) +"
                      + "                        'ATCG2_'+cast(P.Level2ID as VARCHAR) +"
                      + "                        'ATCG3_'+cast(P.Level3ID as VARCHAR) +"
@@ -220,7 +220,7 @@ namespace Library_MIRENO_Dalverex
             + "SELECT     r.PrId, r.RUSNAME ,r.ENGNAME, r.NDATE, r.NUMBER, r.Zip, r.Compos "
             + " FROM         dbo.vdrIndForATC P INNER JOIN"
             + "      REGDATA r ON P.PrId = r.PrId "
-            + " where P.NLIST_ID='ATCG0_'+cast(P.SlATCGroupID as VARCHAR)+"
+            + " where 'ATCG0_'+cast(P.SlATCGroupID as VARCHAR)+"
             + "                  'ATCG1_'+cast(P.Level1ID as VARCHAR) +"
             + "                  'ATCG2_'+cast(P.Level2ID as VARCHAR) +"
             + "                  'ATCG3_'+cast(P.Level3ID as VARCHAR) +"

@@ -109,6 +109,16 @@ namespace Test_MIRENO_Lib_Dalverex
         private System.Windows.Forms.ToolStripMenuItem TSMI_Get_BAD_byName;
         private System.Windows.Forms.ToolStripMenuItem TSMI_Get_BAD_byRegnum;
         private System.Windows.Forms.ToolStripMenuItem TSMI_Get_BAD_byCompany;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_export_products;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_unit;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_fas;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_form;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_Get_Pack_byIdPr;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_Get_idPr_byBar;
+        private System.Windows.Forms.ToolStripMenuItem getFormbyPridToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_Get_Basket_byIp;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_Del_Basket_byIP;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_Comp;
 
         // Строка для указания параметров подключения к БД.
         private string constring = "Data Source=127.0.0.1;Initial Catalog=MIRENO;Persist Security Info=True;User ID=sa;Password=<password>";

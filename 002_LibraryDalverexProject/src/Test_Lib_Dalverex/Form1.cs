@@ -113,6 +113,16 @@ namespace Test_MIRENO_Lib_Dalverex
             this.TSMI_Get_BAD_byName = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_Get_BAD_byRegnum = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_Get_BAD_byCompany = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_export_products = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_unit = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_fas = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_form = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_Get_Pack_byIdPr = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_Get_idPr_byBar = new System.Windows.Forms.ToolStripMenuItem();
+            this.getFormbyPridToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_Get_Basket_byIp = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_Del_Basket_byIP = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_Comp = new System.Windows.Forms.ToolStripMenuItem();
             this.listBox2 = new System.Windows.Forms.ListBox();
             this.progressBar2 = new System.Windows.Forms.ProgressBar();
             this.menuStrip1.SuspendLayout();
@@ -319,7 +329,16 @@ namespace Test_MIRENO_Lib_Dalverex
             this.найтиИдДокПоИдПродToolStripMenuItem,
             this.найтиРасшОписДокПоИдПродToolStripMenuItem,
             this.всеИдПродToolStripMenuItem,
-            this.всеИдИНазвПродToolStripMenuItem});
+            this.всеИдИНазвПродToolStripMenuItem,
+            this.TSMI_export_products,
+            this.TSMI_unit,
+            this.TSMI_fas,
+            this.TSMI_form,
+            this.TSMI_Get_Pack_byIdPr,
+            this.TSMI_Get_idPr_byBar,
+            this.getFormbyPridToolStripMenuItem,
+            this.TSMI_Get_Basket_byIp,
+            this.TSMI_Del_Basket_byIP});
             this.productToolStripMenuItem.Name = "productToolStripMenuItem";
             this.productToolStripMenuItem.Size = new System.Drawing.Size(56, 20);
             this.productToolStripMenuItem.Text = "Product";
@@ -387,6 +406,69 @@ namespace Test_MIRENO_Lib_Dalverex
             this.всеИдИНазвПродToolStripMenuItem.Text = "Все ид. и назв. прод.";
             this.всеИдИНазвПродToolStripMenuItem.Click += new System.EventHandler(this.TSMI_Get_AllPrIdRE_Click);
             // 
+            // TSMI_export_products
+            // 
+            this.TSMI_export_products.Name = "TSMI_export_products";
+            this.TSMI_export_products.Size = new System.Drawing.Size(277, 22);
+            this.TSMI_export_products.Text = "Выгрузка препаратов в файл";
+            this.TSMI_export_products.Click += new System.EventHandler(this.TSMI_export_products_Click);
+            // 
+            // TSMI_unit
+            // 
+            this.TSMI_unit.Name = "TSMI_unit";
+            this.TSMI_unit.Size = new System.Drawing.Size(277, 22);
+            this.TSMI_unit.Text = "Получить список единиц измерения";
+            this.TSMI_unit.Click += new System.EventHandler(this.TSMI_unit_Click);
+            // 
+            // TSMI_fas
+            // 
+            this.TSMI_fas.Name = "TSMI_fas";
+            this.TSMI_fas.Size = new System.Drawing.Size(277, 22);
+            this.TSMI_fas.Text = "Получить список фасовок";
+            this.TSMI_fas.Click += new System.EventHandler(this.TSMI_fas_Click);
+            // 
+            // TSMI_form
+            // 
+            this.TSMI_form.Name = "TSMI_form";
+            this.TSMI_form.Size = new System.Drawing.Size(277, 22);
+            this.TSMI_form.Text = "Получить список форм";
+            this.TSMI_form.Click += new System.EventHandler(this.TSMI_form_Click);
+            // 
+            // TSMI_Get_Pack_byIdPr
+            // 
+            this.TSMI_Get_Pack_byIdPr.Name = "TSMI_Get_Pack_byIdPr";
+            this.TSMI_Get_Pack_byIdPr.Size = new System.Drawing.Size(277, 22);
+            this.TSMI_Get_Pack_byIdPr.Text = "Получить упаковки для  ид. продукта = 850";
+            this.TSMI_Get_Pack_byIdPr.Click += new System.EventHandler(this.TSMI_Get_Pack_byIdPr_Click);
+            // 
+            // TSMI_Get_idPr_byBar
+            // 
+            this.TSMI_Get_idPr_byBar.Name = "TSMI_Get_idPr_byBar";
+            this.TSMI_Get_idPr_byBar.Size = new System.Drawing.Size(277, 22);
+            this.TSMI_Get_idPr_byBar.Text = "Получить  идентификаторы  продуктов по штрих коду < 3838989501778 > упаковки";
+            this.TSMI_Get_idPr_byBar.Click += new System.EventHandler(this.TSMI_Get_idPr_byBar_Click);
+            // 
+            // getFormbyPridToolStripMenuItem
+            // 
+            this.getFormbyPridToolStripMenuItem.Name = "getFormbyPridToolStripMenuItem";
+            this.getFormbyPridToolStripMenuItem.Size = new System.Drawing.Size(277, 22);
+            this.getFormbyPridToolStripMenuItem.Text = "getFormbyPrid";
+            this.getFormbyPridToolStripMenuItem.Click += new System.EventHandler(this.getFormbyPridToolStripMenuItem_Click);
+            // 
+            // TSMI_Get_Basket_byIp
+            // 
+            this.TSMI_Get_Basket_byIp.Name = "TSMI_Get_Basket_byIp";
+            this.TSMI_Get_Basket_byIp.Size = new System.Drawing.Size(277, 22);
+            this.TSMI_Get_Basket_byIp.Text = "Получить список препаратов из корзины для заданного клиента";
+            this.TSMI_Get_Basket_byIp.Click += new System.EventHandler(this.TSMI_Get_Basket_byIp_Click);
+            // 
+            // TSMI_Del_Basket_byIP
+            // 
+            this.TSMI_Del_Basket_byIP.Name = "TSMI_Del_Basket_byIP";
+            this.TSMI_Del_Basket_byIP.Size = new System.Drawing.Size(277, 22);
+            this.TSMI_Del_Basket_byIP.Text = "Удалить препараты из корзины для заданного имени";
+            this.TSMI_Del_Basket_byIP.Click += new System.EventHandler(this.TSMI_Del_Basket_byIP_Click);
+            // 
             // companyToolStripMenuItem
             // 
             this.companyToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -397,7 +479,8 @@ namespace Test_MIRENO_Lib_Dalverex
             this.найтиИдИНазвПоИмениToolStripMenuItem,
             this.найтиИдИНазвПоИдПродToolStripMenuItem,
             this.найтиИдПродПоИдКомпанииToolStripMenuItem,
-            this.найтиИдИНазвПродПоИдКомпанииToolStripMenuItem});
+            this.найтиИдИНазвПродПоИдКомпанииToolStripMenuItem,
+            this.TSMI_Comp});
             this.companyToolStripMenuItem.Name = "companyToolStripMenuItem";
             this.companyToolStripMenuItem.Size = new System.Drawing.Size(64, 20);
             this.companyToolStripMenuItem.Text = "Company";
@@ -457,6 +540,13 @@ namespace Test_MIRENO_Lib_Dalverex
             this.найтиИдИНазвПродПоИдКомпанииToolStripMenuItem.Size = new System.Drawing.Size(293, 22);
             this.найтиИдИНазвПродПоИдКомпанииToolStripMenuItem.Text = "Найти ид. и назв. прод. по ид. компании";
             this.найтиИдИНазвПродПоИдКомпанииToolStripMenuItem.Click += new System.EventHandler(this.TSMI_Find_PidREDNZC_byCompId_Click);
+            // 
+            // TSMI_Comp
+            // 
+            this.TSMI_Comp.Name = "TSMI_Comp";
+            this.TSMI_Comp.Size = new System.Drawing.Size(293, 22);
+            this.TSMI_Comp.Text = "Получить список производителей";
+            this.TSMI_Comp.Click += new System.EventHandler(this.TSMI_Comp_Click);
             // 
             // кФУToolStripMenuItem
             // 

@@ -13,7 +13,7 @@ namespace Test_MIRENO_Lib_Dalverex
         {
             listBox2.Items.Clear();
             // проверка ATC Level 0.
-            List<Library_Dalverex_ATC.CN> arrayOfATC = Library_Dalverex_ATC.Get_ATC_CN_byLev0(constring);
+            List<Library_Dalverex_ATC.CodeNamePair> arrayOfATC = Library_Dalverex_ATC.Get_ATC_CN_byLev0(constring);
             if (arrayOfATC == null)
             {
                 listBox2.Items.Add("ATC Level0:  ничего не найдено");
@@ -30,7 +30,7 @@ namespace Test_MIRENO_Lib_Dalverex
         private void TSMI_Get_ATC_Level_byCode_Click(object sender, EventArgs e)
         {
             listBox2.Items.Clear();
-            List<Library_Dalverex_ATC.CN> arrayOfATC = Library_Dalverex_ATC.Get_ATC_CN_byCode(constring, "A");
+            List<Library_Dalverex_ATC.CodeNamePair> arrayOfATC = Library_Dalverex_ATC.Get_ATC_CN_byCode(constring, "A");
             if (arrayOfATC == null)
             {
                 listBox2.Items.Add("ATC Level1 (поиск по коду 'A'):  ничего не найдено");
@@ -170,7 +170,7 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Clear();
             listBox2.Items.Add("Проверка препаратов на дублирование терапии.");
             listBox2.Items.Add("");
-            Library_Dalverex_Check_Therapy.NNFS temp;
+            Library_Dalverex_Check_Therapy.TherapyCheckResult temp;
             temp = Library_Dalverex_Check_Therapy.Check_Therapy_Dubl(constring, 553, 552);
             if (temp == null)
             {
@@ -181,10 +181,10 @@ namespace Test_MIRENO_Lib_Dalverex
                 listBox2.Items.Add("Поиск по id = 553, 552: ");
                 listBox2.Items.Add("");
                 listBox2.Items.Add(temp.NAME1+" <---> "+ temp.NAME2);
-                listBox2.Items.Add(temp.FLG);
-                for (int i = 0; i < temp.LSTR.Count; i++)
+                listBox2.Items.Add(temp.Flag);
+                for (int i = 0; i < temp.Messages.Count; i++)
                 {
-                    listBox2.Items.Add(temp.LSTR[i]);
+                    listBox2.Items.Add(temp.Messages[i]);
                 }
             }
             listBox2.Items.Add("");
@@ -198,10 +198,10 @@ namespace Test_MIRENO_Lib_Dalverex
                 listBox2.Items.Add("Поиск по id = 6767, 20722: ");
                 listBox2.Items.Add("");
                 listBox2.Items.Add(temp.NAME1 + " <---> " + temp.NAME2);
-                listBox2.Items.Add(temp.FLG);
-                for (int i = 0; i < temp.LSTR.Count; i++)
+                listBox2.Items.Add(temp.Flag);
+                for (int i = 0; i < temp.Messages.Count; i++)
                 {
-                    listBox2.Items.Add(temp.LSTR[i]);
+                    listBox2.Items.Add(temp.Messages[i]);
                 }
             }
             listBox2.Items.Add("");
@@ -215,10 +215,10 @@ namespace Test_MIRENO_Lib_Dalverex
                 listBox2.Items.Add("Поиск по id = 6767, 2056: ");
                 listBox2.Items.Add("");
                 listBox2.Items.Add(temp.NAME1 + " <---> " + temp.NAME2);
-                listBox2.Items.Add(temp.FLG);
-                for (int i = 0; i < temp.LSTR.Count; i++)
+                listBox2.Items.Add(temp.Flag);
+                for (int i = 0; i < temp.Messages.Count; i++)
                 {
-                    listBox2.Items.Add(temp.LSTR[i]);
+                    listBox2.Items.Add(temp.Messages[i]);
                 }
             }
         }// Проверка препаратов на дублирование терапии.
@@ -228,7 +228,7 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Clear();
             listBox2.Items.Add("Проверка на взаимодействие препаратов.");
             listBox2.Items.Add("");
-            Library_Dalverex_Check_Therapy.NNDR temp;
+            Library_Dalverex_Check_Therapy.InteractionResult temp;
             temp = Library_Dalverex_Check_Therapy.Check_Therapy_Interaction(constring, 6767, 21161);
             if (temp == null) 
             {
@@ -255,7 +255,7 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Clear();
             listBox2.Items.Add("Проверка на взаимодействие препаратов (вывод предосторожностей).");
             listBox2.Items.Add("");
-            Library_Dalverex_Check_Therapy.NNDR temp;
+            Library_Dalverex_Check_Therapy.InteractionResult temp;
             temp = Library_Dalverex_Check_Therapy.Check_Therapy_Interaction_Prec(constring, 6767, 21161);
             if (temp == null)
             {
@@ -280,7 +280,7 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Clear();
             listBox2.Items.Add("Проверка на возможную перекрестную аллергию.");
             listBox2.Items.Add("");
-            Library_Dalverex_Check_Therapy.NNFS temp;
+            Library_Dalverex_Check_Therapy.TherapyCheckResult temp;
             temp = Library_Dalverex_Check_Therapy.Check_Therapy_Allergy(constring, 2056, 566);
             if (temp == null)
             {
@@ -291,10 +291,10 @@ namespace Test_MIRENO_Lib_Dalverex
                 listBox2.Items.Add("Поиск по id = 2056, 566: ");
                 listBox2.Items.Add("");
                 listBox2.Items.Add(temp.NAME1 + " <---> " + temp.NAME2);
-                listBox2.Items.Add(temp.FLG);
-                for (int i = 0; i < temp.LSTR.Count; i++)
+                listBox2.Items.Add(temp.Flag);
+                for (int i = 0; i < temp.Messages.Count; i++)
                 {
-                    listBox2.Items.Add(temp.LSTR[i]);
+                    listBox2.Items.Add(temp.Messages[i]);
                 }
             }
             listBox2.Items.Add("");
@@ -308,14 +308,195 @@ namespace Test_MIRENO_Lib_Dalverex
                 listBox2.Items.Add("Поиск по id = 2056, 6767: ");
                 listBox2.Items.Add("");
                 listBox2.Items.Add(temp.NAME1 + " <---> " + temp.NAME2);
-                listBox2.Items.Add(temp.FLG);
-                for (int i = 0; i < temp.LSTR.Count; i++)
+                listBox2.Items.Add(temp.Flag);
+                for (int i = 0; i < temp.Messages.Count; i++)
                 {
-                    listBox2.Items.Add(temp.LSTR[i]);
+                    listBox2.Items.Add(temp.Messages[i]);
                 }
             }
             listBox2.Items.Add("");
         }// Проверка препаратов на возможную перекрестную аллергию.
+
+        private void TSMI_Interact_Molecule_Click(object sender, EventArgs e)
+        {
+            listBox2.Items.Clear();
+            listBox2.Items.Add("Проверка на взаимодействие молекул.");
+            listBox2.Items.Add("");
+            Library_Dalverex_Check_Therapy.InteractionResult temp;
+            temp = Library_Dalverex_Check_Therapy.Check_Therapy_Interaction_Molecule(constring, 1107, 752);
+            if (temp == null)
+            {
+                listBox2.Items.Add("Поиск по id = 1107, 752:  ничего не найдено");
+                return;
+            }
+            else
+            {
+                listBox2.Items.Add("Поиск по id = 1107, 752: ");
+                listBox2.Items.Add("");
+                listBox2.Items.Add(temp.NAME1 + " <---> " + temp.NAME2);
+                for (int i = 0; i < temp.Desc.Count; i++)
+                {
+                    listBox2.Items.Add(temp.Desc[i]);
+                    listBox2.Items.Add(temp.Ref[i]);
+                    listBox2.Items.Add("");
+                }
+            }
+            listBox2.Items.Add("");
+        }// Проверка молекул на взаимодействие.
+
+        private void TSMI_Interact_Molecule_Prec_Click(object sender, EventArgs e)
+        {
+            listBox2.Items.Clear();
+            listBox2.Items.Add("Проверка на взаимодействие молекул (вывод предосторожностей).");
+            listBox2.Items.Add("");
+            Library_Dalverex_Check_Therapy.InteractionResult temp;
+            temp = Library_Dalverex_Check_Therapy.Check_Therapy_Interaction_Prec_Molecule(constring, 1107, 752);
+            if (temp == null)
+            {
+                listBox2.Items.Add("Поиск по id = 1107, 752:  ничего не найдено");
+                return;
+            }
+            else
+            {
+                listBox2.Items.Add("Поиск по id = 1107, 752: ");
+                listBox2.Items.Add("");
+                listBox2.Items.Add(temp.NAME1 + " <---> " + temp.NAME2);
+                for (int i = 0; i < temp.Desc.Count; i++)
+                {
+                    listBox2.Items.Add(temp.Desc[i]);
+                }
+            }
+            listBox2.Items.Add("");
+        }// Проверка молекул на взаимодействие с выводом предосторожностей.
+
+        private void TSMI_Total_Dis_Click(object sender, EventArgs e)
+        {
+            listBox2.Items.Clear();
+            int num = Library_Dalverex_Disease.get_count_Disease(constring);
+            listBox2.Items.Add("Всего заболеваний: " + num.ToString());
+        }// Всего заболеваний.
+
+        private void TSMI_find_DisIdRE_Click(object sender, EventArgs e)
+        {
+            listBox2.Items.Clear();
+            listBox2.Items.Add("Полный список заболеваний.");
+            listBox2.Items.Add("");
+            List<Library_Dalverex_Disease.IdRE> str = Library_Dalverex_Disease.Get_ALL_DisIdRE(constring);
+            if (str == null)
+            {
+                listBox2.Items.Add("ничего не найдено");
+                return;
+            }
+            for (int i = 0; i < str.Count; i++)
+            {
+                listBox2.Items.Add(str[i].Id + ", " + str[i].RName + ", " + str[i].EName);
+            }
+        }// Полный список заболеваний.
+
+        private void TSMI_find_DisId_byName_Click(object sender, EventArgs e)
+        {
+            listBox2.Items.Clear();
+            listBox2.Items.Add("Поиск ID заболевания по фрагменту названия.");
+            listBox2.Items.Add("");
+            int[] listid = Library_Dalverex_Disease.Get_DisID_byName(constring, "hgjhg", true);
+            if (listid == null)
+            {
+                listBox2.Items.Add("Поиск по фрагменту <hgjhg>:  ничего не найдено");
+            }
+            else
+            {
+                listBox2.Items.Add("Поиск по фрагменту <hgjhg>: ");
+                for (int i = 0; i < listid.Length; i++)
+                {
+                    listBox2.Items.Add(listid[i].ToString());
+                }
+            }
+            listBox2.Items.Add("");
+            listid = Library_Dalverex_Disease.Get_DisID_byName(constring, "грип", false);
+            if (listid == null)
+            {
+                listBox2.Items.Add("Поиск по фрагменту <грип>:  ничего не найдено");
+            }
+            else
+            {
+                listBox2.Items.Add("Поиск по фрагменту <грип>: ");
+                for (int i = 0; i < listid.Length; i++)
+                {
+                    listBox2.Items.Add(listid[i].ToString());
+                }
+            }
+            listBox2.Items.Add("");
+            listid = Library_Dalverex_Disease.Get_DisID_byName(constring, "гастр", true);
+            if (listid == null)
+            {
+                listBox2.Items.Add("Поиск по фрагменту <гастр>:  ничего не найдено");
+            }
+            else
+            {
+                listBox2.Items.Add("Поиск по фрагменту <гастр>: ");
+                for (int i = 0; i < listid.Length; i++)
+                {
+                    listBox2.Items.Add(listid[i].ToString());
+                }
+            }
+        }// Поиск ID заболевания по фрагменту названия.
+
+        private void TSMI_get_DisIRE_byName_Click(object sender, EventArgs e)
+        {
+            listBox2.Items.Clear();
+            listBox2.Items.Add("Поиск ID и названия заболевания по фрагменту названия.");
+            listBox2.Items.Add("");
+            List<Library_Dalverex_Disease.IdRE> str = Library_Dalverex_Disease.Get_DisIdRE_byName(constring, "грип", false);
+            if (str == null)
+            {
+                listBox2.Items.Add("Поиск по фрагменту <грип>:  ничего не найдено");
+            }
+            else
+            {
+                listBox2.Items.Add("Поиск по фрагменту <грип>: ");
+                for (int i = 0; i < str.Count; i++)
+                {
+                    listBox2.Items.Add(str[i].Id + ", " + str[i].RName + ", " + str[i].EName);
+                }
+            }
+            listBox2.Items.Add("");
+            str = Library_Dalverex_Disease.Get_DisIdRE_byName(constring, "гастр", true);
+            if (str == null)
+            {
+                listBox2.Items.Add("Поиск по фрагменту <гастр>:  ничего не найдено");
+            }
+            else
+            {
+                listBox2.Items.Add("Поиск по фрагменту <гастр>: ");
+                for (int i = 0; i < str.Count; i++)
+                {
+                    listBox2.Items.Add(str[i].Id + ", " + str[i].RName + ", " + str[i].EName);
+                }
+            }
+        }// Поиск ID и названия заболевания по фрагменту названия.
+
+        private void TSMI_Des_Click(object sender, EventArgs e)
+        {
+            listBox2.Items.Clear();
+            listBox2.Items.Add("Проверка препарата с учетом сопутствующего заболевания.");
+            listBox2.Items.Add("");
+            Library_Dalverex_Check_Therapy.InteractionResult temp;
+            temp = Library_Dalverex_Check_Therapy.Check_Therapy_Disease(constring, 1, 6767);
+            if (temp == null)
+            {
+                listBox2.Items.Add("Поиск по id заболевания = 1, id препарата = 6767:  ничего не найдено");
+                return;
+            }
+            listBox2.Items.Add("Поиск по id заболевания = 1, id препарата = 6767: ");
+            listBox2.Items.Add("");
+            listBox2.Items.Add(temp.NAME1 + " <---> " + temp.NAME2);
+            for (int i = 0; i < temp.Desc.Count; i++)
+            {
+                listBox2.Items.Add(temp.Desc[i]);
+                listBox2.Items.Add(temp.Ref[i]);
+                listBox2.Items.Add("");
+            }
+        }// Проверка препарата с учетом сопутствующего заболевания.
         
         //-----------------экспорт продуктов--------------------------
         private void TSMI_export_products_Click(object sender, EventArgs e)
@@ -354,15 +535,15 @@ namespace Test_MIRENO_Lib_Dalverex
 
                         for (i = 0; i < k; i++)
                         {
-                            Library_Dalverex_Product.IdRE re;
+                            Library_Dalverex_Product.ProductName re;
                             re = Library_Dalverex_Product.Get_IdRE_byPrId(constring, src[i]);
                             fs.WriteLine(re.Id + ", " + del_tegi(re.RName));
-                            Library_Dalverex_Company.IdRE comp;
+                            Library_Dalverex_Company.BilingualName comp;
                             comp = Library_Dalverex_Company.Get_CIdRE_byPrId(constring, src[i]);
                             if (comp == null)
                                 listBox2.Items.Add("comp => " + src[i]);
                             else
-                                fs.WriteLine(comp.Id + ", " + del_tegi(comp.RName));
+                                fs.WriteLine(comp.CompanyId + ", " + del_tegi(comp.RName));
 
 
                             List<Library_Dalverex_Export.Form> export_form;
@@ -373,7 +554,7 @@ namespace Test_MIRENO_Lib_Dalverex
                             {
                                 for (j = 0; j < export_form.Count; j++)
                                 {
-                                    fs.WriteLine(export_form[j].ID + ", " + del_tegi(export_form[j].ShortName) + ", " + export_form[j].PA.ID + ", " + export_form[j].PA.Name + ", " + export_form[j].PA.Quan);
+                                    fs.WriteLine(export_form[j].ID + ", " + del_tegi(export_form[j].ShortName) + ", " + export_form[j].MainPrinciple.ID + ", " + export_form[j].MainPrinciple.Name + ", " + export_form[j].MainPrinciple.Quan);
                                 }
                             }
 
@@ -388,12 +569,12 @@ namespace Test_MIRENO_Lib_Dalverex
                                     for (int z = 0; z < items[j].Mol_Item.Count; z++)
                                     {
                                         fs.WriteLine("      " + items[j].Mol_Item[z].ID_mol + "," + items[j].Mol_Item[z].Name_mol);
-                                        if (items[j].Mol_Item[z].PA == null)
+                                        if (items[j].Mol_Item[z].ActivePrinciples == null)
                                             listBox2.Items.Add("Mol_Item.PA is null => " + src[i]);
                                         else
                                         {
-                                            for (int x = 0; x < items[j].Mol_Item[z].PA.Count; x++)
-                                                fs.WriteLine("             " + items[j].Mol_Item[z].PA[x].ID + "," + items[j].Mol_Item[z].PA[x].Name + "," + items[j].Mol_Item[z].PA[x].Quan);
+                                            for (int x = 0; x < items[j].Mol_Item[z].ActivePrinciples.Count; x++)
+                                                fs.WriteLine("             " + items[j].Mol_Item[z].ActivePrinciples[x].ID + "," + items[j].Mol_Item[z].ActivePrinciples[x].Name + "," + items[j].Mol_Item[z].ActivePrinciples[x].Quan);
                                         }
                                     }
                                 }
@@ -407,9 +588,9 @@ namespace Test_MIRENO_Lib_Dalverex
                                 for (j = 0; j < packing.Count; j++)
                                 {
                                     string packing_item = "";
-                                    for (int y = 0; y < packing[j].PA.Count; y++)
+                                    for (int y = 0; y < packing[j].ActivePrinciples.Count; y++)
                                     {
-                                        packing_item = packing_item + " ," + packing[j].PA[y].ID + "," + del_tegi(packing[j].PA[y].Name) + "," + packing[j].PA[y].Quan;
+                                        packing_item = packing_item + " ," + packing[j].ActivePrinciples[y].ID + "," + del_tegi(packing[j].ActivePrinciples[y].Name) + "," + packing[j].ActivePrinciples[y].Quan;
                                     }
                                     fs.WriteLine(packing[j].ID + "," + packing[j].Bar +" "+ packing_item);
                                 }
@@ -423,9 +604,9 @@ namespace Test_MIRENO_Lib_Dalverex
                                 for (j = 0; j < packing.Count; j++)
                                 {
                                     string packing_item = "";
-                                    for (int y = 0; y < packing[j].PA.Count; y++)
+                                    for (int y = 0; y < packing[j].ActivePrinciples.Count; y++)
                                     {
-                                        packing_item = packing_item + " ," + packing[j].PA[y].ID + "," + del_tegi(packing[j].PA[y].Name) + "," + packing[j].PA[y].Quan;
+                                        packing_item = packing_item + " ," + packing[j].ActivePrinciples[y].ID + "," + del_tegi(packing[j].ActivePrinciples[y].Name) + "," + packing[j].ActivePrinciples[y].Quan;
                                     }
                                     fs.WriteLine(packing[j].ID + "," + packing[j].Bar + " " + packing_item);
                                 }
@@ -574,9 +755,9 @@ namespace Test_MIRENO_Lib_Dalverex
             for(int i=0; i < pack.Count; i++)
             {
                 string s = "";
-                for (int j=0; j< pack[i].PA.Count;j++)
+                for (int j=0; j< pack[i].ActivePrinciples.Count;j++)
                 {
-                    s = s + " ," + del_tegi(pack[i].PA[j].Name) + "," + pack[i].PA[j].Quan;
+                    s = s + " ," + del_tegi(pack[i].ActivePrinciples[j].Name) + "," + pack[i].ActivePrinciples[j].Quan;
                 }
 
                 listBox2.Items.Add(pack[i].ID + "," + pack[i].Bar + " " + s);
@@ -633,9 +814,9 @@ namespace Test_MIRENO_Lib_Dalverex
                     for (int j = 0; j < items[i].Mol_Item.Count; j++)
                     {
                         listBox2.Items.Add("      " + items[i].Mol_Item[j].ID_mol + "," + items[i].Mol_Item[j].Name_mol);
-                        if (items[i].Mol_Item[j].PA == null) break;
-                        for (int d = 0; d < items[i].Mol_Item[j].PA.Count; d++)
-                            listBox2.Items.Add("             " + items[i].Mol_Item[j].PA[d].ID + "," + items[i].Mol_Item[j].PA[d].Name + "," + items[i].Mol_Item[j].PA[d].Quan);
+                        if (items[i].Mol_Item[j].ActivePrinciples == null) break;
+                        for (int d = 0; d < items[i].Mol_Item[j].ActivePrinciples.Count; d++)
+                            listBox2.Items.Add("             " + items[i].Mol_Item[j].ActivePrinciples[d].ID + "," + items[i].Mol_Item[j].ActivePrinciples[d].Name + "," + items[i].Mol_Item[j].ActivePrinciples[d].Quan);
                     }
                 }
             }
@@ -645,5 +826,72 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Add("Get_Sub_Mol_byPrId для PrId=18809");
             listBox2.Items.Add("");
         }
+
+        //-----------------медицинские изделия и БАД--------------------------
+        private void ListMP(string title, List<Library_Dalverex_MP.MP> mps)
+        {
+            listBox2.Items.Clear();
+            if (mps == null)
+            {
+                listBox2.Items.Add(title + ":  ничего не найдено");
+                return;
+            }
+            listBox2.Items.Add(title + ":");
+            for (int i = 0; i < mps.Count; i++)
+            {
+                listBox2.Items.Add("");
+                listBox2.Items.Add("ID: " + mps[i].ID);
+                listBox2.Items.Add("Рег. номер: " + mps[i].Num_reg);
+                listBox2.Items.Add("Дата регистрации: " + mps[i].Date_reg);
+                listBox2.Items.Add("Дата перерегистрации: " + mps[i].Date_unreg);
+                listBox2.Items.Add("Название: " + mps[i].Med_prod);
+                listBox2.Items.Add("Производитель: " + mps[i].Company);
+                listBox2.Items.Add("Адрес: " + mps[i].Address);
+                listBox2.Items.Add("Код: " + mps[i].Code);
+                listBox2.Items.Add("Класс: " + mps[i].Classification);
+            }
+        }
+
+        private void TSMI_Get_MP_byId_Click(object sender, EventArgs e)
+        {
+            Library_Dalverex_MP.MP mp = Library_Dalverex_MP.GetMPbyId(constring, 1);
+            ListMP("МИ по ид. 1", mp == null ? null : new List<Library_Dalverex_MP.MP> { mp });
+        }// Получить МИ по ид.
+
+        private void TSMI_GetMPByName_Click(object sender, EventArgs e)
+        {
+            ListMP("Поиск МИ по названию <бинт>", Library_Dalverex_MP.GetMPbyName(constring, "бинт"));
+        }// Поиск МИ по названию.
+
+        private void TSMI_GetMPbyNum_Click(object sender, EventArgs e)
+        {
+            ListMP("Поиск МИ по рег. номеру <ФСР>", Library_Dalverex_MP.GetMPbyNum(constring, "ФСР"));
+        }// Поиск МИ по рег. номеру.
+
+        private void TSMI_GetMPbynameCompany_Click(object sender, EventArgs e)
+        {
+            ListMP("Поиск МИ по названию производителя <Medi>", Library_Dalverex_MP.GetMPbyCompany(constring, "Medi"));
+        }// Поиск МИ по названию производителя.
+
+        private void TSMI_get_BAD_byId_Click(object sender, EventArgs e)
+        {
+            Library_Dalverex_MP.MP mp = Library_Dalverex_MP.GetMPbyId(constring, 1, "BAD_Dalverex");
+            ListMP("БАД по ид. 1", mp == null ? null : new List<Library_Dalverex_MP.MP> { mp });
+        }// Получить БАД по ид.
+
+        private void TSMI_Get_BAD_byName_Click(object sender, EventArgs e)
+        {
+            ListMP("Поиск БАД по названию <витамин>", Library_Dalverex_MP.GetMPbyName(constring, "витамин", "BAD_Dalverex"));
+        }// Поиск БАД по названию.
+
+        private void TSMI_Get_BAD_byRegnum_Click(object sender, EventArgs e)
+        {
+            ListMP("Поиск БАД по рег. номеру <RU.77>", Library_Dalverex_MP.GetMPbyNum(constring, "RU.77", "BAD_Dalverex"));
+        }// Поиск БАД по рег. номеру.
+
+        private void TSMI_Get_BAD_byCompany_Click(object sender, EventArgs e)
+        {
+            ListMP("Поиск БАД по названию производителя <Эвалар>", Library_Dalverex_MP.GetMPbyCompany(constring, "Эвалар", "BAD_Dalverex"));
+        }// Поиск БАД по названию производителя.
     }
 }

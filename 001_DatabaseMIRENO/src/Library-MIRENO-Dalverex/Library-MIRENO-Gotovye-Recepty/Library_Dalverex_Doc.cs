@@ -210,7 +210,7 @@ namespace Library_MIRENO_Dalverex
                 RMCrypto.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
             SqlConnection conDalverex = new SqlConnection(constring);
 
-            string commandtext = "SELECT type,Error,RName,RDescription,RSpec,NameG,LatNameG,OtherName,SoprName,Yazk,Ograny,Recom1,Recom2,ArticleId FROM Docs WHERE ID=" + ID.ToString();
+            string commandtext = "SELECT type,ErrorText,RName,RDescription,RSpec,NameG,LatNameG,OtherName,SoprName,Yazk,Ograny,Recom1,Recom2,ArticleId FROM Docs WHERE ID=" + ID.ToString();
             SqlCommand command = new SqlCommand(commandtext, conDalverex);
             conDalverex.Open();
             SqlDataReader reader = command.ExecuteReader();

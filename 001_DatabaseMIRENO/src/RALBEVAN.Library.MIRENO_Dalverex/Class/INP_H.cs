@@ -63,7 +63,7 @@ namespace Health
                 {
                     let = letparent;
                 }
-                list.Add(new HealthIssue(int.Parse(id), letparent, let));
+                list.Add(new HealthIssue(int.Parse(id), name, let));
             }
             dr.Close();
             con.Close();
@@ -97,7 +97,7 @@ namespace Health
                 {
                     let = letparent;
                 }
-                model = new HealthIssue(int.Parse(idd), letparent, let);
+                model = new HealthIssue(int.Parse(idd), name, let);
             }
             dr.Close();
             con.Close();
@@ -132,7 +132,7 @@ namespace Health
                 {
                     letter = letparent;
                 }
-                list.Add(new HealthIssue(int.Parse(id), letparent, letter));
+                list.Add(new HealthIssue(int.Parse(id), name, letter));
             }
             dr.Close();
             con.Close();

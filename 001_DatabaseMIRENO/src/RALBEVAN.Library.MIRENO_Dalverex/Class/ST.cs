@@ -13,9 +13,9 @@ internal class RijndaelDecryptor
     public static void InitializeKeys()
     {
 
-        String key = keyText.Remove(16);
+        String key = keyText.Substring(0, 8);
         Key = ASCIIEncoding.Unicode.GetBytes(key);
-        String iv = ivText.Remove(8);
+        String iv = ivText.Substring(0, 8);
         Iv = ASCIIEncoding.Unicode.GetBytes(iv);
 
 
@@ -41,6 +41,6 @@ internal class RijndaelDecryptor
         memStream.Close();
         plainText = ASCIIEncoding.Unicode.GetString(plainTextBytes);
         //return the decrypted string
-        return plainText.Replace("10", "");
+        return plainText.Replace("\0", "");
     }
 }

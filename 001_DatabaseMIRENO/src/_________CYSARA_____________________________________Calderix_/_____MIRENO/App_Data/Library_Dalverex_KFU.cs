@@ -124,7 +124,7 @@ namespace Library_MIRENO_Dalverex
             SqlCommand com;
             SqlDataReader rd = null;
             con = new SqlConnection(constring);
-            queryk="select COUNT(PgrId) count#\nfrom Product\nwhere PgrID = "+PrId.ToString()+"";
+            queryk="select COUNT(PgrId) count#\nfrom Product\nwhere ProdID = "+PrId.ToString()+"";
             com = new SqlCommand(queryk, con);
             con.Open();
             rd = com.ExecuteReader();
@@ -168,7 +168,7 @@ namespace Library_MIRENO_Dalverex
             SqlCommand com;
             SqlDataReader rd = null;
             con = new SqlConnection(constring);
-            queryk="select COUNT(FTGId) count#\nfrom Product\nwhere FTGID = "+PrId.ToString()+"";
+            queryk="select COUNT(FTGId) count#\nfrom Product\nwhere ProdID = "+PrId.ToString()+"";
             com = new SqlCommand(queryk, con);
             con.Open();
             rd = com.ExecuteReader();
@@ -183,7 +183,7 @@ namespace Library_MIRENO_Dalverex
                 con.Close();
                 return(null);
             }
-            query="select Code CodeSTR\nfrom Product\nwhere ProdID = "+PrId.ToString()+"";
+            query="select Name CodeSTR\nfrom Product inner join PharmTerrapGroup on PharmTerrapGroup.Id = FTGID\nwhere ProdID = "+PrId.ToString()+"";
             com.CommandText = query;
             rd = com.ExecuteReader();
             code="";

@@ -17,7 +17,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("Получить  идентификаторы и названия  всех продуктов.");
       listBox2.Items.Add("");
 
-      List<Library_Dalverex_Product.IdRE> str = Library_Dalverex_Product.Get_ALL_PIdRE(constring);
+      List<Library_Dalverex_Product.ProductName> str = Library_Dalverex_Product.Get_ALL_PIdRE(constring);
       if (str == null)
       {
         listBox2.Items.Add("Ничего не найдено");
@@ -64,7 +64,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("Получить  идентификаторы и названия  всех компаний.");
       listBox2.Items.Add("");
 
-      List<Library_Dalverex_Company.IdRE> str = Library_Dalverex_Company.Get_ALL_CIdRE(constring);
+      List<Library_Dalverex_Company.BilingualName> str = Library_Dalverex_Company.Get_ALL_CIdRE(constring);
       if (str == null)
       {
         listBox2.Items.Add("Ничего не найдено");
@@ -72,7 +72,7 @@ namespace Test_MIRENO_Lib_Dalverex
       };
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].Id + ", " + str[i].RName + ", " + str[i].EName);
+        listBox2.Items.Add(str[i].CompanyId + ", " + str[i].RName + ", " + str[i].EName);
       }
     }
 
@@ -105,7 +105,7 @@ namespace Test_MIRENO_Lib_Dalverex
      
       listBox2.Items.Add("Поиск ID и названий компаний по фрагменту названия.");
       listBox2.Items.Add("");
-      List<Library_Dalverex_Company.IdRE> str = Library_Dalverex_Company.Get_CIdRE_byName(constring, "kr", true);
+      List<Library_Dalverex_Company.BilingualName> str = Library_Dalverex_Company.Get_CIdRE_byName(constring, "kr", true);
       if (str == null)
       {
         listBox2.Items.Add("Поиск по фрагменту <kr>: Ничего не найдено");
@@ -115,7 +115,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("Поиск по фрагменту <kr>: ");
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].Id + ", " + str[i].RName + ", " + str[i].EName);
+        listBox2.Items.Add(str[i].CompanyId + ", " + str[i].RName + ", " + str[i].EName);
       }
     }
 
@@ -126,7 +126,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("Поиск производителя, имеющего регистрационное удостоверение на продукт, по идентификатору продукта.");
       listBox2.Items.Add("");
       
-      Library_Dalverex_Company.IdRE str = Library_Dalverex_Company.Get_CIdRE_byPrId(constring, 1255);
+      Library_Dalverex_Company.BilingualName str = Library_Dalverex_Company.Get_CIdRE_byPrId(constring, 1255);
       if (str == null)
       {
         listBox2.Items.Add("Поиск по ProdId=1255: Ничего не найдено");
@@ -134,7 +134,7 @@ namespace Test_MIRENO_Lib_Dalverex
       };
 
       listBox2.Items.Add("Поиск по ProdId=1255: ");
-        listBox2.Items.Add(str.Id + ", " + str.RName + ", " + str.EName);
+        listBox2.Items.Add(str.CompanyId + ", " + str.RName + ", " + str.EName);
     }
     
     // Обработчик пункта: Поиск ID продуктов по идентификатору производителя
@@ -164,7 +164,7 @@ namespace Test_MIRENO_Lib_Dalverex
      
       listBox2.Items.Add("Поиск продуктов по идентификатору производителя.");
       listBox2.Items.Add("");
-      List<Library_Dalverex_Company.IdREDNZC> str = Library_Dalverex_Company.Get_PIdREDNZC_byCompID(constring, 104);
+      List<Library_Dalverex_Company.ProductRecord> str = Library_Dalverex_Company.Get_PIdREDNZC_byCompID(constring, 104);
       if (str == null)
       {
         listBox2.Items.Add("Поиск по CompID = 104:  ничего не найдено");
@@ -175,7 +175,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("");
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].PrId + ", " + str[i].RName + ", " + str[i].EName);
+        listBox2.Items.Add(str[i].ProductId + ", " + str[i].RName + ", " + str[i].EName);
         listBox2.Items.Add("Дата рег.:  " + str[i].DATE);
         listBox2.Items.Add("Рег. номер: " + str[i].NUMBER);
         listBox2.Items.Add("Форма выпуска: " + str[i].ZIP);
@@ -211,7 +211,7 @@ namespace Test_MIRENO_Lib_Dalverex
      
       listBox2.Items.Add("Получить описание продукта по ID КФУ.");
       listBox2.Items.Add("");
-      List<Library_Dalverex_KFU.IdREDNZC> str = Library_Dalverex_KFU.Get_KFU_PIdREDNZC_byIdKFU(constring, 16468);
+      List<Library_Dalverex_KFU.ProductRecord> str = Library_Dalverex_KFU.Get_KFU_PIdREDNZC_byIdKFU(constring, 16468);
       if (str == null)
       {
         listBox2.Items.Add("Поиск по IdKFU=16468:  ничего не найдено");
@@ -251,7 +251,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_KFU_Level0_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_KFU.IdCN> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel0(constring);
+      List<Library_Dalverex_KFU.CodeEntry> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel0(constring);
       if (str == null)
       {
         listBox2.Items.Add("KFU Level0:  ничего не найдено");
@@ -262,7 +262,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("");
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].Id + ", " + str[i].code + ", " + str[i].name);
+        listBox2.Items.Add(str[i].Id + ", " + str[i].Code + ", " + str[i].Name);
       }
     }
     
@@ -270,7 +270,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_KFU_Level1_ByCode_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_KFU.IdCN> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel1(constring, "01");
+      List<Library_Dalverex_KFU.CodeEntry> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel1(constring, "01");
       if (str == null)
       {
         listBox2.Items.Add("KFU Level1:  ничего не найдено");
@@ -281,7 +281,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("");
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].Id + ", " + str[i].code + ", " + str[i].name);
+        listBox2.Items.Add(str[i].Id + ", " + str[i].Code + ", " + str[i].Name);
       }
     }
     
@@ -289,7 +289,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_KFU_Level2_byCode_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_KFU.IdCN> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel2(constring, "01.01");
+      List<Library_Dalverex_KFU.CodeEntry> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel2(constring, "01.01");
       if (str == null)
       {
         listBox2.Items.Add("KFU Level2:  ничего не найдено");
@@ -300,7 +300,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("");
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].Id + ", " + str[i].code + ", " + str[i].name);
+        listBox2.Items.Add(str[i].Id + ", " + str[i].Code + ", " + str[i].Name);
       }
     }
     
@@ -308,7 +308,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_KFU_Level3_byCode_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_KFU.IdCN> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel3(constring, "01.01.01");
+      List<Library_Dalverex_KFU.CodeEntry> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel3(constring, "01.01.01");
       if (str == null)
       {
         listBox2.Items.Add("KFU Level3:  ничего не найдено");
@@ -319,7 +319,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("");
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].Id + ", " + str[i].code + ", " + str[i].name);
+        listBox2.Items.Add(str[i].Id + ", " + str[i].Code + ", " + str[i].Name);
       }
     }
     
@@ -327,7 +327,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_KFU_Level4_byCode_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_KFU.IdCN> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel4(constring, "01.01.01.01");
+      List<Library_Dalverex_KFU.CodeEntry> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel4(constring, "01.01.01.01");
       if (str == null)
       {
         listBox2.Items.Add("KFU Level4:  ничего не найдено");
@@ -338,7 +338,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("");
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].Id + ", " + str[i].code + ", " + str[i].name);
+        listBox2.Items.Add(str[i].Id + ", " + str[i].Code + ", " + str[i].Name);
       }
     }
     
@@ -346,7 +346,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_KFU_Level5_byCode_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_KFU.IdCN> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel5(constring, "01.01.01.01.01");
+      List<Library_Dalverex_KFU.CodeEntry> str = Library_Dalverex_KFU.Get_KFU_IdCN_byLevel5(constring, "01.01.01.01.01");
       if (str == null)
       {
         listBox2.Items.Add("KFU Level5:  ничего не найдено");
@@ -357,7 +357,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("");
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].Id + ", " + str[i].code + ", " + str[i].name);
+        listBox2.Items.Add(str[i].Id + ", " + str[i].Code + ", " + str[i].Name);
       }
     }
 
@@ -388,7 +388,7 @@ namespace Test_MIRENO_Lib_Dalverex
      
       listBox2.Items.Add("Получить информацию о продукте по нозологическому коду");
       listBox2.Items.Add("");
-      List<Library_Dalverex_ICD.IdREDNZC> str = Library_Dalverex_ICD.Get_ICD_PIdREZDN_byICDCode(constring, "H93.0");
+      List<Library_Dalverex_ICD.ProductRecord> str = Library_Dalverex_ICD.Get_ICD_PIdREZDN_byICDCode(constring, "H93.0");
       if (str == null)
       {
         listBox2.Items.Add("Поиск по ICDCode='H93.0':  ничего не найдено");
@@ -412,7 +412,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_ICD_Level0_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_ICD.IcCN> str = Library_Dalverex_ICD.Get_ICD_IcCN_byLev0(constring);
+      List<Library_Dalverex_ICD.IcdEntry> str = Library_Dalverex_ICD.Get_ICD_IcCN_byLev0(constring);
       if (str == null)
       {
         listBox2.Items.Add("ICD Level0:  ничего не найдено");
@@ -431,7 +431,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_ICD_Level1_byCode_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_ICD.IcCN> str = Library_Dalverex_ICD.Get_ICD_IcCN_byLev1(constring, "A04.0");
+      List<Library_Dalverex_ICD.IcdEntry> str = Library_Dalverex_ICD.Get_ICD_IcCN_byLev1(constring, "A04.0");
       if (str == null)
       {
         listBox2.Items.Add("ICD Level1 (поиск по коду 'A04.0'):  ничего не найдено");
@@ -481,7 +481,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_ICD_Level2_byCode_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_ICD.IcCN> str = Library_Dalverex_ICD.Get_ICD_IcCN_byLev2(constring, "A04.0");
+      List<Library_Dalverex_ICD.IcdEntry> str = Library_Dalverex_ICD.Get_ICD_IcCN_byLev2(constring, "A04.0");
       if (str == null)
       {
         listBox2.Items.Add("ICD Level2 (поиск по коду 'A04.0'):  ничего не найдено");
@@ -531,7 +531,7 @@ namespace Test_MIRENO_Lib_Dalverex
     private void TSMI_Get_ICD_Level3_byCode_Click(object sender, EventArgs e)
     {
       listBox2.Items.Clear();
-      List<Library_Dalverex_ICD.IcCN> str = Library_Dalverex_ICD.Get_ICD_IcCN_byLev3(constring, "A04.0");
+      List<Library_Dalverex_ICD.IcdEntry> str = Library_Dalverex_ICD.Get_ICD_IcCN_byLev3(constring, "A04.0");
       if (str == null)
       {
         listBox2.Items.Add("ICD Level3 (поиск по коду 'A04.0'):  ничего не найдено");
@@ -654,7 +654,7 @@ namespace Test_MIRENO_Lib_Dalverex
      
       listBox2.Items.Add("Прочитать инф. о продукте по коду АТХ.");
       listBox2.Items.Add("");
-      List<Library_Dalverex_ATC.IdREDNZC> str = Library_Dalverex_ATC.Get_ATC_PIdREDNZC_byCode(constring, "A02BC01");
+      List<Library_Dalverex_ATC.ProductRecord> str = Library_Dalverex_ATC.Get_ATC_PIdREDNZC_byCode(constring, "A02BC01");
       if (str == null)
       {
         listBox2.Items.Add("Поиск по ATCCode='A02BC01':  ничего не найдено");
@@ -665,7 +665,7 @@ namespace Test_MIRENO_Lib_Dalverex
       listBox2.Items.Add("");
       for (int i = 0; i < str.Count; i++)
       {
-        listBox2.Items.Add(str[i].PrId + ", " + str[i].RName + ", " + str[i].EName);
+        listBox2.Items.Add(str[i].ProductId + ", " + str[i].RName + ", " + str[i].EName);
         listBox2.Items.Add("Дата рег.:  " + str[i].DATE);
         listBox2.Items.Add("Рег. номер: " + str[i].NUMBER);
         listBox2.Items.Add("Форма выпуска: " + str[i].ZIP);

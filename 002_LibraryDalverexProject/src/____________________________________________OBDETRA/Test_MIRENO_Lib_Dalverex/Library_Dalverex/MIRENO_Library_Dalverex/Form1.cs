@@ -544,6 +544,23 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Add("Всего продуктов: " + result.ToString());
         }
 
+        private void TSMI_All_Product_by_type_Click(object sender, EventArgs e)
+        {
+            listBox2.Items.Clear();
+            int num = Library_Dalverex_Product.Tot_Num_Products(constring, "GRZ");
+            listBox2.Items.Add("Всего государственно-регистрируемых: " + num.ToString());
+            num = Library_Dalverex_Product.Tot_Num_Products(constring, "KsaZ");
+            listBox2.Items.Add("Всего Ксапта_Зоологический: " + num.ToString());
+            num = Library_Dalverex_Product.Tot_Num_Products(constring, "KsaI");
+            listBox2.Items.Add("Всего Ксапта_Иноземная: " + num.ToString());
+            num = Library_Dalverex_Product.Tot_Num_Products(constring, "LSdl");
+            listBox2.Items.Add("Всего лекарственных средств для/при: " + num.ToString());
+            num = Library_Dalverex_Product.Tot_Num_Products(constring, "Unk");
+            listBox2.Items.Add("Всего неизвестного типа: " + num.ToString());
+            num = Library_Dalverex_Product.Tot_Num_Products(constring, "OV");
+            listBox2.Items.Add("Всего ограниченного выпуска: " + num.ToString());
+        }
+
         private void TSMI_Find_PrId_byName_Click(object sender, EventArgs e)
         {
             listBox2.Items.Clear();
@@ -600,7 +617,7 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Add("Поиск продуктов (расш. описание) по фрагменту названия.");
             listBox2.Items.Add("");
 
-            List<Library_Dalverex_Product.IdREDNZC> list = Library_Dalverex_Product.Get_PIdREDNZC_byName(constring, "des", false);
+            List<Library_Dalverex_Product.ProductRegistration> list = Library_Dalverex_Product.Get_PIdREDNZC_byName(constring, "des", false);
             if (list == null)
             {
                 listBox2.Items.Add("Поиск по фрагменту <des>:  ничего не найдено");
@@ -696,7 +713,7 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Add("Поиск идентификаторов, названий и типов документов, используя ID продукта.");
             listBox2.Items.Add("");
 
-            List<Library_Dalverex_Product.IdREA> list = Library_Dalverex_Product.Get_DIdREA_byProdID(constring, 1255);
+            List<Library_Dalverex_Product.DocumentArticle> list = Library_Dalverex_Product.Get_DIdREA_byProdID(constring, 1255);
             if (list == null)
             {
                 listBox2.Items.Add("Поиск по ProdId = 1255 :  ничего не найдено");
