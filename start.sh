@@ -10,7 +10,7 @@ standin=stubs/SqlServerStandIn/bin/Debug/net10.0/SqlServerStandIn.dll
 port=$(grep -o '127\.0\.0\.1,[0-9]*' 002_LibraryDalverexProject/src/App.config | cut -d, -f2)
 
 log=$(mktemp)
-dotnet "$standin" "$port" 001_DatabaseMIRENO/*.sql stubs/*.sql > "$log" 2>&1 &
+dotnet "$standin" "$port" 001_DatabaseMIRENO/MIRENO.sql stubs/MIRENO-data.sql > "$log" 2>&1 &
 server=$!
 trap 'kill $server 2>/dev/null; rm -f "$log"' EXIT
 until grep -q "listening on" "$log"; do

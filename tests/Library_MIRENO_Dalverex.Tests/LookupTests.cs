@@ -196,9 +196,9 @@ namespace Library_MIRENO_Dalverex.Tests
         [Fact]
         public void Products_CountAllAndByType()
         {
-            Assert.Equal(13, Library_Dalverex_Product.Tot_Num_Products(cs));
+            Assert.Equal(16, Library_Dalverex_Product.Tot_Num_Products(cs));
             var types = new[] { "GRZ", "KsaZ", "KsaI", "LSdl", "Unk", "OV", "DRUG", "SUBS" };
-            Assert.Equal(new[] { 5, 1, 1, 1, 1, 1, 2, 1 }, types.Select(t => Library_Dalverex_Product.Tot_Num_Products(cs, t)).ToArray());
+            Assert.Equal(new[] { 8, 1, 1, 1, 1, 1, 2, 1 }, types.Select(t => Library_Dalverex_Product.Tot_Num_Products(cs, t)).ToArray());
         }
 
         // Get_ProdID_byName: poz = true at the start, poz = false anywhere; the overload with a type keeps that type only.
@@ -266,7 +266,7 @@ namespace Library_MIRENO_Dalverex.Tests
         public void Products_AllIdsAndNames()
         {
             int[] ids = Library_Dalverex_Product.Get_ALL_ProdID(cs);
-            Assert.Equal(13, ids.Length);
+            Assert.Equal(16, ids.Length);
             var all = Library_Dalverex_Product.Get_ALL_PIdRE(cs);
             Assert.Equal(Sorted(ids), Sorted(all.Select(p => p.Id).ToArray()));
             Assert.Contains(all, p => p.Id == 21161 && p.RName == "Варфарин Никомед" && p.EName == "Warfarin Nycomed");

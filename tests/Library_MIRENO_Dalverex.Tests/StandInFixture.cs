@@ -18,9 +18,9 @@ namespace Library_MIRENO_Dalverex.Tests
             while (!File.Exists(Path.Combine(root, "MIRENO.sln")))
                 root = Path.GetDirectoryName(root);
             string dll = Directory.GetFiles(Path.Combine(root, "stubs", "SqlServerStandIn", "bin"), "SqlServerStandIn.dll", SearchOption.AllDirectories).First();
-            var scripts = Directory.GetFiles(Path.Combine(root, "001_DatabaseMIRENO"), "*.sql").OrderBy(f => f, StringComparer.Ordinal)
-                .Concat(Directory.GetFiles(Path.Combine(root, "stubs"), "*.sql").OrderBy(f => f, StringComparer.Ordinal));
-            var info = new ProcessStartInfo("dotnet", "\"" + dll + "\" 0 " + string.Join(" ", scripts.Select(s => "\"" + s + "\"")))
+            string schema = Path.Combine(root, "001_DatabaseMIRENO", "MIRENO.sql");
+            string data = Path.Combine(root, "stubs", "MIRENO-data.sql");
+            var info = new ProcessStartInfo("dotnet", "\"" + dll + "\" 0 \"" + schema + "\" \"" + data + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
