@@ -87,7 +87,8 @@ GO
 -- the classifiers (KFU, nosology/ICD-10, ATC, pharmaco-therapeutic groups) and the diseases.
 -- Not-found probes of the form: product 100000, ATC 'A01AA08' and 'A01AA30' (a leaf), ICD 'U00-U99' and 'U05', disease 'hgjhg'.
 INSERT INTO Product (Id, RName, EName, RegDate, RegNum, Zip, Composition, DeveloperID, IndependentProducer, ProdID, Code, PgrID, FTGID) VALUES
-(6767, N'Омез', N'Omez', N'2008-04-15 00:00:00', N'П N015530/01', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг', NULL, NULL, 6767, N'01-01-01-01-01', 16050, 12)
+(6767, N'Аспирин', N'Aspirin', N'2009-04-14 00:00:00', N'П N014536/01', N'таблетки 500 мг', N'ацетилсалициловая кислота 500 мг', NULL, NULL, 6767, N'02-01', 16060, 15),
+(6769, N'Омез', N'Omez', N'2008-04-15 00:00:00', N'П N015530/01', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг', NULL, NULL, 6769, N'01-01-01-01-01', 16050, 12)
 GO
 -- KFU codes shaped to the LIKE patterns of Get_KFU_IdCN_byLevel0..5 ('__000', '01__0', '01.01_00', '01.01.010_0', '001.01.01.0100', '001.01.01.01.010').
 INSERT INTO KFU (KFUId, KFUCode, hHIERrACHYLevel1, hHIERrACHYLevel2, hHIERrACHYLevel3, hHIERrACHYLevel4, hHIERrACHYLevel5, hHIERrACHYLevel6, hHIERrACHYName) VALUES
@@ -95,6 +96,7 @@ INSERT INTO KFU (KFUId, KFUCode, hHIERrACHYLevel1, hHIERrACHYLevel2, hHIERrACHYL
 (16002, N'02000', N'02', NULL, NULL, NULL, NULL, NULL, N'Средства, влияющие на сердечно-сосудистую систему'),
 (16010, N'01010', N'01', N'01.01', NULL, NULL, NULL, NULL, N'Средства для лечения кислотозависимых заболеваний'),
 (16011, N'01020', N'01', N'01.02', NULL, NULL, NULL, NULL, N'Слабительные средства'),
+(16060, N'02010', N'02', N'02.01', NULL, NULL, NULL, NULL, N'Антиагреганты'),
 (16020, N'01.01100', N'01', N'01.01', N'01.01.01', NULL, NULL, NULL, N'Антисекреторные средства'),
 (16030, N'01.01.01010', N'01', N'01.01', N'01.01.01', N'01.01.01.01', NULL, NULL, N'Ингибиторы протонного насоса'),
 (16040, N'001.01.01.0100', N'01', N'01.01', N'01.01.01', N'01.01.01.01', N'01.01.01.01.01', NULL, N'Производные бензимидазола'),
@@ -105,7 +107,7 @@ INSERT INTO ProductKFU (ProductKFUId, ProdID, KFUId, OrderBy) VALUES
 (2, 16468, 16040, 1)
 GO
 INSERT INTO ProductBio (PBId, ProdID, REDNZCId, RussianName#, EnglishName#, Date#, Number#, Zip#, Compos#, PBOrder) VALUES
-(1, 16468, 6767, N'Омез', N'Omez', N'2008-04-15 00:00:00', N'П N015530/01', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг', 1),
+(1, 16468, 6769, N'Омез', N'Omez', N'2008-04-15 00:00:00', N'П N015530/01', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг', 1),
 (2, 16468, 6768, N'Ультоп', N'Ultop', N'2010-02-24 00:00:00', N'ЛСР-001344/10', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг', 2)
 GO
 INSERT INTO Nozology (ICDCode, Chapter, Name, Lev, CodeFrom, CodeTo) VALUES
@@ -133,16 +135,19 @@ GO
 INSERT INTO REGDATA (PrId, RUSNAME, ENGNAME, NDATE, NUMBER, Zip, Compos) VALUES
 (117, N'Бетасерк', N'Betaserc', N'2009-05-12 00:00:00', N'П N011386/01', N'таблетки 24 мг', N'бетагистина дигидрохлорид 24 мг'),
 (118, N'Вестибо', N'Vestibo', N'2008-07-07 00:00:00', N'ЛСР-005326/08', N'таблетки 16 мг', N'бетагистина дигидрохлорид 16 мг'),
-(6767, N'Омез', N'Omez', N'2008-04-15 00:00:00', N'П N015530/01', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг'),
-(6768, N'Ультоп', N'Ultop', N'2010-02-24 00:00:00', N'ЛСР-001344/10', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг')
+(6767, N'Аспирин', N'Aspirin', N'2009-04-14 00:00:00', N'П N014536/01', N'таблетки 500 мг', N'ацетилсалициловая кислота 500 мг'),
+(6768, N'Ультоп', N'Ultop', N'2010-02-24 00:00:00', N'ЛСР-001344/10', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг'),
+(6769, N'Омез', N'Omez', N'2008-04-15 00:00:00', N'П N015530/01', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг')
 GO
 INSERT INTO slATC (SlATCId, AName) VALUES
 (1, N'A02BC01'),
-(2, N'N07CA01')
+(2, N'N07CA01'),
+(3, N'N02BA01')
 GO
 INSERT INTO slPrATC (PrID, SlATCId) VALUES
-(6767, 1),
+(6767, 3),
 (6768, 1),
+(6769, 1),
 (117, 2)
 GO
 INSERT INTO SlATGroup (ID, AGCode, AGName, AGLev1) VALUES
@@ -156,9 +161,14 @@ INSERT INTO SlATGroup (ID, AGCode, AGName, AGLev1) VALUES
 (8, N'A01AA30', N'Комбинации препаратов', 6),
 (9, N'A02B', N'Препараты для лечения язвенной болезни желудка и гастроэзофагеальной рефлюксной болезни', 4),
 (10, N'A02BC', N'Ингибиторы протонного насоса', 9),
-(11, N'A02BC01', N'Омепразол', 10)
+(11, N'A02BC01', N'Омепразол', 10),
+(12, N'N02', N'Анальгетики', 2),
+(13, N'N02B', N'Другие анальгетики и антипиретики', 12),
+(14, N'N02BA', N'Салициловая кислота и ее производные', 13),
+(15, N'N02BA01', N'Ацетилсалициловая кислота', 14)
 GO
--- The group tree down to product 6767: path 'ATCG0_101ATCG1_102ATCG2_103ATCG3_104ATCG4_105ATCG5_106ATCG6_107'.
+-- The group trees down to product 6769 (Омез): path 'ATCG0_101ATCG1_102ATCG2_103ATCG3_104ATCG4_105ATCG5_106ATCG6_107',
+-- and down to product 6767 (Аспирин): path 'ATCG0_108ATCG1_109ATCG2_110ATCG3_111ATCG4_112ATCG5_113ATCG6_114'.
 INSERT INTO ATCGroupsn (Id, Parent, SlPrId, SlATCGroupID, Level1ID, Level2ID, Level3ID, Level4ID, Level5ID, Level6ID, Name) VALUES
 (101, 0, NULL, 101, NULL, NULL, NULL, NULL, NULL, NULL, N'A'),
 (102, 101, NULL, 101, 102, NULL, NULL, NULL, NULL, NULL, N'A02'),
@@ -166,15 +176,24 @@ INSERT INTO ATCGroupsn (Id, Parent, SlPrId, SlATCGroupID, Level1ID, Level2ID, Le
 (104, 103, NULL, 101, 102, 103, 104, NULL, NULL, NULL, N'A02BC'),
 (105, 104, NULL, 101, 102, 103, 104, 105, NULL, NULL, N'A02BC01'),
 (106, 105, NULL, 101, 102, 103, 104, 105, 106, NULL, N'Омепразол'),
-(107, 106, 6767, 101, 102, 103, 104, 105, 106, 107, N'Омез')
+(107, 106, 6769, 101, 102, 103, 104, 105, 106, 107, N'Омез'),
+(108, 0, NULL, 108, NULL, NULL, NULL, NULL, NULL, NULL, N'N'),
+(109, 108, NULL, 108, 109, NULL, NULL, NULL, NULL, NULL, N'N02'),
+(110, 109, NULL, 108, 109, 110, NULL, NULL, NULL, NULL, N'N02B'),
+(111, 110, NULL, 108, 109, 110, 111, NULL, NULL, NULL, N'N02BA'),
+(112, 111, NULL, 108, 109, 110, 111, 112, NULL, NULL, N'N02BA01'),
+(113, 112, NULL, 108, 109, 110, 111, 112, 113, NULL, N'Ацетилсалициловая кислота'),
+(114, 113, 6767, 108, 109, 110, 111, 112, 113, 114, N'Аспирин')
 GO
 INSERT INTO [PharmTerrapGroup] (Id, Name) VALUES
 (12, N'Ингибиторы протонного насоса'),
 (13, N'Гистаминомиметики'),
-(14, N'H2-гистаминоблокаторы')
+(14, N'H2-гистаминоблокаторы'),
+(15, N'Нестероидные противовоспалительные средства')
 GO
 INSERT INTO [ProdFTK] (Id, ClassId, ATC, Reestr, Pharm_Registration, Short_Name, RUS_Name, NZP) VALUES
-(6767, 12, N'A02BC01', N'П N015530/01', N'15.04.2008', N'Омез', N'Омез капсулы кишечнорастворимые 20 мг', N'омепразол'),
+(6767, 15, N'N02BA01', N'П N014536/01', N'14.04.2009', N'Аспирин', N'Аспирин таблетки 500 мг', N'ацетилсалициловая кислота'),
+(6769, 12, N'A02BC01', N'П N015530/01', N'15.04.2008', N'Омез', N'Омез капсулы кишечнорастворимые 20 мг', N'омепразол'),
 (6768, 12, N'A02BC01', N'ЛСР-001344/10', N'24.02.2010', N'Ультоп', N'Ультоп капсулы кишечнорастворимые 20 мг', N'омепразол'),
 (117, 13, N'N07CA01', N'П N011386/01', N'12.05.2009', N'Бетасерк', N'Бетасерк таблетки 24 мг', N'бетагистин')
 GO

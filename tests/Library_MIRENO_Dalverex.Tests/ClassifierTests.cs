@@ -5,11 +5,11 @@ using Xunit;
 namespace Library_MIRENO_Dalverex.Tests
 {
     // The classifiers (КФУ, Нозология/ICD-10, АТХ, ФТГ) and the diseases: the calls of the form's menu items,
-    // on the demo data (stubs/MIRENO-data_5.sql).
+    // on the demo data (stubs/MIRENO-data.sql).
     [Collection("db")]
     public class ClassifierTests
     {
-        private const string Path6767 = "ATCG0_101ATCG1_102ATCG2_103ATCG3_104ATCG4_105ATCG5_106ATCG6_107";
+        private const string Path6767 = "ATCG0_108ATCG1_109ATCG2_110ATCG3_111ATCG4_112ATCG5_113ATCG6_114";
         private readonly string cs;
 
         public ClassifierTests(StandInFixture f)
@@ -35,7 +35,7 @@ namespace Library_MIRENO_Dalverex.Tests
         public void Kfu_BioequivalenceRecords()
         {
             var r = Library_Dalverex_KFU.Get_KFU_PIdREDNZC_byIdKFU(cs, 16468);
-            Assert.Equal(new[] { "6767|Омез|Omez|15/04/2008|П N015530/01|капсулы кишечнорастворимые 20 мг|омепразол 20 мг", "6768|Ультоп|Ultop|24/02/2010|ЛСР-001344/10|капсулы кишечнорастворимые 20 мг|омепразол 20 мг" },
+            Assert.Equal(new[] { "6769|Омез|Omez|15/04/2008|П N015530/01|капсулы кишечнорастворимые 20 мг|омепразол 20 мг", "6768|Ультоп|Ultop|24/02/2010|ЛСР-001344/10|капсулы кишечнорастворимые 20 мг|омепразол 20 мг" },
                 r.Select(p => p.PrId + "|" + p.RName + "|" + p.EName + "|" + p.DATE + "|" + p.NUMBER + "|" + p.ZIP + "|" + p.COMPOS));
         }
 
@@ -43,7 +43,7 @@ namespace Library_MIRENO_Dalverex.Tests
         [Fact]
         public void Kfu_CfgCodeOfProduct()
         {
-            Assert.Equal("01-01-01-01-01", Library_Dalverex_KFU.Get_CFG_group_byPrId(cs, 6767));
+            Assert.Equal("02-01", Library_Dalverex_KFU.Get_CFG_group_byPrId(cs, 6767));
             Assert.Null(Library_Dalverex_KFU.Get_CFG_group_byPrId(cs, 100000));
         }
 
@@ -150,13 +150,13 @@ namespace Library_MIRENO_Dalverex.Tests
         [Fact]
         public void Atc_CodesOfProduct()
         {
-            Assert.Equal(new[] { "A02BC01", Path6767 }, Sorted(Library_Dalverex_ATC.Get_ATCCode_byPrId(cs, 6767)));
+            Assert.Equal(new[] { Path6767, "N02BA01" }, Sorted(Library_Dalverex_ATC.Get_ATCCode_byPrId(cs, 6767)));
             Assert.Null(Library_Dalverex_ATC.Get_ATCCode_byPrId(cs, 100000));
         }
 
         // An ATC code matches through slATC, a group path through ATCGroupsn; the array is sized by the count of the UNION.
         [Theory]
-        [InlineData("A02BC01", new[] { 6767, 6768 })]
+        [InlineData("A02BC01", new[] { 6768, 6769 })]
         [InlineData(Path6767, new[] { 6767 })]
         [InlineData("A01AA08", null)]
         public void Atc_ProductIdsOfCode(string code, int[] expected)
@@ -165,8 +165,8 @@ namespace Library_MIRENO_Dalverex.Tests
         }
 
         [Theory]
-        [InlineData("A02BC01", "6767|Омез|Omez|П N015530/01|капсулы кишечнорастворимые 20 мг|омепразол 20 мг;6768|Ультоп|Ultop|ЛСР-001344/10|капсулы кишечнорастворимые 20 мг|омепразол 20 мг")]
-        [InlineData(Path6767, "6767|Омез|Omez|П N015530/01|капсулы кишечнорастворимые 20 мг|омепразол 20 мг")]
+        [InlineData("A02BC01", "6768|Ультоп|Ultop|ЛСР-001344/10|капсулы кишечнорастворимые 20 мг|омепразол 20 мг;6769|Омез|Omez|П N015530/01|капсулы кишечнорастворимые 20 мг|омепразол 20 мг")]
+        [InlineData(Path6767, "6767|Аспирин|Aspirin|П N014536/01|таблетки 500 мг|ацетилсалициловая кислота 500 мг")]
         public void Atc_ProductRecordsOfCode(string code, string expected)
         {
             var r = Library_Dalverex_ATC.Get_ATC_PIdREDNZC_byCode(cs, code);
@@ -199,21 +199,21 @@ namespace Library_MIRENO_Dalverex.Tests
         [Fact]
         public void Ftg_GroupNameOfProduct()
         {
-            Assert.Equal("Ингибиторы протонного насоса", Library_Dalverex_KFU.Get_FТG_group_byPrId(cs, 6767));
+            Assert.Equal("Нестероидные противовоспалительные средства", Library_Dalverex_KFU.Get_FТG_group_byPrId(cs, 6767));
             Assert.Null(Library_Dalverex_KFU.Get_FТG_group_byPrId(cs, 100000));
         }
 
         [Fact]
         public void Ftg_GroupsOfProduct()
         {
-            Assert.Equal(new[] { "12" }, Library_Dalverex_FTG.Get_FTG_byPrId(cs, 6767));
+            Assert.Equal(new[] { "15" }, Library_Dalverex_FTG.Get_FTG_byPrId(cs, 6767));
             Assert.Null(Library_Dalverex_FTG.Get_FTG_byPrId(cs, 100000));
         }
 
         [Fact]
         public void Ftg_ProductIdsOfGroup()
         {
-            Assert.Equal(new[] { 6767, 6768 }, Sorted(Library_Dalverex_FTG.Get_FTG_ProdID_byidFTG(cs, 12)));
+            Assert.Equal(new[] { 6768, 6769 }, Sorted(Library_Dalverex_FTG.Get_FTG_ProdID_byidFTG(cs, 12)));
             Assert.Null(Library_Dalverex_FTG.Get_FTG_ProdID_byidFTG(cs, 14));
         }
 
@@ -229,7 +229,7 @@ namespace Library_MIRENO_Dalverex.Tests
         [Fact]
         public void Ftg_AllGroups()
         {
-            Assert.Equal(new[] { "12 Ингибиторы протонного насоса", "13 Гистаминомиметики", "14 H2-гистаминоблокаторы" },
+            Assert.Equal(new[] { "12 Ингибиторы протонного насоса", "13 Гистаминомиметики", "14 H2-гистаминоблокаторы", "15 Нестероидные противовоспалительные средства" },
                 Library_Dalverex_FTG.Get_FTG_All(cs).OrderBy(g => g.Id).Select(g => g.Id + " " + g.Name));
         }
 

@@ -6,7 +6,7 @@ using Xunit;
 namespace Library_MIRENO_Dalverex.Tests
 {
     // Photos, the export, packs, units, forms, manufacturers, basket, medical devices and БАД: the calls of the form's
-    // menu items, on the demo data (stubs/MIRENO-data_7.sql).
+    // menu items, on the demo data (stubs/MIRENO-data.sql).
     [Collection("db")]
     public class ExportTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Library_MIRENO_Dalverex.Tests
 {
-    // Documents, molecules, products and companies: the calls of the form's menu items, on the demo data (stubs/MIRENO-data_4.sql).
+    // Documents, molecules, products and companies: the calls of the form's menu items, on the demo data (stubs/MIRENO-data.sql).
     [Collection("db")]
     public class LookupTests
     {
