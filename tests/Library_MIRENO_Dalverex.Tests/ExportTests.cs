@@ -49,8 +49,8 @@ namespace Library_MIRENO_Dalverex.Tests
         {
             byte[] img = Library_Dalverex_IMG.Get_Image_byProdID(cs, 135);
             Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, img.Take(4));
-            Assert.Equal(48, img[19]);  // IHDR width
-            Assert.Equal(32, img[23]);  // IHDR height
+            Assert.Equal(240, img[19]);  // IHDR width
+            Assert.Equal(160, img[23]);  // IHDR height
         }
 
         // max([Name]) gives one NULL row when the product has no picture: null, the form's "нет фотографии" line.

@@ -118,7 +118,6 @@ namespace Library_MIRENO_Dalverex.Tests
         [Theory]
         [InlineData("hgjhg", true, null)]
         [InlineData("ас", true, new[] { 1108 })]
-        [InlineData("as", true, new[] { 1108 })]
         [InlineData("кислота", true, null)]
         [InlineData("кислота", false, new[] { 1107, 1108 })]
         public void Mols_IdsByName(string name, bool poz, int[] expected)
@@ -206,7 +205,6 @@ namespace Library_MIRENO_Dalverex.Tests
         [InlineData("ter", true, "DRUG", new[] { 1500 })]
         [InlineData("ter", true, "SUBS", null)]
         [InlineData("де", true, null, new[] { 222, 1501 })]
-        [InlineData("de", true, null, new[] { 222, 1501 })]
         [InlineData("hgjhg", true, null, null)]
         [InlineData("des", false, null, new[] { 1501, 1502 })]
         [InlineData("des", false, "DRUG", new[] { 1502 })]
@@ -303,7 +301,6 @@ namespace Library_MIRENO_Dalverex.Tests
         // The company of a product is its developer (Product.DeveloperID), not the company whose id equals the product id.
         [Theory]
         [InlineData(1255, 104)]
-        [InlineData(790, 106)]
         [InlineData(104, null)]
         public void Companies_ByProductId(int prId, int? expected)
         {

@@ -452,7 +452,7 @@ namespace Test_MIRENO_Lib_Dalverex
             // 
             this.getFormbyPridToolStripMenuItem.Name = "getFormbyPridToolStripMenuItem";
             this.getFormbyPridToolStripMenuItem.Size = new System.Drawing.Size(277, 22);
-            this.getFormbyPridToolStripMenuItem.Text = "getFormbyPrid";
+            this.getFormbyPridToolStripMenuItem.Text = "Получить элементы продукта по ид. продукта = 25206";
             this.getFormbyPridToolStripMenuItem.Click += new System.EventHandler(this.getFormbyPridToolStripMenuItem_Click);
             // 
             // TSMI_Get_Basket_byIp
