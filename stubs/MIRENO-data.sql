@@ -56,7 +56,7 @@ INSERT INTO P_DNZ (pId, rname, ename, regDate, reglRegNo, PackId, Composition, D
 (552, N'Диклофенак', N'Diclofenac', N'2011-05-30 00:00:00', N'ЛП-000552', N'таблетки 50 мг', N'диклофенак натрия 50 мг', N'Лекарственный препарат', N'KsaI', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
 (20722, N'Эналаприл', N'Enalapril', N'2012-01-10 00:00:00', N'ЛП-020722', N'таблетки 10 мг', N'эналаприл 10 мг', N'Лекарственный препарат', N'LSdl', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
 (2056, N'Амоксициллин', N'Amoxicillin', N'2010-07-07 00:00:00', N'ЛП-002056', N'капсулы 500 мг', N'амоксициллин 500 мг', N'Лекарственный препарат', N'Unk', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
-(566, N'Парацетамол', N'Paracetamol', N'2008-12-12 00:00:00', N'ЛП-000566', N'таблетки 500 мг', N'парацетамол 500 мг', N'Лекарственный препарат', N'OV', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
+(566, N'Ампициллин', N'Ampicillin', N'2008-12-12 00:00:00', N'ЛП-000566', N'таблетки 250 мг', N'ампициллин 250 мг', N'Лекарственный препарат', N'OV', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
 (222, N'Дексаметазон', N'Dexamethasone', N'2010-02-01 00:00:00', N'ЛС-000123', N'таблетки 0.5 мг', N'дексаметазон 0.5 мг', N'Лекарственный препарат', N'GRZ', N'ЛП целиком', N'Да', N'Да', N'Да', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
 (1255, N'Аспирин Кардио', N'Aspirin Cardio', N'2008-06-11 00:00:00', N'П N011428/01', N'таблетки кишечнорастворимые 100 мг', N'ацетилсалициловая кислота 100 мг', N'Лекарственный препарат', N'GRZ', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', N'4008500130308'),
 (790, N'Упсарин УПСА', N'Upsarin UPSA', N'2007-03-20 00:00:00', N'П N015047/01', N'таблетки шипучие', N'ацетилсалициловая кислота 330 мг, аскорбиновая кислота 200 мг', N'Лекарственный препарат', N'GRZ', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
@@ -220,20 +220,20 @@ GO
 
 
 -- The therapy checks. Products (their P_DNZ rows come from the products' data): 6767 Аспирин, 1255 Аспирин Кардио,
--- 790 Упсарин УПСА, 21161 Варфарин Никомед, 553 Ибупрофен, 552 Диклофенак, 20722 Эналаприл, 2056 Амоксициллин, 566 Парацетамол.
--- Molecules: 1107 ацетилсалициловая кислота, 752 варфарин (the two that interact), 1108 аскорбиновая кислота, 301 парацетамол,
--- 302 ибупрофен, 303 диклофенак, 401 амоксициллин, 501 эналаприл. MNN: 5001 ацетилсалициловая кислота, 5002 варфарин, 5003 парацетамол.
+-- 790 Упсарин УПСА, 21161 Варфарин Никомед, 553 Ибупрофен, 552 Диклофенак, 20722 Эналаприл, 2056 Амоксициллин, 566 Ампициллин.
+-- Molecules: 1107 ацетилсалициловая кислота, 752 варфарин (the two that interact), 1108 аскорбиновая кислота, 301 ампициллин,
+-- 302 ибупрофен, 303 диклофенак, 401 амоксициллин, 501 эналаприл. MNN: 5001 ацетилсалициловая кислота, 5002 варфарин, 5003 ампициллин.
 INSERT INTO Prod_Mol (ProdId, MolId, TypeId) VALUES (6767, 1107, 1)
 INSERT INTO Prod_Mol (ProdId, MolId, TypeId) VALUES (21161, 752, 1)
 INSERT INTO Prod_Mol (ProdId, MolId, TypeId) VALUES (566, 301, 1)
 GO
 INSERT INTO Mol_Name (MolId, TypeId, Name) VALUES (1107, 1, N'Ацетилсалициловая кислота')
 INSERT INTO Mol_Name (MolId, TypeId, Name) VALUES (752, 1, N'Варфарин')
-INSERT INTO Mol_Name (MolId, TypeId, Name) VALUES (301, 1, N'Парацетамол')
+INSERT INTO Mol_Name (MolId, TypeId, Name) VALUES (301, 1, N'Ампициллин')
 GO
 INSERT INTO Mol_MNN (MolId, MnnId, MnnName, MnnNameTxt, TypeId) VALUES (1107, 5001, 0x47a82a7a420c352c78bd7217986aa8a18540061050b77b6c9ef6a1429d2578f77aa4d449923df1b462afe4b289fc4bb94616d99eb66b90ba3fe9305819be44ef, N'Ацетилсалициловая кислота', 1)
 INSERT INTO Mol_MNN (MolId, MnnId, MnnName, MnnNameTxt, TypeId) VALUES (752, 5002, 0xa2ba690187cfd63516b3ced1accffb101bb09d6a2b50f866ac74f8db8a921fb7, N'Варфарин', 1)
-INSERT INTO Mol_MNN (MolId, MnnId, MnnName, MnnNameTxt, TypeId) VALUES (301, 5003, 0x41d05ef739f3713678499b7aca3b164fdcc1d20cd5461986450581579dafca20, N'Парацетамол', 1)
+INSERT INTO Mol_MNN (MolId, MnnId, MnnName, MnnNameTxt, TypeId) VALUES (301, 5003, 0x684dd1a857198c4a0f293be041839b03557a6746cfb627caf4f7e7ec11d4ad9c, N'Ампициллин', 1)
 GO
 INSERT INTO H_Interactions (ID_Interactions, MI1ID, MI1TID, MI2ID, MI2TID, type_interactions, IN_Link_ref1) VALUES (1, 5001, 1, 5002, 1, 3, 0xf1c4e6e922c5d5b463826386b9129f8ae4b3d443fda55693a80e224af2cba0be9b230a7b638047dfdbfb814c1f0a83aa75bd9f6eb08ad1275ed997c72108ac2a87ae1308fde9f02cf04c6ce46100c13c209ae612eaf3f3d66bc0ddea1946fdacaf04230dd392f1b3cf6841f3b8a3690bbfb07875e9f0d7c5d08a5a79e827fc7c1d386185fbf4776471ef5b87956cd62ab7f57ec89022cec53cbb80324fbec0ed)
 GO
@@ -252,7 +252,7 @@ INSERT INTO Pharm.DrugPrecautionsGroupLink (MolId, Name, ProdId) VALUES (302, N'
 INSERT INTO Pharm.DrugPrecautionsGroupLink (MolId, Name, ProdId) VALUES (303, N'Диклофенак', 552)
 INSERT INTO Pharm.DrugPrecautionsGroupLink (MolId, Name, ProdId) VALUES (501, N'Эналаприл', 20722)
 INSERT INTO Pharm.DrugPrecautionsGroupLink (MolId, Name, ProdId) VALUES (401, N'Амоксициллин', 2056)
-INSERT INTO Pharm.DrugPrecautionsGroupLink (MolId, Name, ProdId) VALUES (301, N'Парацетамол', 566)
+INSERT INTO Pharm.DrugPrecautionsGroupLink (MolId, Name, ProdId) VALUES (301, N'Ампициллин', 566)
 GO
 INSERT INTO DrugsATCLink (Code, Name, ParCode, ProdId) VALUES (N'N02BA01', N'Ацетилсалициловая кислота', N'N02BA', 6767)
 INSERT INTO DrugsATCLink (Code, Name, ParCode, ProdId) VALUES (N'B01AC06', N'Ацетилсалициловая кислота', N'B01AC', 6767)
@@ -263,7 +263,7 @@ INSERT INTO DrugsATCLink (Code, Name, ParCode, ProdId) VALUES (N'M01AE01', N'И�
 INSERT INTO DrugsATCLink (Code, Name, ParCode, ProdId) VALUES (N'M01AB05', N'Диклофенак', N'M01AB', 552)
 INSERT INTO DrugsATCLink (Code, Name, ParCode, ProdId) VALUES (N'C09AA02', N'Эналаприл', N'C09AA', 20722)
 INSERT INTO DrugsATCLink (Code, Name, ParCode, ProdId) VALUES (N'J01CA04', N'Амоксициллин', N'J01CA', 2056)
-INSERT INTO DrugsATCLink (Code, Name, ParCode, ProdId) VALUES (N'N02BE01', N'Парацетамол', N'N02BE', 566)
+INSERT INTO DrugsATCLink (Code, Name, ParCode, ProdId) VALUES (N'J01CA01', N'Ампициллин', N'J01CA', 566)
 GO
 INSERT INTO DrugsATC (Code, Name, ParCode) VALUES (N'M01A', N'Нестероидные противовоспалительные и противоревматические препараты', N'M01')
 INSERT INTO DrugsATC (Code, Name, ParCode) VALUES (N'N02BA', N'Салициловая кислота и ее производные', N'N02B')
@@ -286,14 +286,14 @@ INSERT INTO Allergy_Prod_Molecule (gddb_prodid, gddb_molid) VALUES (553, 302)
 INSERT INTO Allergy_Prod_Molecule (gddb_prodid, gddb_molid) VALUES (552, 303)
 GO
 INSERT INTO GDDBMol (gddb_molid, name) VALUES (401, N'Амоксициллин')
-INSERT INTO GDDBMol (gddb_molid, name) VALUES (301, N'Парацетамол')
+INSERT INTO GDDBMol (gddb_molid, name) VALUES (301, N'Ампициллин')
 INSERT INTO GDDBMol (gddb_molid, name) VALUES (1107, N'Ацетилсалициловая кислота')
 INSERT INTO GDDBMol (gddb_molid, name) VALUES (1108, N'Аскорбиновая кислота')
 INSERT INTO GDDBMol (gddb_molid, name) VALUES (302, N'Ибупрофен')
 INSERT INTO GDDBMol (gddb_molid, name) VALUES (303, N'Диклофенак')
 GO
 INSERT INTO SubstanceClass (SubstanceClassID, Name, gddb_molid) VALUES (1, N'Пенициллины', 401)
-INSERT INTO SubstanceClass (SubstanceClassID, Name, gddb_molid) VALUES (2, N'Анилиды', 301)
+INSERT INTO SubstanceClass (SubstanceClassID, Name, gddb_molid) VALUES (1, N'Пенициллины', 301)
 INSERT INTO SubstanceClass (SubstanceClassID, Name, gddb_molid) VALUES (3, N'Салицилаты', 1107)
 INSERT INTO SubstanceClass (SubstanceClassID, Name, gddb_molid) VALUES (4, N'Нестероидные противовоспалительные средства', 302)
 INSERT INTO SubstanceClass (SubstanceClassID, Name, gddb_molid) VALUES (4, N'Нестероидные противовоспалительные средства', 303)

@@ -96,13 +96,13 @@ namespace Library_MIRENO_Dalverex.Tests
             Assert.Equal(messages, r.Messages.ToArray());
         }
 
-        [Theory] // Перекр. аллергия: 2056-566 and 2056-6767 (the menu's pairs, neither shares a class or has advice), 6767-553, 553-552.
-        [InlineData(2056, 566, true, "")]
+        [Theory] // Перекр. аллергия: 2056-566 and 2056-6767 (the menu's pairs: a shared class, and nothing), 6767-553.
+        [InlineData(2056, 6767, true, "")]
         // a class pair with advice, found by either half of the UNION
         [InlineData(6767, 553, false, "Возможна перекрестная непереносимость салицилатов и других НПВС («аспириновая» астма)")]
         [InlineData(553, 6767, false, "Возможна перекрестная непереносимость салицилатов и других НПВС («аспириновая» астма)")]
         // a shared substance class
-        [InlineData(553, 552, false, "  Нестероидные противовоспалительные средства     ")]
+        [InlineData(2056, 566, false, "  Пенициллины     ")]
         public void Allergy_ReportsSharedClassesAndAdvice(int p1, int p2, bool flag, string message)
         {
             var r = CT.Check_Therapy_Allergy(con, p1, p2);
