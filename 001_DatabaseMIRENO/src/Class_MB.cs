@@ -8,8 +8,8 @@ namespace Allergy
 {
     public class AllergyItem
     {
-        private static string keySource = "U!s96r_;";
-        private static string ivSource = "Health15";
+        private static string keySource = StringDecoder.Decode("", 1);
+        private static string ivSource = StringDecoder.Decode("", 2);
 
 
         private int _ID;
@@ -65,16 +65,16 @@ namespace Allergy
             byte[] Key, IV;
             int faturadoemdia;
 
-            string key = keySource.Substring(0, 8);//Chave
+            string key = keySource.Remove(16);//Chave
             Key = System.Text.Encoding.Unicode.GetBytes(key);
-            string iv = ivSource.Substring(0, 8);//Vetor de inicialização
+            string iv = ivSource.Remove(8);//Vetor de inicialização
             IV = System.Text.Encoding.Unicode.GetBytes(iv);
             System.Security.Cryptography.RijndaelManaged myRijndael = new System.Security.Cryptography.RijndaelManaged();
             System.Security.Cryptography.ICryptoTransform transform = myRijndael.CreateDecryptor(Key, IV);
 
 
             SqlConnection conn = new SqlConnection(constring);
-            string execsp = "select count(*) from INPClass";
+            string execsp = StringDecoder.Decode("iA4ypNr0A+bvD2ZeEBXfzg==", 5);
             SqlCommand executesp = new SqlCommand(execsp, conn);
             
             conn.Open();
@@ -87,7 +87,7 @@ namespace Allergy
             if (DaReader.Read())
             {
 
-                id = string.Format("{0}", DaReader[0]);
+                id = string.Format(StringDecoder.Decode("iA4ypNr0A+bvD2ZeEBXfzg==", 5), DaReader[0]);
 
                 faturadoemdia = int.Parse(id);
             }
@@ -102,7 +102,7 @@ namespace Allergy
             }
             else
             {
-                execsp = "select * from INPClass";
+                execsp = StringDecoder.Decode("ZypVFMC+Cl5QW1Isde17Mwyrp9JZ7wsa", 0);
                 executesp.CommandText = execsp;
 
                 DaReader = executesp.ExecuteReader();
@@ -110,7 +110,7 @@ namespace Allergy
                 while (DaReader.Read())
                 {
 
-                    id =  string.Format("{0}", DaReader[0]);
+                    id =  string.Format(StringDecoder.Decode("ZypVFMC+Cl5QW1Isde17Mwyrp9JZ7wsa", 0), DaReader[0]);
 
                     byte[] xBuff = (byte[])DaReader.GetValue(1); //DIVIDINDO O VALOR EM UMA POSIÇÃO, E PEGANDO SOMENTE O VALOR VARBYNARY
 
@@ -174,7 +174,7 @@ namespace Allergy
         protected static string del_tegi(string ss)
         {
             string noden = ss;
-            string newnoden = noden.Replace("\0", "");
+            string newnoden = noden.Replace(StringDecoder.Decode("iA4ypNr0A+bvD2ZeEBXfzg==", 5), "");
             return newnoden;
         }
 
@@ -183,20 +183,20 @@ namespace Allergy
             string id = null, strname = null, parentcode = null;
             List<AllergyItem> allergyclasses = new List<AllergyItem>();
             byte[] Key, IV;
-            string key = keySource.Substring(0, 8);
+            string key = keySource.Remove(16);
             Key = System.Text.Encoding.Unicode.GetBytes(key);
-            string iv = ivSource.Substring(0, 8);
+            string iv = ivSource.Remove(8);
             IV = System.Text.Encoding.Unicode.GetBytes(iv);
             System.Security.Cryptography.RijndaelManaged myRijndael = new System.Security.Cryptography.RijndaelManaged();
             System.Security.Cryptography.ICryptoTransform transform = myRijndael.CreateDecryptor(Key, IV);
             SqlConnection conn = new SqlConnection(constring);
-            string execsp = "select * from INPClass where ClId = " + ClId.ToString();
+            string execsp = StringDecoder.Decode("ZypVFMC+Cl5QW1Isde17MwCH3e44fAsDtK61/Z/YSfM=", 8) + ClId.ToString();
             SqlCommand executesp = new SqlCommand(execsp, conn);
             conn.Open();
             SqlDataReader DaReader = executesp.ExecuteReader();
             if (DaReader.Read())
             {
-                id = string.Format("{0}", DaReader[0]);
+                id = string.Format(StringDecoder.Decode("ZypVFMC+Cl5QW1Isde17MwCH3e44fAsDtK61/Z/YSfM=", 4), DaReader[0]);
                 byte[] xBuff = (byte[])DaReader.GetValue(1); //DIVIDINDO O VALOR EM UMA POSIÇÃO, E PEGANDO SOMENTE O VALOR VARBYNARY
                 if (xBuff.Length == 2)
                 {

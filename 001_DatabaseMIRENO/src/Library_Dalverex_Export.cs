@@ -402,7 +402,7 @@ namespace Library_MIRENO_Dalverex
                         Pack_List = new List<Library_Dalverex_Product.Pack>();
                         ListPa = new List<ActivePrinciple>();
 
-                        sql = "Select IPE,NOM from PRELEMENT WHERE IPE = " + List_Mol_ID[Count2].ToString();
+                        sql = StringDecoder.Decode("", 6) + List_Mol_ID[Count2].ToString();
                         cmd.CommandText = sql;
                         reader = cmd.ExecuteReader();
                         if (!reader.Read())
@@ -414,7 +414,7 @@ namespace Library_MIRENO_Dalverex
                         Name_SB_Mol = string.Format("{0}", reader[1]);
                         reader.Close();
 
-                        sql = "Select IPE,QTE,UNITE,PARPACK from PRELEMENT WHERE IP = " + List_SB_ID[Count_Item] + " AND IPE = " + List_Mol_ID[Count2].ToString();
+                        sql = StringDecoder.Decode("", 4) + List_SB_ID[Count_Item] + StringDecoder.Decode("", 3) + List_Mol_ID[Count2].ToString();
                         cmd.CommandText = sql;
                         reader = cmd.ExecuteReader();
                         while (reader.Read())
@@ -559,7 +559,7 @@ namespace Library_MIRENO_Dalverex
                         Pack_List = new List<Library_Dalverex_Product.Pack>();
                         ListPa = new List<ActivePrinciple>();
 
-                        sql = "Select IPE,NOM from PRELEMENT WHERE IPE = " + List_Mol_ID[Count2].ToString();
+                        sql = StringDecoder.Decode("", 1) + List_Mol_ID[Count2].ToString();
                         cmd.CommandText = sql;
                         reader = cmd.ExecuteReader();
                         if (!reader.Read())
@@ -571,7 +571,7 @@ namespace Library_MIRENO_Dalverex
                         Name_SB_Mol = string.Format("{0}", reader[1]);
                         reader.Close();
 
-                        sql = "Select IPE,QTE,UNITE,PARPACK from PRELEMENT WHERE IP = " + List_SB_ID[Count_Item] + " AND IPE = " + List_Mol_ID[Count2].ToString();
+                        sql = StringDecoder.Decode("", 6) + List_SB_ID[Count_Item] + StringDecoder.Decode("", 2) + List_Mol_ID[Count2].ToString();
                         cmd.CommandText = sql;
                         reader = cmd.ExecuteReader();
                         while (reader.Read())
@@ -690,7 +690,7 @@ namespace Library_MIRENO_Dalverex
             {
                 List_Sb = new List<ActivePrinciple>();
 
-                sql = "Select IPO,QTE,UNITE,PARPACK from PACKORG WHERE CPACK = " + List_Quan1[Count1];
+                sql = StringDecoder.Decode("", 8) + List_Quan1[Count1];
                 cmd.CommandText = sql;
                 reader = cmd.ExecuteReader();
                 if (reader.Read())
@@ -761,7 +761,7 @@ namespace Library_MIRENO_Dalverex
         {
             List<Form> ListForm = new List<Form>();
             SqlConnection cnn = new SqlConnection(constring);
-            String sql = "Select f.ID,f.NOM,f.NOM_ABREGE,e.IPE,e.NOM,e.QTE from PRELEMENT e join FORME f on f.ID = e.IFORME WHERE e.IP = " + PrId;
+            String sql = StringDecoder.Decode("", 0) + PrId;
             SqlCommand cmd = new SqlCommand(sql, cnn);
             SqlDataReader reader;
 
@@ -1008,7 +1008,7 @@ namespace Library_MIRENO_Dalverex
             List<ActivePrinciple> List_Sb;
 
 
-            sql = "Select ID,CLUB,OCP from PRODUIT WHERE ID =" + PrId;
+            sql = StringDecoder.Decode("", 5) + PrId;
             cmd = new SqlCommand(sql, cnn);
             cnn.Open();
             reader = cmd.ExecuteReader();
@@ -1023,7 +1023,7 @@ namespace Library_MIRENO_Dalverex
             OCP = string.Format("{0}", reader[2]);
             reader.Close();
 
-            sql = "Select count(*) from PACKORG WHERE IP =" + PrId;
+            sql = StringDecoder.Decode("", 6) + PrId;
             cmd.CommandText = sql;
             reader = cmd.ExecuteReader();
             Count_Item = 0;
@@ -1047,7 +1047,7 @@ namespace Library_MIRENO_Dalverex
 
             ListPack = new List<Pack>();
 
-            sql = "Select IPO,LIBPACK,CPACK from PACKORG WHERE IP = " + PrId;
+            sql = StringDecoder.Decode("", 3) + PrId;
             cmd.CommandText = sql;
             reader = cmd.ExecuteReader();
             Count1 = 0;
@@ -1068,7 +1068,7 @@ namespace Library_MIRENO_Dalverex
             {
                 List_Sb = new List<ActivePrinciple>();
 
-                sql = "Select IPO,PASUBTR,PACTLB from PACKSUBS WHERE IPO =" + List_Quan1[Count1] + " Order By ORDRE";
+                sql = StringDecoder.Decode("", 8) + List_Quan1[Count1] + StringDecoder.Decode("", 5);
                 cmd.CommandText = sql;
                 reader = cmd.ExecuteReader();
 
@@ -1077,9 +1077,9 @@ namespace Library_MIRENO_Dalverex
                     ID_Item = string.Format("{0}", reader[0]);
                     ID_SB_Mol = string.Format("{0}", reader[1]);
                     Name_SB_Mol = string.Format("{0}", reader[2]);
-                    if (Name_SB_Mol == "Unite")
+                    if (Name_SB_Mol == StringDecoder.Decode("", 6))
                     {
-                        Name_SB_Mol = "";
+                        Name_SB_Mol = StringDecoder.Decode("", 2);
                     }
 
                     List_Sb.Add(new ActivePrinciple(int.Parse(ID_Item), ID_SB_Mol, Name_SB_Mol));
@@ -1088,7 +1088,7 @@ namespace Library_MIRENO_Dalverex
 
                 if (List_Quan[Count1] == "")
                 {
-                    List_Quan[Count1] = "Unit";
+                    List_Quan[Count1] = StringDecoder.Decode("", 0);
                 }
 
                 ListPack.Add(new Pack(List_Quan2[Count1], List_Quan[Count1], List_Sb));
@@ -1115,7 +1115,7 @@ namespace Library_MIRENO_Dalverex
             Library_Dalverex_Product.Pack Current_Pack;
 
 
-            sql = "Select ID,CLUB,OCP from PRODUIT WHERE ID =" + PrId;
+            sql = StringDecoder.Decode("", 1) + PrId;
             cmd = new SqlCommand(sql, cnn);
             cnn.Open();
             reader = cmd.ExecuteReader();
@@ -1130,7 +1130,7 @@ namespace Library_MIRENO_Dalverex
             OCP = string.Format("{0}", reader[2]);
             reader.Close();
 
-            sql = "Select count(*) from PACKORG WHERE IP =" + PrId;
+            sql = StringDecoder.Decode("", 2) + PrId;
             cmd.CommandText = sql;
             reader = cmd.ExecuteReader();
             Count_Item = 0;
@@ -1155,7 +1155,7 @@ namespace Library_MIRENO_Dalverex
 
             ListPack = new List<Pack>();
 
-            sql = "Select IPO,LIBPACK,CPACK from PACKORG WHERE IP = " + PrId;
+            sql = StringDecoder.Decode("", 4) + PrId;
             cmd.CommandText = sql;
             reader = cmd.ExecuteReader();
             Count1 = 0;
@@ -1176,7 +1176,7 @@ namespace Library_MIRENO_Dalverex
             {
                 List_Sb = new List<ActivePrinciple>();
 
-                sql = "Select IPO,QTE,UNITE,PARPACK from PACKORG WHERE CPACK = " + List_Quan1[Count1];
+                sql = StringDecoder.Decode("", 1) + List_Quan1[Count1];
                 cmd.CommandText = sql;
                 reader = cmd.ExecuteReader();
                 if (reader.Read())
@@ -1189,13 +1189,13 @@ namespace Library_MIRENO_Dalverex
                     reader.Close();
 
                     Current_Pack = Pac[Pac.Count - 1];
-                    if (Current_Pack.PerPack != "0")
+                    if (Current_Pack.PerPack != StringDecoder.Decode("", 0))
                     {
-                        List_Sb.Add(new ActivePrinciple(13, "Quantity", Current_Pack.PerPack));
+                        List_Sb.Add(new ActivePrinciple(13, StringDecoder.Decode("", 2), Current_Pack.PerPack));
                     }
-                    else if (Current_Pack.UnitID != "Unite")
+                    else if (Current_Pack.UnitID != StringDecoder.Decode("", 7))
                     {
-                        sql = "Select NOM From UNITE WHERE ID=" + Current_Pack.UnitID;
+                        sql = StringDecoder.Decode("", 6) + Current_Pack.UnitID;
                         cmd.CommandText = sql;
                         reader = cmd.ExecuteReader();
                         if (reader.Read())
@@ -1214,7 +1214,7 @@ namespace Library_MIRENO_Dalverex
 
                 if (List_Quan[Count1] == "")
                 {
-                    List_Quan[Count1] = "Unit";
+                    List_Quan[Count1] = StringDecoder.Decode("", 3);
                 }
 
                 ListPack.Add(new Pack(List_Quan2[Count1], List_Quan[Count1], List_Sb));

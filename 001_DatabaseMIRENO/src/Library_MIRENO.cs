@@ -76,7 +76,7 @@ namespace Library_MIRENO_Dalverex
 
              SqlConnection dbConnn = new SqlConnection( constring); //Connect database
 
-            sql = "select count(ProdID) from ProductNozology where ICDCode = '" + EscapeSqlText(Code) + "'";
+            sql = StringDecoder.Decode("", 1) + EscapeSqlText(Code) + StringDecoder.Decode("", 2);
 
             cmd = new SqlCommand(sql, dbConnn);
 
@@ -88,7 +88,7 @@ namespace Library_MIRENO_Dalverex
 
             if (dr.Read() != false) //Read the Number of list
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 7), dr[0]);
                 cou = int.Parse(g);
                 dr.Close();
             }
@@ -100,7 +100,7 @@ namespace Library_MIRENO_Dalverex
             }
 
 
-            sql = "select ProdID from ProductNozology where ICDCode = '" + EscapeSqlText(Code) + "' order by ProdID";
+            sql = StringDecoder.Decode("", 4) + EscapeSqlText(Code) + StringDecoder.Decode("", 6);
 
             cmd.CommandText = sql;
 
@@ -112,7 +112,7 @@ namespace Library_MIRENO_Dalverex
 
             while (dr.Read() != false) //Add this list to ICD_ID[]
             { 
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 4), dr[0]);
                 ICD_ID[i] = int.Parse(g);
                 i = i + 1; //Count
             }
@@ -137,7 +137,7 @@ namespace Library_MIRENO_Dalverex
 
             SqlConnection dbConnn = new SqlConnection(constring); //Connect database
 
-            sql = "select count(ICDCode) from ProductNozology where ProdID = " + id.ToString() + "";
+            sql = StringDecoder.Decode("", 1) + id.ToString() + StringDecoder.Decode("", 3);
 
             cmd = new SqlCommand(sql, dbConnn);
 
@@ -149,7 +149,7 @@ namespace Library_MIRENO_Dalverex
 
             if (dr.Read() != false) //Read the Number of list
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 7), dr[0]);
                 cou = int.Parse(g);
                 dr.Close();
             }
@@ -161,7 +161,7 @@ namespace Library_MIRENO_Dalverex
             }
 
 
-            sql = "select ICDCode from ProductNozology where ProdID = " + id.ToString() + " order by ICDCode";
+            sql = StringDecoder.Decode("", 2) + id.ToString() + StringDecoder.Decode("", 7);
 
             cmd.CommandText = sql;
 
@@ -173,7 +173,7 @@ namespace Library_MIRENO_Dalverex
 
             while (dr.Read() != false) //Add this list to ICD_ID[]
             {
-                ICD_ID[i] = string.Format("{0}", dr[0]);
+                ICD_ID[i] = string.Format(StringDecoder.Decode("", 2), dr[0]);
                 i = i + 1; //Count
             }
             dr.Close();
@@ -195,7 +195,7 @@ namespace Library_MIRENO_Dalverex
 
             SqlConnection dbConnn = new SqlConnection(constring);//Connect database
 
-            sql = "select count(r.PrId) from ProductNozology p inner join REGDATA r on r.PrId = p.ProdID where p.ICDCode = '" + EscapeSqlText(Code) + "'";
+            sql = StringDecoder.Decode("", 2) + EscapeSqlText(Code) + StringDecoder.Decode("", 4);
 
             cmd = new SqlCommand(sql, dbConnn);
 
@@ -207,7 +207,7 @@ namespace Library_MIRENO_Dalverex
 
             if (dr.Read() != false) //Read the Number of list
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 6), dr[0]);
                 Cou = int.Parse(g);
                 dr.Close();
             }
@@ -218,7 +218,7 @@ namespace Library_MIRENO_Dalverex
             }
 
 
-            sql = "select r.PrId, r.RUSNAME, r.ENGNAME, CONVERT(CHAR(10),r.NDATE,103), r.NUMBER, r.Zip, r.Compos from ProductNozology p inner join REGDATA r on r.PrId = p.ProdID where p.ICDCode = '" + EscapeSqlText(Code) + "' order by r.PrId";
+            sql = StringDecoder.Decode("", 6) + EscapeSqlText(Code) + StringDecoder.Decode("", 4);
 
             cmd.CommandText = sql;
 
@@ -230,19 +230,19 @@ namespace Library_MIRENO_Dalverex
 
             while (dr.Read() != false)//Add this list to rlist
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 5), dr[0]);
 
-                sRName = string.Format("{0}", dr[1]);
+                sRName = string.Format(StringDecoder.Decode("", 3), dr[1]);
 
-                sEName = string.Format("{0}", dr[2]);
+                sEName = string.Format(StringDecoder.Decode("", 3), dr[2]);
 
-                sDate = string.Format("{0}", dr[3]);
+                sDate = string.Format(StringDecoder.Decode("", 5), dr[3]);
               
-                sNumber = string.Format("{0}", dr[4]);
+                sNumber = string.Format(StringDecoder.Decode("", 6), dr[4]);
                 
-                sZip = string.Format("{0}", dr[5]);
+                sZip = string.Format(StringDecoder.Decode("", 3), dr[5]);
                 
-                sCompos = string.Format("{0}", dr[6]);
+                sCompos = string.Format(StringDecoder.Decode("", 5), dr[6]);
                 
                 rlist.Add(new ProductRecord (int.Parse(g), sRName, sEName, sDate, sNumber, sZip, sCompos));
 
@@ -260,7 +260,7 @@ namespace Library_MIRENO_Dalverex
         }
 
 
-        private string iCodeICD = "";
+        private string iCodeICD = StringDecoder.Decode("", 5);
 
         public static List<IcdEntry> Get_ICD_IcCN_byLev0(string constring)  //Get code and name for Level 0 (Chapter)
         {
@@ -272,7 +272,7 @@ namespace Library_MIRENO_Dalverex
 
             SqlConnection dbConnn = new SqlConnection(constring); //Connect database
 
-            sql = "select count(ICDCode) from Nozology where Lev = 0";
+            sql = StringDecoder.Decode("", 4);
 
             cmd = new SqlCommand(sql, dbConnn);
 
@@ -284,7 +284,7 @@ namespace Library_MIRENO_Dalverex
 
             if (dr.Read() != false) //Read the Number of list
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 7), dr[0]);
                 Cou = int.Parse(g);
                 dr.Close();
             }
@@ -296,7 +296,7 @@ namespace Library_MIRENO_Dalverex
                 dbConnn.Close();
                 return Temp = null;
             }
-            sql = "select ICDCode, Chapter, Name from Nozology where Lev = 0 order by ICDCode";
+            sql = StringDecoder.Decode("", 1);
 
             cmd.CommandText = sql;
 
@@ -305,11 +305,11 @@ namespace Library_MIRENO_Dalverex
 
             while (dr.Read() != false)  //Add this list to rIcCN
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 3), dr[0]);
 
-                sCode = string.Format("{0}", dr[1]);
+                sCode = string.Format(StringDecoder.Decode("", 6), dr[1]);
 
-                sName = string.Format("{0}", dr[2]);
+                sName = string.Format(StringDecoder.Decode("", 0), dr[2]);
 
                 rIcCN.Add(new IcdEntry(g, sCode, sName));
 
@@ -340,7 +340,7 @@ namespace Library_MIRENO_Dalverex
             lenCode = Code.Length;
             if (7 < lenCode || lenCode < 7) //Check the length of Code
             {
-                rIcCN.Add(new IcdEntry("Ошибка", "Неверная длина кода", "Код должен содержать 7 символов, например 'A00-B99'")); //Add to rIcCN
+                rIcCN.Add(new IcdEntry(StringDecoder.Decode("", 0), StringDecoder.Decode("", 8), StringDecoder.Decode("", 5))); //Add to rIcCN
                 return Temp = rIcCN;
             }
 
@@ -352,7 +352,7 @@ namespace Library_MIRENO_Dalverex
 
             dbConnn = new SqlConnection(constring);
 
-            sql = "select count(ICDCode) from Nozology where Lev = 1 and CodeFrom >= '" + EscapeSqlText(sprefix) + "' and CodeTo <= '" + EscapeSqlText(schap) + "'"; //Check the number of list
+            sql = StringDecoder.Decode("", 6) + EscapeSqlText(sprefix) + StringDecoder.Decode("", 0) + EscapeSqlText(schap) + StringDecoder.Decode("", 1); //Check the number of list
 
             cmd = new SqlCommand(sql, dbConnn);
 
@@ -364,7 +364,7 @@ namespace Library_MIRENO_Dalverex
 
             if (dr.Read() != false) //Read a Count list
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 7), dr[0]);
 
                 Cou = int.Parse(g);
                 dr.Close();
@@ -377,7 +377,7 @@ namespace Library_MIRENO_Dalverex
             }
 
 
-            sql = "select ICDCode, Chapter, Name from Nozology where Lev = 1 and CodeFrom >= '" + EscapeSqlText(sprefix) + "' and CodeTo <= '" + EscapeSqlText(schap) + "' order by ICDCode"; //Loop a Fetch list
+            sql = StringDecoder.Decode("", 5) + EscapeSqlText(sprefix) + StringDecoder.Decode("", 4) + EscapeSqlText(schap) + StringDecoder.Decode("", 4); //Loop a Fetch list
 
             cmd.CommandText = sql;
 
@@ -386,11 +386,11 @@ namespace Library_MIRENO_Dalverex
 
             while (dr.Read() != false) //Add this list to rIcCN
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 2), dr[0]);
 
-                sCode = string.Format("{0}", dr[1]);
+                sCode = string.Format(StringDecoder.Decode("", 6), dr[1]);
 
-                sName = string.Format("{0}", dr[2]);
+                sName = string.Format(StringDecoder.Decode("", 0), dr[2]);
 
                 rIcCN.Add(new IcdEntry(g, sCode, sName));
             }
@@ -421,7 +421,7 @@ namespace Library_MIRENO_Dalverex
             lenCode = Code.Length;
             if (7 < lenCode || lenCode < 7) //Check the length of Code
             {
-                rIcCN.Add(new IcdEntry("Ошибка", "Неверная длина кода", "Код должен содержать 7 символов, например 'A00-A99'")); //Add to rIcCN
+                rIcCN.Add(new IcdEntry(StringDecoder.Decode("", 5), StringDecoder.Decode("", 3), StringDecoder.Decode("", 1))); //Add to rIcCN
                 return Temp = rIcCN;
             }
 
@@ -433,7 +433,7 @@ namespace Library_MIRENO_Dalverex
 
             dbConnn = new SqlConnection(constring);
 
-            sql = "select count(ICDCode) from Nozology where Lev = 2 and CodeFrom >= '" + EscapeSqlText(sprefix) + "' and CodeTo <= '" + EscapeSqlText(sgroup) + "'";  //Check the number Count
+            sql = StringDecoder.Decode("", 3) + EscapeSqlText(sprefix) + StringDecoder.Decode("", 2) + EscapeSqlText(sgroup) + StringDecoder.Decode("", 4);  //Check the number Count
 
             cmd = new SqlCommand(sql, dbConnn);
 
@@ -445,7 +445,7 @@ namespace Library_MIRENO_Dalverex
 
             if (dr.Read() != false) //Read a Count list
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 3), dr[0]);
 
                 Cou = int.Parse(g);
                 dr.Close();
@@ -457,7 +457,7 @@ namespace Library_MIRENO_Dalverex
                 return Temp = null;
             }
 
-            sql = "select ICDCode, Chapter, Name from Nozology where Lev = 2 and CodeFrom >= '" + EscapeSqlText(sprefix) + "' and CodeTo <= '" + EscapeSqlText(sgroup) + "' order by ICDCode"; //Loop a Fetch list
+            sql = StringDecoder.Decode("", 6) + EscapeSqlText(sprefix) + StringDecoder.Decode("", 2) + EscapeSqlText(sgroup) + StringDecoder.Decode("", 3); //Loop a Fetch list
 
             cmd.CommandText = sql;
 
@@ -466,11 +466,11 @@ namespace Library_MIRENO_Dalverex
 
             while (dr.Read() != false) //Add this list to rIcCN
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 2), dr[0]);
 
-                sCode = string.Format("{0}", dr[1]);
+                sCode = string.Format(StringDecoder.Decode("", 7), dr[1]);
 
-                sName = string.Format("{0}", dr[2]);
+                sName = string.Format(StringDecoder.Decode("", 4), dr[2]);
 
                 rIcCN.Add(new IcdEntry(g, sCode, sName));
             }
@@ -501,13 +501,13 @@ namespace Library_MIRENO_Dalverex
 
             if (3 < lenCode || lenCode < 3) //Check the length of Code
             {
-                rIcCN.Add(new IcdEntry("Ошибка", "Неверная длина кода", "Код должен содержать 3 символа, например 'A04'")); //Add to rIcCN
+                rIcCN.Add(new IcdEntry(StringDecoder.Decode("", 7), StringDecoder.Decode("", 2), StringDecoder.Decode("", 8))); //Add to rIcCN
                 return Temp = rIcCN;
             }
 
             dbConnn = new SqlConnection(constring);
 
-            sql = "select count(ICDCode) from Nozology where Lev = 3 and CodeFrom = '" + EscapeSqlText(Code) + "'"; //Check the number Count
+            sql = StringDecoder.Decode("", 8) + EscapeSqlText(Code) + StringDecoder.Decode("", 2); //Check the number Count
 
             cmd = new SqlCommand(sql, dbConnn);
 
@@ -519,7 +519,7 @@ namespace Library_MIRENO_Dalverex
 
             if (dr.Read() != false) //Read a Count list
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 6), dr[0]);
 
                 Cou = int.Parse(g);
                 dr.Close();
@@ -531,7 +531,7 @@ namespace Library_MIRENO_Dalverex
                 return Temp = null;
             }
 
-            sql = "select ICDCode, Chapter, Name from Nozology where Lev = 3 and CodeFrom = '" + EscapeSqlText(Code) + "' order by ICDCode";//Loop a Fetch list
+            sql = StringDecoder.Decode("", 5) + EscapeSqlText(Code) + StringDecoder.Decode("", 6);//Loop a Fetch list
 
             cmd.CommandText = sql;
 
@@ -540,11 +540,11 @@ namespace Library_MIRENO_Dalverex
 
             while (dr.Read() != false) //Add this list to rIcCN
             {
-                g = string.Format("{0}", dr[0]);
+                g = string.Format(StringDecoder.Decode("", 2), dr[0]);
 
-                sCode = string.Format("{0}", dr[1]);
+                sCode = string.Format(StringDecoder.Decode("", 7), dr[1]);
 
-                sName = string.Format("{0}", dr[2]);
+                sName = string.Format(StringDecoder.Decode("", 6), dr[2]);
 
                 rIcCN.Add(new IcdEntry(g, sCode, sName));
             }

@@ -265,14 +265,14 @@ internal class QueryService
         List<int> list2 = new List<int>();
         List<NamedValue> result = new List<NamedValue>();
         SqlConnection sqlConnection = new SqlConnection(connectionString);
-        string cmdText = "select MolId, TypeId from Prod_Mol where ProdId = " + code + " order by MolId";
+        string cmdText = StringDecoder.Decode("", 3) + code + StringDecoder.Decode("", 4);
         SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
         sqlConnection.Open();
         SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
         while (sqlDataReader.Read())
         {
-            string text = string.Format("{0}", sqlDataReader[1]);
-            string text2 = string.Format("{0}", sqlDataReader[0]);
+            string text = string.Format(StringDecoder.Decode("", 2), sqlDataReader[1]);
+            string text2 = string.Format(StringDecoder.Decode("", 5), sqlDataReader[0]);
             if (text != "" && text != null && text2 != "" && text2 != null)
             {
                 try
@@ -292,12 +292,12 @@ internal class QueryService
         {
             for (int num = 0; num < list.Count; num++)
             {
-                cmdText = "select Name from Mol_Name where TypeId = " + list2[num] + " and MolId = " + list[num];
+                cmdText = StringDecoder.Decode("", 2) + list2[num] + StringDecoder.Decode("", 0) + list[num];
                 sqlCommand.CommandText = cmdText;
                 sqlDataReader = sqlCommand.ExecuteReader();
                 if (sqlDataReader.Read())
                 {
-                    string text2 = string.Format("{0}", sqlDataReader[0]);
+                    string text2 = string.Format(StringDecoder.Decode("", 5), sqlDataReader[0]);
                     NamedValue item3 = new NamedValue(list[num], text2);
                     result.Add(item3);
                 }
@@ -316,14 +316,14 @@ internal class QueryService
         List<NamedValue> result = new List<NamedValue>();
 
         SqlConnection sqlConnection = new SqlConnection(connectionString);
-        string cmdText = "select MolId, TypeId from Mol_Name where MolId = " + code;
+        string cmdText = StringDecoder.Decode("", 6) + code;
         SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
         sqlConnection.Open();
         SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
         while (sqlDataReader.Read())
         {
-            string text = string.Format("{0}", sqlDataReader[1]);
-            string text2 = string.Format("{0}", sqlDataReader[0]);
+            string text = string.Format(StringDecoder.Decode("", 2), sqlDataReader[1]);
+            string text2 = string.Format(StringDecoder.Decode("", 6), sqlDataReader[0]);
             if (text != "" && text != null && text2 != "" && text2 != null)
             {
                 try
@@ -343,12 +343,12 @@ internal class QueryService
         {
             for (int num = 0; num < list.Count; num++)
             {
-                cmdText = "select Name from Mol_Name where TypeId = " + list2[num] + " and MolId = " + list[num];
+                cmdText = StringDecoder.Decode("", 5) + list2[num] + StringDecoder.Decode("", 3) + list[num];
                 sqlCommand.CommandText = cmdText;
                 sqlDataReader = sqlCommand.ExecuteReader();
                 if (sqlDataReader.Read())
                 {
-                    string text2 = string.Format("{0}", sqlDataReader[0]);
+                    string text2 = string.Format(StringDecoder.Decode("", 4), sqlDataReader[0]);
                     NamedValue item3 = new NamedValue(list[num], text2);
                     result.Add(item3);
                 }
@@ -364,13 +364,13 @@ internal class QueryService
     {
         int result = -1;
         SqlConnection sqlConnection = new SqlConnection(connectionString);
-        string cmdText = "select TypeId from Prod_Mol where ProdId = " + code + " order by MolId";
+        string cmdText = StringDecoder.Decode("", 3) + code + StringDecoder.Decode("", 6);
         SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
         sqlConnection.Open();
         SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
         while (sqlDataReader.Read())
         {
-            string text = string.Format("{0}", sqlDataReader[0]);
+            string text = string.Format(StringDecoder.Decode("", 2), sqlDataReader[0]);
             if (text != "" && text != null)
             {
                 try
@@ -397,16 +397,16 @@ internal class QueryService
         sqlConnection.Open();
         for (int num = 0; num < items.Count; num++)
         {
-            string text = "select MnnId, MnnName, TypeId from Mol_MNN where MolId = " + items[num].GetKey() + " order by MnnId";
+            string text = StringDecoder.Decode("", 3) + items[num].GetKey() + StringDecoder.Decode("", 8);
             SqlCommand sqlCommand = new SqlCommand(text, sqlConnection);
             SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
             List<Record> list = new List<Record>();
             while (sqlDataReader.Read())
             {
-                string text4 = string.Format("{0}", sqlDataReader[0]);
+                string text4 = string.Format(StringDecoder.Decode("", 4), sqlDataReader[0]);
                 byte[] array = (byte[])sqlDataReader.GetValue(1);
                 string text2 = RijndaelDecryptor.Decrypt(array);
-                string text3 = string.Format("{0}", sqlDataReader[2]);
+                string text3 = string.Format(StringDecoder.Decode("", 6), sqlDataReader[2]);
                 if (text4 != "" && text4 != null && text3 != "" && text3 != null)
                 {
                     try
@@ -447,19 +447,19 @@ internal class QueryService
         for (int num = 0; num < items.Count; num++)
         {
             string[] array = new string[5];
-            array[0] = "select MnnId, MnnNameTxt from Mol_MNN where MolId = ";
+            array[0] = StringDecoder.Decode("", 2);
             array[1] = "" + items[num].GetKey();
-            array[2] = " and TypeId = ";
+            array[2] = StringDecoder.Decode("", 5);
             array[3] = "" + weight;
-            array[4] = " order by MnnId";
+            array[4] = StringDecoder.Decode("", 8);
             string cmdText = string.Concat(array);
             SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
             SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
             List<Record> list = new List<Record>();
             while (sqlDataReader.Read())
             {
-                string text = string.Format("{0}", sqlDataReader[0]);
-                string text2 = string.Format("{0}", sqlDataReader[1]);
+                string text = string.Format(StringDecoder.Decode("", 5), sqlDataReader[0]);
+                string text2 = string.Format(StringDecoder.Decode("", 5), sqlDataReader[1]);
                 if (text != "" && text != null)
                 {
                     try

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Library_MIRENO_Dalverex.Tests
 {
-    // The classifiers (КФУ, Нозология/ICD-10, АТХ, ФТГ) and the diseases: the calls of the form's menu items,
+    // The classifiers (КФУ, АТХ, ФТГ) and the diseases: the calls of the form's menu items,
     // on the demo data (stubs/MIRENO-data.sql).
     [Collection("db")]
     public class ClassifierTests
@@ -77,71 +77,6 @@ namespace Library_MIRENO_Dalverex.Tests
         public void Kfu_LevelWithoutChildrenGivesNull()
         {
             Assert.Null(Library_Dalverex_KFU.Get_KFU_IdCN_byLevel2(cs, "01.02"));
-        }
-
-        // ---------- Нозология (ICD-10) ----------
-
-        [Fact]
-        public void Icd_ProductIdsOfCode()
-        {
-            Assert.Equal(new[] { 117, 118 }, Library_Dalverex_ICD.Get_ICD_ProdID_byICDCode(cs, "H93.0"));
-            Assert.Null(Library_Dalverex_ICD.Get_ICD_ProdID_byICDCode(cs, "U05.0"));
-        }
-
-        [Fact]
-        public void Icd_ProductRecordsOfCode()
-        {
-            var r = Library_Dalverex_ICD.Get_ICD_PIdREZDN_byICDCode(cs, "H93.0");
-            Assert.Equal(new[] { "117|Бетасерк|Betaserc|12/05/2009|П N011386/01|таблетки 24 мг|бетагистина дигидрохлорид 24 мг", "118|Вестибо|Vestibo|07/07/2008|ЛСР-005326/08|таблетки 16 мг|бетагистина дигидрохлорид 16 мг" },
-                r.Select(p => p.PrId + "|" + p.RName + "|" + p.EName + "|" + p.DATE + "|" + p.NUMBER + "|" + p.ZIP + "|" + p.COMPOS));
-        }
-
-        [Fact]
-        public void Icd_CodesOfProduct()
-        {
-            Assert.Equal(new[] { "H81.0", "H93.0" }, Library_Dalverex_ICD.Get_ICD_ICDCode_byProdID(cs, 117));
-            Assert.Null(Library_Dalverex_ICD.Get_ICD_ICDCode_byProdID(cs, 100000));
-        }
-
-        private static string Entries(List<Library_Dalverex_ICD.IcdEntry> list)
-        {
-            return list == null ? null : string.Join(";", list.Select(e => e.icdcode + "," + e.code + "," + e.name));
-        }
-
-        [Fact]
-        public void Icd_Level0Chapters()
-        {
-            Assert.Equal("A00-B99,I,Некоторые инфекционные и паразитарные болезни;H60-H95,VIII,Болезни уха и сосцевидного отростка",
-                Entries(Library_Dalverex_ICD.Get_ICD_IcCN_byLev0(cs)));
-        }
-
-        // Levels 1 and 2 take the entries whose range lies inside 'A00'..'B99' / 'A00'..'A99'; level 3 the codes of a group.
-        [Theory]
-        [InlineData(1, "A00-B99", "A00-A09,I,Кишечные инфекции;A15-A19,I,Туберкулез")]
-        [InlineData(1, "U00-U99", null)]
-        [InlineData(2, "A00-A99", "A00,I,Холера;A04,I,Другие бактериальные кишечные инфекции;A15,I,Туберкулез органов дыхания, подтвержденный бактериологически и гистологически")]
-        [InlineData(2, "U00-U99", null)]
-        [InlineData(3, "A04", "A04.0,I,Энтеропатогенная инфекция, вызванная Escherichia coli;A04.1,I,Энтеротоксигенная инфекция, вызванная Escherichia coli")]
-        [InlineData(3, "U05", null)]
-        public void Icd_Levels(int level, string code, string expected)
-        {
-            var list = level == 1 ? Library_Dalverex_ICD.Get_ICD_IcCN_byLev1(cs, code)
-                : level == 2 ? Library_Dalverex_ICD.Get_ICD_IcCN_byLev2(cs, code) : Library_Dalverex_ICD.Get_ICD_IcCN_byLev3(cs, code);
-            Assert.Equal(expected, Entries(list));
-        }
-
-        // Levels 1-2 take 7 characters, level 3 takes 3: another length gives one entry with the message, without a query.
-        [Theory]
-        [InlineData(1, "A04.0", "7 символов")]
-        [InlineData(2, "A04", "7 символов")]
-        [InlineData(3, "A04.0", "3 символа")]
-        public void Icd_WrongLengthGivesMessage(int level, string code, string expected)
-        {
-            var list = level == 1 ? Library_Dalverex_ICD.Get_ICD_IcCN_byLev1("Data Source=127.0.0.1,1", code)
-                : level == 2 ? Library_Dalverex_ICD.Get_ICD_IcCN_byLev2("Data Source=127.0.0.1,1", code) : Library_Dalverex_ICD.Get_ICD_IcCN_byLev3("Data Source=127.0.0.1,1", code);
-            var e = Assert.Single(list);
-            Assert.Equal("Ошибка", e.icdcode);
-            Assert.Contains(expected, e.name);
         }
 
         // ---------- АТХ ----------

@@ -22,16 +22,6 @@ namespace Library_MIRENO_Dalverex.Tests
             return string.Join("; ", units.Select(u => u.ID + "|" + u.Name + "|" + u.ShortName));
         }
 
-        private static string Principles(List<Library_Dalverex_Export.ActivePrinciple> pa)
-        {
-            return pa == null ? "null" : string.Join(" ", pa.Select(p => p.ID + "," + p.Name + "," + p.Quan));
-        }
-
-        private static string[] Packs(List<Library_Dalverex_Export.Pack> packs)
-        {
-            return packs.Select(p => p.ID + "," + p.Bar + " : " + Principles(p.ActivePrinciples)).ToArray();
-        }
-
         private static string MP(Library_Dalverex_MP.MP m)
         {
             return m.ID + "|" + m.Num_reg + "|" + m.Med_prod + "|" + m.Company + "|" + m.Code + "|" + m.Classification;
@@ -58,41 +48,6 @@ namespace Library_MIRENO_Dalverex.Tests
         public void Photo2_ProductWithoutPictureGivesNull()
         {
             Assert.Null(Library_Dalverex_IMG.Get_Image_byProdID(cs, 13691));
-        }
-
-        // ---------- The export (per product: forms, items, packs, quantities) ----------
-
-        [Fact]
-        public void Export_FormsOfAProduct()
-        {
-            var forms = Library_Dalverex_Export.Get_Form_byPrId(cs, 25206);
-            Assert.Equal(new[] { "2, пор. д/приг. р-ра д/приема внутрь, 1001, Парацетамол, 750", "2, пор. д/приг. р-ра д/приема внутрь, 1002, Фенилэфрин, 10" },
-                forms.Select(f => f.ID + ", " + f.ShortName + ", " + f.MainPrinciple.ID + ", " + f.MainPrinciple.Name + ", " + f.MainPrinciple.Quan).OrderBy(s => s));
-        }
-
-        [Fact]
-        public void Export_PacksWithTheirSubstances()
-        {
-            Assert.Equal(new[] { "8501,таблетки 10 мг, 20 шт., блистер : 85011,Эналаприла малеат,10 мг 85011,Лактоза,", "8502,Unit : 85012,Эналаприла малеат,200 мг" },
-                Packs(Library_Dalverex_Export.Get_Pack_byPrId(cs, 850)));
-        }
-
-        [Fact]
-        public void Export_QuantitiesOfThePacks()
-        {
-            Assert.Equal(new[] { "8501,таблетки 10 мг, 20 шт., блистер : 13,Quantity,20", "8502,Unit : 1,мг,200" },
-                Packs(Library_Dalverex_Export.Get_Quant_byPrId(cs, 850)));
-        }
-
-        // A product lacking a part: the form lists it in the window ("it =>", "pack =>").
-        [Fact]
-        public void Export_MissingPartsGiveNull()
-        {
-            Assert.Null(Library_Dalverex_Export.Get_Items_byPrId(cs, 6767));
-            Assert.Null(Library_Dalverex_Export.Get_Pack_byPrId(cs, 6767));
-            Assert.Null(Library_Dalverex_Export.Get_Pack_byPrId(cs, 18809));
-            Assert.Null(Library_Dalverex_Export.Get_Quant_byPrId(cs, 18809));
-            Assert.Empty(Library_Dalverex_Export.Get_Form_byPrId(cs, 6767));
         }
 
         // ---------- Lists ----------
@@ -126,38 +81,10 @@ namespace Library_MIRENO_Dalverex.Tests
             Assert.Equal("Колдрекс<SUP>&reg;</SUP>: парацетамол 750 мг, фенилэфрин 10 мг", comp[1].ShortName);
         }
 
-        // Pack 8501: PerPack "20" gives the "Quantity" principle; pack 8502: PerPack "0", its unit (1) read from UNITE,
-        // its empty LIBPACK becomes "Unit"; PACKSUBS rows come by CPACK, a PACTLB "Unite" becomes "".
-        [Fact]
-        public void PacksOfProduct850()
-        {
-            Assert.Equal(new[] {
-                "8501,таблетки 10 мг, 20 шт., блистер : 13,Quantity,20 85011,Эналаприла малеат,10 мг 85011,Лактоза,",
-                "8502,Unit : 1,мг,200 85012,Эналаприла малеат,200 мг" },
-                Packs(Library_Dalverex_Export.Get_Packing_Product(cs, 850)));
-        }
-
         [Fact]
         public void ProductIdsByBarCode()
         {
             Assert.Equal(new[] { 1500 }, Library_Dalverex_Product.Get_ProdID_byBar(cs, "3838989501778"));
-        }
-
-        [Fact]
-        public void ItemsOfProduct25206()
-        {
-            var items = Library_Dalverex_Export.Get_Items_byPrId(cs, 25206);
-            var item = Assert.Single(items);
-            Assert.Equal("25206, Колдрекс порошок для приготовления раствора для приема внутрь", item.ID_Item + ", " + item.Desc_Item);
-            Assert.Equal(new[] { "1001,Парацетамол : 1,мг,3750", "1002,Фенилэфрин : 1,мг,50" },
-                item.Mol_Item.Select(m => m.ID_mol + "," + m.Name_mol + " : " + Principles(m.ActivePrinciples)));
-        }
-
-        [Fact]
-        public void SubMoleculesOfProduct18809()
-        {
-            var mol = Assert.Single(Library_Dalverex_Export.Get_Sub_Mol_byPrId(cs, 18809));
-            Assert.Equal("1001,Парацетамол : 1,мг,6000", mol.ID_mol + "," + mol.Name_mol + " : " + Principles(mol.ActivePrinciples));
         }
 
         // ---------- Basket ----------

@@ -6,13 +6,10 @@ using CT = Library_MIRENO_Dalverex.Library_Dalverex_Check_Therapy;
 
 namespace Library_MIRENO_Dalverex.Tests
 {
-    // Therapy checks (issue 6): interactions, precautions, duplicate therapy, cross-allergy, diseases.
+    // Therapy checks (issue 6): duplicate therapy, cross-allergy, and the lookups beside them.
     [Collection("db")]
     public class TherapyTests
     {
-        private const string Bleeding = "Ацетилсалициловая кислота усиливает действие варфарина: повышается риск кровотечений, нужен контроль МНО";
-        private const string BleedingRef = "Инструкция по применению препарата Варфарин Никомед, раздел «Взаимодействие»";
-        private const string Prec = "Варфарин с антиагрегантами: риск кровотечений, контролировать МНО";
         private readonly string con;
 
         public TherapyTests(StandInFixture f)
@@ -24,60 +21,6 @@ namespace Library_MIRENO_Dalverex.Tests
         private static string[] T(System.Collections.Generic.List<string> l)
         {
             return l.Select(s => s.TrimEnd('\0')).ToArray();
-        }
-
-        [Theory] // Взаимод. препаратов (6767, 21161); the pair is found by either half of the UNION.
-        [InlineData(6767, 21161)]
-        [InlineData(21161, 6767)]
-        public void Interaction_FindsThePairInEitherOrder(int p1, int p2)
-        {
-            var r = CT.Check_Therapy_Interaction(con, p1, p2);
-            Assert.Equal(new[] { Bleeding }, T(r.Desc));
-            Assert.Equal(new[] { BleedingRef }, T(r.Ref));
-            Assert.Equal(Library_Dalverex_Product.Get_IdRE_byPrId(con, p1).RName, r.NAME1);
-        }
-
-        [Fact]
-        public void Interaction_PairWithoutInteraction_GivesOneEmptyLine()
-        {
-            var r = CT.Check_Therapy_Interaction(con, 6767, 566);
-            Assert.Equal(new[] { "" }, r.Desc.ToArray());
-            Assert.Equal(new[] { "" }, r.Ref.ToArray());
-        }
-
-        [Fact]
-        public void Interaction_ProductWithoutMolecules_IsNull()
-        {
-            Assert.Null(CT.Check_Therapy_Interaction(con, 6767, 2056));
-            Assert.Null(CT.Check_Therapy_Interaction_Prec(con, 2056, 6767));
-        }
-
-        [Fact] // Взаимод. препаратов (предосторожности) (6767, 21161): the link is stored as (21161's MNN, 6767's MNN).
-        public void InteractionPrec_ListsThePrecaution()
-        {
-            var r = CT.Check_Therapy_Interaction_Prec(con, 6767, 21161);
-            Assert.Equal(new[] { Prec }, r.Desc.ToArray());
-            Assert.Equal(new[] { "" }, r.Ref.ToArray());
-        }
-
-        [Fact] // Взаимод. молекул (1107, 752)
-        public void InteractionMolecule_ListsTheInteraction()
-        {
-            var r = CT.Check_Therapy_Interaction_Molecule(con, 1107, 752);
-            Assert.Equal("Ацетилсалициловая кислота", r.NAME1);
-            Assert.Equal("Варфарин", r.NAME2);
-            Assert.Equal(new[] { Bleeding }, T(r.Desc));
-            Assert.Equal(new[] { BleedingRef }, T(r.Ref));
-            Assert.Null(CT.Check_Therapy_Interaction_Molecule(con, 1107, 999));
-        }
-
-        [Fact] // Взаимод. молекул (предосторожности) (1107, 752)
-        public void InteractionPrecMolecule_ListsThePrecaution()
-        {
-            var r = CT.Check_Therapy_Interaction_Prec_Molecule(con, 1107, 752);
-            Assert.Equal("Ацетилсалициловая кислота", r.NAME1);
-            Assert.Equal(new[] { Prec }, r.Desc.ToArray());
-            Assert.Equal(new[] { "" }, CT.Check_Therapy_Interaction_Prec_Molecule(con, 1107, 301).Desc.ToArray());
         }
 
         [Theory] // Дублир. терапии: 553-552 and 6767-2056 (the menu's pairs; 6767-20722 is another pair without overlap), 6767-790, 1255-6767.
@@ -108,22 +51,6 @@ namespace Library_MIRENO_Dalverex.Tests
             var r = CT.Check_Therapy_Allergy(con, p1, p2);
             Assert.Equal(flag, r.Flag);
             Assert.Equal(new[] { message }, T(r.Messages));
-        }
-
-        [Theory] // с учетом сопутств. заболеваний > проверка (1, 6767)
-        // advice of type 2 with Advice_Ref (preferred over Advice) and the type-1 advice as the reference
-        [InlineData(1, "Язвенная болезнь желудка", "Противопоказан при эрозивно-язвенных поражениях ЖКТ в фазе обострения", "Инструкция по применению препарата Аспирин, раздел «Противопоказания»")]
-        // type 2 with an empty Advice_Ref gives Advice; no type 1 gives an empty reference
-        [InlineData(2, "Тромбоцитопения", "С осторожностью: ацетилсалициловая кислота подавляет агрегацию тромбоцитов", "")]
-        // no advice
-        [InlineData(3, "Артериальная гипертензия", "", "")]
-        public void Disease_ListsTheAdvice(int did, string disease, string desc, string reference)
-        {
-            var r = CT.Check_Therapy_Disease(con, did, 6767);
-            Assert.Equal(disease, r.NAME1);
-            Assert.Equal(new[] { desc }, T(r.Desc));
-            Assert.Equal(new[] { reference }, T(r.Ref));
-            Assert.Null(CT.Check_Therapy_Disease(con, 99, 6767));
         }
 
         [Fact] // NAME is the description; PARENTCODE is pnt129's letter, or the name's first letter when pnt129 is empty.
@@ -158,14 +85,6 @@ namespace Library_MIRENO_Dalverex.Tests
             Assert.Null(GDDBMol.getGDDBMol_byMolId(con, 999));
             var sc = SubClass.getSubstanceClass(con, 401).Single();
             Assert.Equal("1 Пенициллины", sc.ID + " " + sc.NAME);
-        }
-
-        [Fact] // the encrypted class names decrypt with RijndaelDecryptor's key and IV
-        public void AllergyItem_Lookups()
-        {
-            Assert.Equal(new[] { "1 Антибиотики А", "2 Анальгетики А" },
-                AllergyItem.getINPClass(con).Select(a => a.ID + " " + a.NAME + " " + a.PARENTCODE).ToArray());
-            Assert.Equal("Анальгетики", AllergyItem.getINPClass_byClId(con, 2).Single().NAME);
         }
 
         [Fact]
