@@ -223,22 +223,6 @@ CREATE TABLE ProductBio (
     PBOrder int
 )
 GO
--- Nozology: ICD-10. Lev 0 = chapters ('A00-B99'), 1 = classes ('A00-A09'), 2 = groups ('A04'), 3 = codes ('A04.0');
--- CodeFrom/CodeTo = the first and last 3-character group that the entry covers (for a code: its group).
-CREATE TABLE Nozology (
-    ICDCode nvarchar(7) NOT NULL,
-    Chapter nvarchar(10),
-    Name nvarchar(max),
-    Lev int NOT NULL,
-    CodeFrom nvarchar(3),
-    CodeTo nvarchar(3)
-)
-GO
-CREATE TABLE ProductNozology (
-    ProdID int NOT NULL,
-    ICDCode nvarchar(7) NOT NULL
-)
-GO
 -- ATC: the ATC code of a product (slATC, slPrATC), the ATC tree (SlATGroup, AGLev1 = ID of the parent, 0 at the top)
 -- and the group tree with the products at its leaves (ATCGroupsn: Parent = Id of the parent row, the path ids SlATCGroupID, Level1ID..Level6ID).
 CREATE TABLE slATC (
@@ -272,7 +256,7 @@ CREATE TABLE ATCGroupsn (
     Name nvarchar(max)
 )
 GO
--- REGDATA: the registration data of the products that the ATC and nosology lookups list.
+-- REGDATA: the registration data of the products that the ATC lookups list.
 CREATE TABLE REGDATA (
     PrId int NOT NULL,
     RUSNAME nvarchar(max),
@@ -331,28 +315,7 @@ CREATE SCHEMA prec82
 GO
 CREATE SCHEMA Pharm
 GO
--- QueryService: the molecules of a product (TypeId is the weight), their names, and their MNN (the ids the checks compare).
-CREATE TABLE Prod_Mol (
-    ProdId int NOT NULL,
-    MolId int NOT NULL,
-    TypeId int NOT NULL
-)
-GO
-CREATE TABLE Mol_Name (
-    MolId int NOT NULL,
-    TypeId int NOT NULL,
-    Name nvarchar(max)
-)
-GO
-CREATE TABLE Mol_MNN (
-    MolId int NOT NULL,
-    MnnId int NOT NULL,
-    MnnName varbinary(max) NOT NULL,
-    MnnNameTxt nvarchar(max),
-    TypeId int NOT NULL
-)
-GO
--- Interactions of two MNN (MI1ID/MI2ID = Mol_MNN.MnnId); the texts are encrypted.
+-- Interactions of two MNN (MI1ID/MI2ID); the texts are encrypted.
 CREATE TABLE H_Interactions (
     ID_Interactions int NOT NULL,
     MI1ID int NOT NULL,
@@ -370,7 +333,7 @@ CREATE TABLE H_Interactions_desc (
     Link_ref varbinary(max) NOT NULL
 )
 GO
--- Precautions of two MNN (G1/G2 = Mol_MNN.MnnId).
+-- Precautions of two MNN (G1/G2).
 CREATE TABLE prec82.PrecNames (
     PrecNameID int NOT NULL,
     PrefPrecName nvarchar(max)
@@ -404,7 +367,7 @@ CREATE TABLE DrugsATC (
     ParCode nvarchar(50)
 )
 GO
--- Diseases (Health.HealthIssue) and the advice for a disease and an MNN (ID_Prod_Subst = Mol_MNN.MnnId).
+-- Diseases (Health.HealthIssue) and the advice for a disease and an MNN (ID_Prod_Subst).
 CREATE TABLE bo002 (
     syhdsy int NOT NULL,
     syhdsydesc nvarchar(max),
@@ -463,12 +426,6 @@ CREATE TABLE Allergy_Prod_INZP_IREP (
     irepid int NOT NULL
 )
 GO
--- Allergy.AllergyItem: classes with an encrypted name.
-CREATE TABLE INPClass (
-    ClId int NOT NULL,
-    Name varbinary(max) NOT NULL
-)
-GO
 
 -- photos, the export to a file, packs, units, forms, manufacturers, basket, medical devices and БАД.
 -- IMGPRODS: the product pictures (Library_Dalverex_IMG): OBJ=1 rows link a picture object ID to a product [In].
@@ -494,26 +451,19 @@ CREATE TABLE PRODUIT (
     OCP nvarchar(50)
 )
 GO
--- PRELEMENT: the elements (molecules) of a product IP, their form and dose QTE, unit id UNITE and quantity per pack PARPACK.
+-- PRELEMENT: the elements (molecules) of a product IP.
 CREATE TABLE PRELEMENT (
     IP int NOT NULL,
     IPE int NOT NULL,
-    NOM nvarchar(255),
-    IFORME int NOT NULL,
-    QTE nvarchar(50),
-    UNITE nvarchar(50) NOT NULL,
-    PARPACK nvarchar(50)
+    NOM nvarchar(255)
 )
 GO
--- PACKORG: the packs of a product IP; UNITE is a UNITE.ID or 'Unite', PARPACK '0' when the pack is counted by unit.
+-- PACKORG: the packs of a product IP.
 CREATE TABLE PACKORG (
     IP int NOT NULL,
     IPO int NOT NULL,
     LIBPACK nvarchar(255),
-    CPACK int NOT NULL,
-    QTE nvarchar(50),
-    UNITE nvarchar(50) NOT NULL,
-    PARPACK nvarchar(50)
+    CPACK int NOT NULL
 )
 GO
 -- PACKSUBS: the substances of a pack (read by PACKORG.CPACK), PACTLB 'Unite' when no quantity.

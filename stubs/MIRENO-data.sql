@@ -110,28 +110,6 @@ INSERT INTO ProductBio (PBId, ProdID, REDNZCId, RussianName#, EnglishName#, Date
 (1, 16468, 6769, N'Омез', N'Omez', N'2008-04-15 00:00:00', N'П N015530/01', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг', 1),
 (2, 16468, 6768, N'Ультоп', N'Ultop', N'2010-02-24 00:00:00', N'ЛСР-001344/10', N'капсулы кишечнорастворимые 20 мг', N'омепразол 20 мг', 2)
 GO
-INSERT INTO Nozology (ICDCode, Chapter, Name, Lev, CodeFrom, CodeTo) VALUES
-(N'A00-B99', N'I', N'Некоторые инфекционные и паразитарные болезни', 0, N'A00', N'B99'),
-(N'H60-H95', N'VIII', N'Болезни уха и сосцевидного отростка', 0, N'H60', N'H95'),
-(N'A00-A09', N'I', N'Кишечные инфекции', 1, N'A00', N'A09'),
-(N'A15-A19', N'I', N'Туберкулез', 1, N'A15', N'A19'),
-(N'H80-H83', N'VIII', N'Болезни внутреннего уха', 1, N'H80', N'H83'),
-(N'H90-H95', N'VIII', N'Другие болезни уха', 1, N'H90', N'H95'),
-(N'A00', N'I', N'Холера', 2, N'A00', N'A00'),
-(N'A04', N'I', N'Другие бактериальные кишечные инфекции', 2, N'A04', N'A04'),
-(N'A15', N'I', N'Туберкулез органов дыхания, подтвержденный бактериологически и гистологически', 2, N'A15', N'A15'),
-(N'H81', N'VIII', N'Нарушения вестибулярной функции', 2, N'H81', N'H81'),
-(N'H93', N'VIII', N'Другие болезни уха, не классифицированные в других рубриках', 2, N'H93', N'H93'),
-(N'A04.0', N'I', N'Энтеропатогенная инфекция, вызванная Escherichia coli', 3, N'A04', N'A04'),
-(N'A04.1', N'I', N'Энтеротоксигенная инфекция, вызванная Escherichia coli', 3, N'A04', N'A04'),
-(N'H81.0', N'VIII', N'Болезнь Меньера', 3, N'H81', N'H81'),
-(N'H93.0', N'VIII', N'Дегенеративные и сосудистые болезни уха', 3, N'H93', N'H93')
-GO
-INSERT INTO ProductNozology (ProdID, ICDCode) VALUES
-(117, N'H81.0'),
-(117, N'H93.0'),
-(118, N'H93.0')
-GO
 INSERT INTO REGDATA (PrId, RUSNAME, ENGNAME, NDATE, NUMBER, Zip, Compos) VALUES
 (117, N'Бетасерк', N'Betaserc', N'2009-05-12 00:00:00', N'П N011386/01', N'таблетки 24 мг', N'бетагистина дигидрохлорид 24 мг'),
 (118, N'Вестибо', N'Vestibo', N'2008-07-07 00:00:00', N'ЛСР-005326/08', N'таблетки 16 мг', N'бетагистина дигидрохлорид 16 мг'),
@@ -222,19 +200,7 @@ GO
 -- The therapy checks. Products (their P_DNZ rows come from the products' data): 6767 Аспирин, 1255 Аспирин Кардио,
 -- 790 Упсарин УПСА, 21161 Варфарин Никомед, 553 Ибупрофен, 552 Диклофенак, 20722 Эналаприл, 2056 Амоксициллин, 566 Ампициллин.
 -- Molecules: 1107 ацетилсалициловая кислота, 752 варфарин (the two that interact), 1108 аскорбиновая кислота, 301 ампициллин,
--- 302 ибупрофен, 303 диклофенак, 401 амоксициллин, 501 эналаприл. MNN: 5001 ацетилсалициловая кислота, 5002 варфарин, 5003 ампициллин.
-INSERT INTO Prod_Mol (ProdId, MolId, TypeId) VALUES (6767, 1107, 1)
-INSERT INTO Prod_Mol (ProdId, MolId, TypeId) VALUES (21161, 752, 1)
-INSERT INTO Prod_Mol (ProdId, MolId, TypeId) VALUES (566, 301, 1)
-GO
-INSERT INTO Mol_Name (MolId, TypeId, Name) VALUES (1107, 1, N'Ацетилсалициловая кислота')
-INSERT INTO Mol_Name (MolId, TypeId, Name) VALUES (752, 1, N'Варфарин')
-INSERT INTO Mol_Name (MolId, TypeId, Name) VALUES (301, 1, N'Ампициллин')
-GO
-INSERT INTO Mol_MNN (MolId, MnnId, MnnName, MnnNameTxt, TypeId) VALUES (1107, 5001, 0x47a82a7a420c352c78bd7217986aa8a18540061050b77b6c9ef6a1429d2578f77aa4d449923df1b462afe4b289fc4bb94616d99eb66b90ba3fe9305819be44ef, N'Ацетилсалициловая кислота', 1)
-INSERT INTO Mol_MNN (MolId, MnnId, MnnName, MnnNameTxt, TypeId) VALUES (752, 5002, 0xa2ba690187cfd63516b3ced1accffb101bb09d6a2b50f866ac74f8db8a921fb7, N'Варфарин', 1)
-INSERT INTO Mol_MNN (MolId, MnnId, MnnName, MnnNameTxt, TypeId) VALUES (301, 5003, 0x684dd1a857198c4a0f293be041839b03557a6746cfb627caf4f7e7ec11d4ad9c, N'Ампициллин', 1)
-GO
+-- 302 ибупрофен, 303 диклофенак, 401 амоксициллин, 501 эналаприл.
 INSERT INTO H_Interactions (ID_Interactions, MI1ID, MI1TID, MI2ID, MI2TID, type_interactions, IN_Link_ref1) VALUES (1, 5001, 1, 5002, 1, 3, 0xf1c4e6e922c5d5b463826386b9129f8ae4b3d443fda55693a80e224af2cba0be9b230a7b638047dfdbfb814c1f0a83aa75bd9f6eb08ad1275ed997c72108ac2a87ae1308fde9f02cf04c6ce46100c13c209ae612eaf3f3d66bc0ddea1946fdacaf04230dd392f1b3cf6841f3b8a3690bbfb07875e9f0d7c5d08a5a79e827fc7c1d386185fbf4776471ef5b87956cd62ab7f57ec89022cec53cbb80324fbec0ed)
 GO
 INSERT INTO H_Interactions_desc (ID_Interactions, t_desc, Description, Link_ref) VALUES (1, N'RU', 0x47a82a7a420c352c78bd7217986aa8a18540061050b77b6c9ef6a1429d2578f77aa4d449923df1b462afe4b289fc4bb925af88b918905c6b6ee50722f2927e0b05dd5e9b61309c9de91a78fb758d7b3aed04974d492b82a433734aea36f8d96e835866f8b0d7953dae4a118c0eaba6aaca19e176536f35ca87aec879afdc1417216fa821ff3847cbd3aaf1b67a9df5df88b91131b8f7297f8f83b1f6084f3070eb848afe6409135041b3bae18725cc17fa01acac2223ad20471fef45c362d9cdf5c85ff961c9e38279e580fd431e13372e833adfde3abeeb01509d680c9f9133, 0x0000)
@@ -309,9 +275,6 @@ GO
 INSERT INTO Allergy_Prod_INZP_IREP (gddb_prodid, gddb_molid, inzpid, irepid) VALUES (2056, 401, 1, 1)
 INSERT INTO Allergy_Prod_INZP_IREP (gddb_prodid, gddb_molid, inzpid, irepid) VALUES (6767, 1107, 2, 2)
 GO
-INSERT INTO INPClass (ClId, Name) VALUES (1, 0x0042b65f04fe456f5a3ffff501db9aafdacac0533d4262edc414c912ff41dd81)
-INSERT INTO INPClass (ClId, Name) VALUES (2, 0xa757d40acf5dfb7da66baed3fd47049b07af79f1cf129a7d894a69b3b00c3fe3)
-GO
 
 
 -- photos, the export, packs, units, forms, manufacturers, basket, medical devices and БАД.
@@ -323,15 +286,14 @@ GO
 INSERT INTO PRODUIT (ID, NOMC, CLUB) VALUES (850, N'ЭНАП', N'Энап таблетки 10 мг')
 INSERT INTO PRODUIT (ID, NOMC, CLUB) VALUES (25206, N'КОЛДРЕКС', N'Колдрекс порошок для приготовления раствора для приема внутрь')
 INSERT INTO PRODUIT (ID, NOMC, CLUB) VALUES (18809, N'ПАНАДОЛ', N'Панадол таблетки 500 мг')
-INSERT INTO PRELEMENT (IP, IPE, NOM, IFORME, QTE, UNITE, PARPACK) VALUES (850, 1010, N'Эналаприл', 1, N'10', N'1', N'200')
-INSERT INTO PRELEMENT (IP, IPE, NOM, IFORME, QTE, UNITE, PARPACK) VALUES (25206, 1001, N'Парацетамол', 2, N'750', N'1', N'3750')
-INSERT INTO PRELEMENT (IP, IPE, NOM, IFORME, QTE, UNITE, PARPACK) VALUES (25206, 1002, N'Фенилэфрин', 2, N'10', N'1', N'50')
-INSERT INTO PRELEMENT (IP, IPE, NOM, IFORME, QTE, UNITE, PARPACK) VALUES (18809, 1001, N'Парацетамол', 1, N'500', N'1', N'6000')
+INSERT INTO PRELEMENT (IP, IPE, NOM) VALUES (850, 1010, N'Эналаприл')
+INSERT INTO PRELEMENT (IP, IPE, NOM) VALUES (25206, 1001, N'Парацетамол')
+INSERT INTO PRELEMENT (IP, IPE, NOM) VALUES (25206, 1002, N'Фенилэфрин')
+INSERT INTO PRELEMENT (IP, IPE, NOM) VALUES (18809, 1001, N'Парацетамол')
 GO
--- Packs: 8501 is counted by PARPACK, 8502 has an empty LIBPACK and its unit read from UNITE.
-INSERT INTO PACKORG (IP, IPO, LIBPACK, CPACK, QTE, UNITE, PARPACK) VALUES (850, 8501, N'таблетки 10 мг, 20 шт., блистер', 85011, N'20', N'Unite', N'20')
-INSERT INTO PACKORG (IP, IPO, LIBPACK, CPACK, QTE, UNITE, PARPACK) VALUES (850, 8502, N'', 85012, N'200', N'1', N'0')
-INSERT INTO PACKORG (IP, IPO, LIBPACK, CPACK, QTE, UNITE, PARPACK) VALUES (25206, 252061, N'порошок 5 г, пакетики 5 шт.', 2520611, N'5', N'Unite', N'5')
+INSERT INTO PACKORG (IP, IPO, LIBPACK, CPACK) VALUES (850, 8501, N'таблетки 10 мг, 20 шт., блистер', 85011)
+INSERT INTO PACKORG (IP, IPO, LIBPACK, CPACK) VALUES (850, 8502, N'', 85012)
+INSERT INTO PACKORG (IP, IPO, LIBPACK, CPACK) VALUES (25206, 252061, N'порошок 5 г, пакетики 5 шт.', 2520611)
 INSERT INTO PACKSUBS (IPO, PASUBTR, PACTLB, ORDRE) VALUES (85011, N'Эналаприла малеат', N'10 мг', 1)
 INSERT INTO PACKSUBS (IPO, PASUBTR, PACTLB, ORDRE) VALUES (85011, N'Лактоза', N'Unite', 2)
 INSERT INTO PACKSUBS (IPO, PASUBTR, PACTLB, ORDRE) VALUES (85012, N'Эналаприла малеат', N'200 мг', 1)
