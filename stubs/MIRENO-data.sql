@@ -53,7 +53,7 @@ INSERT INTO P_DNZ (pId, rname, ename, regDate, reglRegNo, PackId, Composition, D
 (6767, N'Аспирин', N'Aspirin', N'2009-04-14 00:00:00', N'П N014536/01', N'таблетки 500 мг', N'ацетилсалициловая кислота 500 мг', N'Лекарственный препарат', N'GRZ', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
 (21161, N'Варфарин Никомед', N'Warfarin Nycomed', N'2006-09-15 00:00:00', N'П N014364/01', N'таблетки 2.5 мг', N'варфарин натрия 2.5 мг', N'Лекарственный препарат', N'GRZ', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
 (553, N'Ибупрофен', N'Ibuprofen', N'2011-05-30 00:00:00', N'ЛП-000553', N'таблетки 200 мг', N'ибупрофен 200 мг', N'Лекарственный препарат', N'KsaZ', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
-(552, N'Диклофенак', N'Diclofenac', N'2011-05-30 00:00:00', N'ЛП-000552', N'таблетки 50 мг', N'диклофенак натрия 50 мг', N'Лекарственный препарат', N'KsaI', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
+(552, N'Диклофенак', N'Diclofenac', N'2011-05-30 00:00:00', N'ЛП-000552', N'таблетки 50 мг', N'диклофенак натрия 50 мг', N'Лекарственный препарат', N'KsaI', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', N'0363824001254'),
 (20722, N'Эналаприл', N'Enalapril', N'2012-01-10 00:00:00', N'ЛП-020722', N'таблетки 10 мг', N'эналаприл 10 мг', N'Лекарственный препарат', N'LSdl', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
 (2056, N'Амоксициллин', N'Amoxicillin', N'2010-07-07 00:00:00', N'ЛП-002056', N'капсулы 500 мг', N'амоксициллин 500 мг', N'Лекарственный препарат', N'Unk', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
 (566, N'Ампициллин', N'Ampicillin', N'2008-12-12 00:00:00', N'ЛП-000566', N'таблетки 250 мг', N'ампициллин 250 мг', N'Лекарственный препарат', N'OV', N'ЛП целиком', N'Да', N'Да', N'Нет', N'Список Б', N'', N'', N'Да', N'Да', N'3 года', N'При температуре не выше 25 °C', NULL),
@@ -265,15 +265,18 @@ INSERT INTO SubstanceClass (SubstanceClassID, Name, gddb_molid) VALUES (4, N'Н�
 INSERT INTO SubstanceClass (SubstanceClassID, Name, gddb_molid) VALUES (4, N'Нестероидные противовоспалительные средства', 303)
 GO
 INSERT INTO GDDBMolClass_GDDBMolClass_Link (ID_i, ID_j, ID_Type, Advice, Advice_Ref) VALUES (3, 4, 2, 0x2c55cfc95f6268fd95662852a5bd8680f9d6385d7b8e413b60ba39177203da09915e23d9ad56278004c68968ddec988c8a521c2fb071c7ff360e823aa32c1c8f296313f7b1ed9c1f0bedc40167ae398ab53558399408c2ff1fd0e393cfb50147524d7deb5f9689ed01f5ee94961989020374206b9e5c5a2cad3204b4c0f66174de67d1cfbba9e80b65e5774b1ade0ac8136a7debbb8b259e356f68660130fce3a1793825b4ad13740c27ec8e05fdc27f, 0x0000)
+INSERT INTO GDDBMolClass_GDDBMolClass_Link (ID_i, ID_j, ID_Type, Advice, Advice_Ref) VALUES (1, 3, 2, 0x0000, 0x0000)
 GO
 INSERT INTO INZP (ss_inzpid, name, zip) VALUES (1, N'Аллергия на пенициллины', N'Z88.0')
 INSERT INTO INZP (ss_inzpid, name, zip) VALUES (2, N'Аллергия на анальгетики', N'Z88.6')
+INSERT INTO INZP (ss_inzpid, name, zip) VALUES (3, N'Аллергия на другие антибиотики', N'Z88.1')
 GO
 INSERT INTO IREP (irepid, rname, ename) VALUES (1, N'Анафилактическая реакция', N'Anaphylactic reaction')
 INSERT INTO IREP (irepid, rname, ename) VALUES (2, N'Бронхоспазм', N'Bronchospasm')
 GO
 INSERT INTO Allergy_Prod_INZP_IREP (gddb_prodid, gddb_molid, inzpid, irepid) VALUES (2056, 401, 1, 1)
 INSERT INTO Allergy_Prod_INZP_IREP (gddb_prodid, gddb_molid, inzpid, irepid) VALUES (6767, 1107, 2, 2)
+INSERT INTO Allergy_Prod_INZP_IREP (gddb_prodid, gddb_molid, inzpid, irepid) VALUES (2056, 401, 3, 2)
 GO
 
 

@@ -132,7 +132,7 @@ namespace Allergy
                         byte[] xBuff2 = new byte[xBuff.Length];
                         string result;
 
-                        csDecrypt.Read(xBuff2, 0, xBuff2.Length);
+                        Array.Resize(ref xBuff2, csDecrypt.Read(xBuff2, 0, xBuff2.Length));
                         csDecrypt.Close();
                         memoryStreamInput.Close();
 
@@ -208,7 +208,7 @@ namespace Allergy
                     System.Security.Cryptography.CryptoStream csDecrypt = new System.Security.Cryptography.CryptoStream(memoryStreamInput, transform, System.Security.Cryptography.CryptoStreamMode.Read);
                     byte[] xBuff2 = new byte[xBuff.Length];
                     string result;
-                    csDecrypt.Read(xBuff2, 0, xBuff2.Length);
+                    Array.Resize(ref xBuff2, csDecrypt.Read(xBuff2, 0, xBuff2.Length));
                     csDecrypt.Close();
                     memoryStreamInput.Close();
                     result = System.Text.Encoding.Unicode.GetString(xBuff2);

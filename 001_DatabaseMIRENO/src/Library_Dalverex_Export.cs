@@ -408,7 +408,7 @@ namespace Library_MIRENO_Dalverex
                         if (!reader.Read())
                         {
                             reader.Close();
-                            break;
+                            continue;
                         }
                         ID_SB_Mol = string.Format("{0}", reader[0]);
                         Name_SB_Mol = string.Format("{0}", reader[1]);

@@ -85,6 +85,8 @@ namespace Library_MIRENO_Dalverex.Tests
         public void ProductIdsByBarCode()
         {
             Assert.Equal(new[] { 1500 }, Library_Dalverex_Product.Get_ProdID_byBar(cs, "3838989501778"));
+            Assert.Equal(new[] { 552 }, Library_Dalverex_Product.Get_ProdID_byBar(cs, "0363824001254"));
+            Assert.Null(Library_Dalverex_Product.Get_ProdID_byBar(cs, "363824001254"));
         }
 
         // ---------- Basket ----------

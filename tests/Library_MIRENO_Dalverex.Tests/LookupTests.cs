@@ -20,11 +20,6 @@ namespace Library_MIRENO_Dalverex.Tests
             return ids == null ? null : ids.OrderBy(i => i).ToArray();
         }
 
-        private static string Clean(string s)
-        {
-            return s.TrimEnd('\0');
-        }
-
         // ---------- Documents ----------
 
         [Fact]
@@ -60,17 +55,17 @@ namespace Library_MIRENO_Dalverex.Tests
         public void Docs_DescriptionByDocId(int id, string name, string spec, string sopr, string art)
         {
             string[] text = Library_Dalverex_Doc.Get_Description_byDocID(cs, id);
-            Assert.Equal("Ошибок нет", Clean(text[0]));
-            Assert.Equal(name, Clean(text[1]));
-            Assert.Equal(spec, Clean(text[3]));
-            Assert.Equal(sopr, Clean(text[7]));
+            Assert.Equal("Ошибок нет", text[0]);
+            Assert.Equal(name, text[1]);
+            Assert.Equal(spec, text[3]);
+            Assert.Equal(sopr, text[7]);
             Assert.Equal(art, text[12]);
         }
 
         [Fact]
         public void Docs_DescriptionByDocId_AllJobIdsAndUnknown()
         {
-            Assert.Equal("Аспирин Кардио", Clean(Library_Dalverex_Doc.Get_Description_byDocID(cs, 21356)[1]));
+            Assert.Equal("Аспирин Кардио", Library_Dalverex_Doc.Get_Description_byDocID(cs, 21356)[1]);
             Assert.Null(Library_Dalverex_Doc.Get_Description_byDocID(cs, 1));
         }
 
@@ -82,9 +77,9 @@ namespace Library_MIRENO_Dalverex.Tests
         public void Docs_DescriptionByProductId(int id, string name, string spec, string sopr)
         {
             string[] text = Library_Dalverex_Doc.Get_Description_byPrID(cs, id);
-            Assert.Equal(name, Clean(text[1]));
-            Assert.Equal(spec, Clean(text[3]));
-            Assert.Equal(sopr, Clean(text[7]));
+            Assert.Equal(name, text[1]);
+            Assert.Equal(spec, text[3]);
+            Assert.Equal(sopr, text[7]);
         }
 
         [Fact]
@@ -182,11 +177,11 @@ namespace Library_MIRENO_Dalverex.Tests
         public void Mols_DescriptionOfMolecule()
         {
             string[] a = Library_Dalverex_Mol.Get_MDescription_byMolId(cs, 1107);
-            Assert.Equal("Ацетилсалициловая кислота", Clean(a[0]));
-            Assert.Equal("Acidum acetylsalicylicum", Clean(a[1]));
+            Assert.Equal("Ацетилсалициловая кислота", a[0]);
+            Assert.Equal("Acidum acetylsalicylicum", a[1]);
             Assert.Equal("Профилактика тромбозов", a[4]);
-            Assert.Equal("Не сочетать с варфарином", Clean(a[8]));
-            Assert.Equal("Warfarinum", Clean(Library_Dalverex_Mol.Get_MDescription_byMolId(cs, 752)[1]));
+            Assert.Equal("Не сочетать с варфарином", a[8]);
+            Assert.Equal("Warfarinum", Library_Dalverex_Mol.Get_MDescription_byMolId(cs, 752)[1]);
             Assert.Null(Library_Dalverex_Mol.Get_MDescription_byMolId(cs, 1108));
         }
 
@@ -198,6 +193,15 @@ namespace Library_MIRENO_Dalverex.Tests
             Assert.Equal(16, Library_Dalverex_Product.Tot_Num_Products(cs));
             var types = new[] { "GRZ", "KsaZ", "KsaI", "LSdl", "Unk", "OV", "DRUG", "SUBS" };
             Assert.Equal(new[] { 8, 1, 1, 1, 1, 1, 2, 1 }, types.Select(t => Library_Dalverex_Product.Tot_Num_Products(cs, t)).ToArray());
+        }
+
+        // A type is a value, not SQL: one with a quote is a type that no product has.
+        [Fact]
+        public void Products_TypeWithQuoteFindsNothing()
+        {
+            Assert.Equal(0, Library_Dalverex_Product.Tot_Num_Products(cs, "GRZ'"));
+            Assert.Null(Library_Dalverex_Product.Get_ProdID_byName(cs, "ter", true, "DRUG'"));
+            Assert.Null(Library_Dalverex_Product.Get_PIdREDNZC_byName(cs, "des", false, "SUBS'"));
         }
 
         // Get_ProdID_byName: poz = true at the start, poz = false anywhere; the overload with a type keeps that type only.
@@ -246,8 +250,9 @@ namespace Library_MIRENO_Dalverex.Tests
             Assert.Equal("ЛС-000123", p.NUMBER);
             Assert.Equal("дексаметазон 0.5 мг", p.COMPOS);
             Assert.Equal("Государственно-регистрируемый", p.Market);
-            Assert.False(p.Gnvls);
-            Assert.False(p.DLO);
+            Assert.True(p.Gnvls);
+            Assert.True(p.DLO);
+            Assert.False(Library_Dalverex_Product.Get_Product_byProdID(cs, 6767).DLO);
             Assert.Null(Library_Dalverex_Product.Get_Product_byProdID(cs, 1));
         }
 
@@ -317,6 +322,19 @@ namespace Library_MIRENO_Dalverex.Tests
             var p = list.Single(r => r.ProductId == 1255);
             Assert.Equal("Аспирин Кардио, Aspirin Cardio, П N011428/01", p.RName + ", " + p.EName + ", " + p.NUMBER);
             Assert.Null(Library_Dalverex_Company.Get_ProdId_byCompID(cs, 1));
+        }
+
+        // A search that finds nothing closes its connection: with a pool of one, the next call waits for it.
+        [Fact]
+        public void Companies_NothingFoundReleasesTheConnection()
+        {
+            string one = cs + ";Max Pool Size=1;Connect Timeout=3";
+            Assert.Null(Library_Dalverex_Company.Get_CompID_byName(one, "hgjhg", true));
+            Assert.Null(Library_Dalverex_Company.Get_CIdRE_byName(one, "hgjhg", false));
+            Assert.Null(Library_Dalverex_Company.Get_CIdRE_byPrId(one, 104));
+            Assert.Null(Library_Dalverex_Company.Get_ProdId_byCompID(one, 1));
+            Assert.Null(Library_Dalverex_Company.Get_PIdREDNZC_byCompID(one, 1));
+            Assert.Equal(3, Library_Dalverex_Company.Tot_Num_Comp(one));
         }
     }
 }

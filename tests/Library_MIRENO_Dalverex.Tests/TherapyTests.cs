@@ -17,12 +17,6 @@ namespace Library_MIRENO_Dalverex.Tests
             con = f.ConString;
         }
 
-        // Decrypted texts keep the NUL padding of a buffer of the ciphertext's length.
-        private static string[] T(System.Collections.Generic.List<string> l)
-        {
-            return l.Select(s => s.TrimEnd('\0')).ToArray();
-        }
-
         [Theory] // Дублир. терапии: 553-552 and 6767-2056 (the menu's pairs; 6767-20722 is another pair without overlap), 6767-790, 1255-6767.
         // the same 4-character ATC prefix
         [InlineData(553, 552, false, new[] { "     Нестероидные противовоспалительные и противоревматические препараты   " })]
@@ -40,6 +34,7 @@ namespace Library_MIRENO_Dalverex.Tests
         }
 
         [Theory] // Перекр. аллергия: 2056-566 and 2056-6767 (the menu's pairs: a shared class, and nothing), 6767-553.
+        // a class pair whose advice is the 2-byte empty placeholder
         [InlineData(2056, 6767, true, "")]
         // a class pair with advice, found by either half of the UNION
         [InlineData(6767, 553, false, "Возможна перекрестная непереносимость салицилатов и других НПВС («аспириновая» астма)")]
@@ -50,7 +45,7 @@ namespace Library_MIRENO_Dalverex.Tests
         {
             var r = CT.Check_Therapy_Allergy(con, p1, p2);
             Assert.Equal(flag, r.Flag);
-            Assert.Equal(new[] { message }, T(r.Messages));
+            Assert.Equal(new[] { message }, r.Messages.ToArray());
         }
 
         [Fact] // NAME is the description; PARENTCODE is pnt129's letter, or the name's first letter when pnt129 is empty.
@@ -67,13 +62,14 @@ namespace Library_MIRENO_Dalverex.Tests
         [Fact]
         public void INZP_And_IREP_Lookups()
         {
-            Assert.Equal(new[] { "1 Аллергия на пенициллины Z88.0 А", "2 Аллергия на анальгетики Z88.6 А" },
+            Assert.Equal(new[] { "1 Аллергия на пенициллины Z88.0 А", "2 Аллергия на анальгетики Z88.6 А", "3 Аллергия на другие антибиотики Z88.1 А" },
                 INZP.getINZPClass(con).Select(i => i.ID + " " + i.NAME + " " + i.ZIP + " " + i.PARENTCODE).ToArray());
             Assert.Equal("Аллергия на анальгетики", INZP.getINZPClass_byPrId(con, 6767).Single().NAME);
+            Assert.Equal(new[] { 1, 3 }, INZP.getINZPClass_byPrId(con, 2056).Select(i => i.ID).OrderBy(i => i));
             Assert.Equal(new[] { "A", "B" }, IREP.getIREPClass_eng(con).Select(i => i.PARENTCODE).ToArray());
             Assert.Equal(new[] { "А", "Б" }, IREP.getIREPClass_rus(con).Select(i => i.PARENTCODE).ToArray());
-            var irep = IREP.getIREPClass_byMolId(con, 401).Single();
-            Assert.Equal("Анафилактическая реакция/Anaphylactic reaction", irep.RNAME + "/" + irep.ENAME);
+            Assert.Equal(new[] { "Анафилактическая реакция/Anaphylactic reaction", "Бронхоспазм/Bronchospasm" },
+                IREP.getIREPClass_byMolId(con, 401).Select(i => i.RNAME + "/" + i.ENAME).OrderBy(i => i));
         }
 
         [Fact]

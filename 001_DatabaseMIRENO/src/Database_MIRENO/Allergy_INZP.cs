@@ -107,7 +107,7 @@ namespace Allergy
             List<INZP> list = new List<INZP>();
             SqlDataReader reader = command.ExecuteReader();
 
-            if (reader.Read())
+            while (reader.Read())
             {
                 sid = String.Format("{0}", reader[0]);
                 name = String.Format("{0}", reader[1]);

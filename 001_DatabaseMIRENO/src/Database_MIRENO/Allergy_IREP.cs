@@ -162,7 +162,7 @@ namespace Allergy
 
             List<IREP> list = new List<IREP>();
 
-            if (reader.Read())
+            while (reader.Read())
             {
                 sid = String.Format("{0}", reader[0]);
                 rname = String.Format("{0}", reader[1]);

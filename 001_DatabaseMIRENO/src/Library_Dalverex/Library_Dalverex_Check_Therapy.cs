@@ -655,7 +655,7 @@ namespace Library_MIRENO_Dalverex
                                             byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                            csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                            Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
                                             csDecrypt.Close();
 
@@ -680,7 +680,7 @@ namespace Library_MIRENO_Dalverex
                                             byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                            csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                            Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
                                             csDecrypt.Close();
 
@@ -705,7 +705,7 @@ namespace Library_MIRENO_Dalverex
                                             byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                            csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                            Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
                                             csDecrypt.Close();
 
@@ -897,7 +897,7 @@ namespace Library_MIRENO_Dalverex
                                             byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                            csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                            Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
                                             csDecrypt.Close();
 
@@ -922,7 +922,7 @@ namespace Library_MIRENO_Dalverex
                                             byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                            csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                            Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
                                             csDecrypt.Close();
 
@@ -947,7 +947,7 @@ namespace Library_MIRENO_Dalverex
                                             byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                            csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                            Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
                                             csDecrypt.Close();
 
@@ -1522,6 +1522,7 @@ namespace Library_MIRENO_Dalverex
                                             if (reader1.Read())
                                             {
                                                 b36 = (byte[])reader1.GetValue(0);
+                                                if (b36.Length != 2)
                                                 {
                                                     MemoryStream msDecrypt = new MemoryStream(b36);
 
@@ -1530,7 +1531,7 @@ namespace Library_MIRENO_Dalverex
                                                     byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                                    csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                                    Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
                                                     csDecrypt.Close();
 
@@ -1868,7 +1869,7 @@ namespace Library_MIRENO_Dalverex
                                     byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                    csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                    Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
                                     csDecrypt.Close();
 
@@ -1894,7 +1895,7 @@ namespace Library_MIRENO_Dalverex
                                     byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                    csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                    Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
                                     csDecrypt.Close();
 
@@ -1945,7 +1946,7 @@ namespace Library_MIRENO_Dalverex
                                     byte[] fromEncrypt = new byte[b36.Length];
 
 
-                                    csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length);
+                                    Array.Resize(ref fromEncrypt, csDecrypt.Read(fromEncrypt, 0, fromEncrypt.Length));
 
 
                                     csDecrypt.Close();

@@ -47,6 +47,7 @@ namespace Library_MIRENO_Dalverex
             }
             if (RowsNum == 0)
             {
+                conn.Close();
                 return Null_return;
             }
             int[] res = new int[RowsNum];
@@ -83,6 +84,7 @@ namespace Library_MIRENO_Dalverex
             }
             if (RowsNum == 0)
             {
+                conn.Close();
                 return Null_return;
             }
             List<BilingualName> res = new List<BilingualName>();
@@ -133,6 +135,7 @@ namespace Library_MIRENO_Dalverex
             }
             if (RowsNum == 0)
             {
+                conn.Close();
                 return Null_return;
             }
             int[] res = new int[RowsNum];
@@ -187,6 +190,7 @@ namespace Library_MIRENO_Dalverex
             }
             if (RowsNum == 0)
             {
+                conn.Close();
                 return Null_return;
             }
             List<BilingualName> res = new List<BilingualName>();
@@ -235,6 +239,7 @@ namespace Library_MIRENO_Dalverex
             }
             if (RowsNum == 0)
             {
+                conn.Close();
                 return Null_return;
             }
             strDoc = @"Select * from Company where" + @" Id in (Select DeveloperID from Product where Id= " + PrId.ToString() + @")";
@@ -276,6 +281,7 @@ namespace Library_MIRENO_Dalverex
             int[] Null_return = null;
             if (Count == 0)
             {
+                conn.Close();
                 return Null_return;
             }
             int[] res = new int[Count];
@@ -313,6 +319,7 @@ namespace Library_MIRENO_Dalverex
             List<ProductRecord> Null_return = null;
             if (Count == 0)
             {
+                conn.Close();
                 return Null_return;
             }
             List<ProductRecord> res = new List<ProductRecord>();

@@ -666,7 +666,7 @@ namespace Library_MIRENO_Dalverex
 
                     protection2 = new byte[protection1.Length];
 
-                    cs.Read(protection2, 0, protection2.Length);
+                    Array.Resize(ref protection2, cs.Read(protection2, 0, protection2.Length));
 
                     cs.Close();
 
@@ -684,7 +684,7 @@ namespace Library_MIRENO_Dalverex
 
                     protection2 = new byte[protection1.Length];
 
-                    cs.Read(protection2, 0, protection2.Length);
+                    Array.Resize(ref protection2, cs.Read(protection2, 0, protection2.Length));
 
                     cs.Close();
 
@@ -723,7 +723,7 @@ namespace Library_MIRENO_Dalverex
 
                     protection2 = new byte[protection1.Length];
 
-                    cs.Read(protection2, 0, protection2.Length);
+                    Array.Resize(ref protection2, cs.Read(protection2, 0, protection2.Length));
 
                     cs.Close();
 

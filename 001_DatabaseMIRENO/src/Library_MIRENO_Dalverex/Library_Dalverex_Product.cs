@@ -743,7 +743,7 @@ namespace Library_MIRENO_Dalverex
             SqlConnection con = new SqlConnection(constring);
             string query = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = '" + type + "'";
+                        WHERE tblDrugStateTypeID_3 = @type";
                         /*Государственно-регистрируемый (type==GRZ)
                         Ксапта_Зоологический (type==KsaZ)
                         Ксапта_Иноземная (type==KsaI)
@@ -751,6 +751,7 @@ namespace Library_MIRENO_Dalverex
                         Неизвестный тип (type==Unk)
                         Ограниченный выпуск (type==OV)*/
             SqlCommand com = new SqlCommand(query, con);
+            com.Parameters.AddWithValue("@type", type ?? "");
             con.Open();
             SqlDataReader rd = com.ExecuteReader();
             tot = 0;
@@ -863,14 +864,14 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND (rname LIKE '%' + @name + '%' OR " +
+                        WHERE tblDrugStateTypeID_3 = @type AND (rname LIKE '%' + @name + '%' OR " +
                         "ename LIKE '%' + @name + '%')";
             }
             else
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND (rname LIKE @name + '%' OR " +
+                        WHERE tblDrugStateTypeID_3 = @type AND (rname LIKE @name + '%' OR " +
                         "ename LIKE @name + '%')";
             }
 
@@ -878,6 +879,7 @@ namespace Library_MIRENO_Dalverex
             string query = q1;
             SqlCommand com = new SqlCommand(query, con);
             com.Parameters.AddWithValue("@name", name ?? "");
+            com.Parameters.AddWithValue("@type", type ?? "");
             con.Open();
             SqlDataReader rd = com.ExecuteReader();
             int num = 0;
@@ -898,14 +900,14 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT pId
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND (rname LIKE '%' + @name + '%' OR " +
+                        WHERE tblDrugStateTypeID_3 = @type AND (rname LIKE '%' + @name + '%' OR " +
                         "ename LIKE '%' + @name + '%')";
             }
             else
             {
                 q1 = @"SELECT pId
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND (rname LIKE @name + '%' OR " +
+                        WHERE tblDrugStateTypeID_3 = @type AND (rname LIKE @name + '%' OR " +
                         "ename LIKE @name + '%')";
             }
 
@@ -1035,14 +1037,14 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND ( rname LIKE '%' + @name + '%' OR " +
+                        WHERE tblDrugStateTypeID_3 = @type AND ( rname LIKE '%' + @name + '%' OR " +
                         "ename LIKE '%' + @name + '%' )";
             }
             else
             {
                 q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND " +
+                        WHERE tblDrugStateTypeID_3 = @type AND " +
                         @" ( rname LIKE @name + '%' OR " +
                         " ename LIKE @name + '%' )";
             }
@@ -1051,6 +1053,7 @@ namespace Library_MIRENO_Dalverex
             string query = q1;
             SqlCommand com = new SqlCommand(query, con);
             com.Parameters.AddWithValue("@name", name ?? "");
+            com.Parameters.AddWithValue("@type", type ?? "");
             con.Open();
             SqlDataReader rd = com.ExecuteReader();
             int num = 0;
@@ -1071,14 +1074,14 @@ namespace Library_MIRENO_Dalverex
             {
                 q1 = @"SELECT pId,rname,ename,regDate,reglRegNo,PackId,tblDrugStateTypeID_3
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND ( rname LIKE '%' + @name + '%' OR " +
+                        WHERE tblDrugStateTypeID_3 = @type AND ( rname LIKE '%' + @name + '%' OR " +
                         "ename LIKE '%' + @name + '%' )";
             }
             else
             {
                 q1 = @"SELECT pId,rname,ename,regDate,reglRegNo,PackId,tblDrugStateTypeID_3
                         FROM P_DNZ
-                        WHERE tblDrugStateTypeID_3 = '" + type + "' AND " +
+                        WHERE tblDrugStateTypeID_3 = @type AND " +
                         @" ( rname LIKE @name + '%' OR " +
                         " ename LIKE @name + '%' )";
             }
@@ -1187,15 +1190,15 @@ namespace Library_MIRENO_Dalverex
                     a_0 = false;
                 else
                     a_0 = true;
-                if (temp[10]=="" || temp[10]=="Да")
+                if (temp[10]=="" || temp[10]=="Нет")
                     a_1 = false;
                 else
                     a_1 = true;
-                if (temp[11]=="" || temp[11]=="Да")
+                if (temp[11]=="" || temp[11]=="Нет")
                     a_2 = false;
                 else
                     a_2 = true;
-                if (temp[12]=="" || temp[12]=="Да")
+                if (temp[12]=="" || temp[12]=="Нет")
                     a_3 = false;
                 else
                     a_3 = true;
@@ -1203,11 +1206,11 @@ namespace Library_MIRENO_Dalverex
                     a_4 = false;
                 else
                     a_4 = true;
-                if (temp[16]=="" || temp[16]=="Да")
+                if (temp[16]=="" || temp[16]=="Нет")
                     a_5 = false;
                 else
                     a_5 = true;
-                if (temp[17]=="" || temp[17]=="Да")
+                if (temp[17]=="" || temp[17]=="Нет")
                     a_6 = false;
                 else
                     a_6 = true;
@@ -1481,11 +1484,12 @@ namespace Library_MIRENO_Dalverex
 
             q1 = @"SELECT count(*)
                         FROM P_DNZ
-                        WHERE barcode = " + bar + @" ; ";
+                        WHERE barcode = @bar ; ";
 
             SqlConnection con = new SqlConnection(constring);
             string query = q1;
             SqlCommand com = new SqlCommand(query, con);
+            com.Parameters.AddWithValue("@bar", bar ?? "");
             con.Open();
             SqlDataReader rd = com.ExecuteReader();
             int num = 0;
@@ -1506,7 +1510,7 @@ namespace Library_MIRENO_Dalverex
 
             q1 = @"SELECT pId
                         FROM P_DNZ
-                        WHERE barcode = " + bar + " ; ";
+                        WHERE barcode = @bar ; ";
             query = q1;
             com.CommandText = query;
             rd = com.ExecuteReader();

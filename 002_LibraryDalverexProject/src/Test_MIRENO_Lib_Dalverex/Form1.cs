@@ -117,6 +117,9 @@ namespace Test_MIRENO_Lib_Dalverex
             f2.Size = picture.Size;
             f2.Text = "Фотография упаковки";
             f2.ShowDialog();
+            f2.Dispose();
+            picture.Dispose();
+            stream.Dispose();
             
         }// Получить фото упаковки по ID продукта 135.
 
@@ -144,6 +147,9 @@ namespace Test_MIRENO_Lib_Dalverex
             f2.Size = picture.Size;
             f2.Text = "Фотография упаковки";
             f2.ShowDialog();
+            f2.Dispose();
+            picture.Dispose();
+            stream.Dispose();
         }// Получить фото упаковки по ID продукта 13691.
 
         private void TSMI_Get_ICDCodes_byProdID_Click(object sender, EventArgs e)
@@ -814,7 +820,7 @@ namespace Test_MIRENO_Lib_Dalverex
                     for (int j = 0; j < items[i].Mol_Item.Count; j++)
                     {
                         listBox2.Items.Add("      " + items[i].Mol_Item[j].ID_mol + "," + items[i].Mol_Item[j].Name_mol);
-                        if (items[i].Mol_Item[j].ActivePrinciples == null) break;
+                        if (items[i].Mol_Item[j].ActivePrinciples == null) continue;
                         for (int d = 0; d < items[i].Mol_Item[j].ActivePrinciples.Count; d++)
                             listBox2.Items.Add("             " + items[i].Mol_Item[j].ActivePrinciples[d].ID + "," + items[i].Mol_Item[j].ActivePrinciples[d].Name + "," + items[i].Mol_Item[j].ActivePrinciples[d].Quan);
                     }

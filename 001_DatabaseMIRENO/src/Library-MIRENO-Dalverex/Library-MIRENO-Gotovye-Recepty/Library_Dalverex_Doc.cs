@@ -227,7 +227,7 @@ namespace Library_MIRENO_Dalverex
                   System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                   System.Security.Cryptography.CryptoStreamMode.Read);
                 Byte[] bytes = new Byte[read.Length];
-                csDecrypt.Read(bytes, 0, bytes.Length);
+                Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                 csDecrypt.Close();
                 msDecrypt.Close();
 
@@ -239,7 +239,7 @@ namespace Library_MIRENO_Dalverex
                   System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                   System.Security.Cryptography.CryptoStreamMode.Read);
                 bytes = new Byte[read.Length];
-                csDecrypt.Read(bytes, 0, bytes.Length);
+                Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                 csDecrypt.Close();
                 msDecrypt.Close();
                 Output[1] = new System.Text.UnicodeEncoding().GetString(bytes);
@@ -255,7 +255,7 @@ namespace Library_MIRENO_Dalverex
                       System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                       System.Security.Cryptography.CryptoStreamMode.Read);
                     bytes = new Byte[read.Length];
-                    csDecrypt.Read(bytes, 0, bytes.Length);
+                    Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                     csDecrypt.Close();
                     msDecrypt.Close();
                     Output[3] = new System.Text.UnicodeEncoding().GetString(bytes);
@@ -280,7 +280,7 @@ namespace Library_MIRENO_Dalverex
                       System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                       System.Security.Cryptography.CryptoStreamMode.Read);
                     bytes = new Byte[read.Length];
-                    csDecrypt.Read(bytes, 0, bytes.Length);
+                    Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                     csDecrypt.Close();
                     msDecrypt.Close();
                     Output[7] = new System.Text.UnicodeEncoding().GetString(bytes);
@@ -299,7 +299,7 @@ namespace Library_MIRENO_Dalverex
                   System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                   System.Security.Cryptography.CryptoStreamMode.Read);
                 bytes = new Byte[read.Length];
-                csDecrypt.Read(bytes, 0, bytes.Length);
+                Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                 csDecrypt.Close();
                 msDecrypt.Close();
                 Output[9] = new System.Text.UnicodeEncoding().GetString(bytes);
@@ -348,7 +348,7 @@ namespace Library_MIRENO_Dalverex
                   System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                   System.Security.Cryptography.CryptoStreamMode.Read);
                 Byte[] bytes = new Byte[read.Length];
-                csDecrypt.Read(bytes, 0, bytes.Length);
+                Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                 csDecrypt.Close();
                 msDecrypt.Close();
 
@@ -360,7 +360,7 @@ namespace Library_MIRENO_Dalverex
                   System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                   System.Security.Cryptography.CryptoStreamMode.Read);
                 bytes = new Byte[read.Length];
-                csDecrypt.Read(bytes, 0, bytes.Length);
+                Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                 csDecrypt.Close();
                 msDecrypt.Close();
                 Output[1] = new System.Text.UnicodeEncoding().GetString(bytes);
@@ -376,7 +376,7 @@ namespace Library_MIRENO_Dalverex
                       System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                       System.Security.Cryptography.CryptoStreamMode.Read);
                     bytes = new Byte[read.Length];
-                    csDecrypt.Read(bytes, 0, bytes.Length);
+                    Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                     csDecrypt.Close();
                     msDecrypt.Close();
                     Output[3] = new System.Text.UnicodeEncoding().GetString(bytes);
@@ -401,7 +401,7 @@ namespace Library_MIRENO_Dalverex
                       System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                       System.Security.Cryptography.CryptoStreamMode.Read);
                     bytes = new Byte[read.Length];
-                    csDecrypt.Read(bytes, 0, bytes.Length);
+                    Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                     csDecrypt.Close();
                     msDecrypt.Close();
                     Output[7] = new System.Text.UnicodeEncoding().GetString(bytes);
@@ -420,7 +420,7 @@ namespace Library_MIRENO_Dalverex
                   System.Security.Cryptography.CryptoStream(msDecrypt, CTransform,
                   System.Security.Cryptography.CryptoStreamMode.Read);
                 bytes = new Byte[read.Length];
-                csDecrypt.Read(bytes, 0, bytes.Length);
+                Array.Resize(ref bytes, csDecrypt.Read(bytes, 0, bytes.Length));
                 csDecrypt.Close();
                 msDecrypt.Close();
                 Output[9] = new System.Text.UnicodeEncoding().GetString(bytes);
