@@ -649,9 +649,9 @@ namespace Library_MIRENO_Dalverex
             Count_Item = 0;
             while (reader.Read())
             {
-                String fkct = string.Format("{0}", reader[0]);
+                String Cit = string.Format("{0}", reader[0]);
 
-                Count_Item = int.Parse(fkct);
+                Count_Item = int.Parse(Cit);
 
             }
             reader.Close();
@@ -800,9 +800,9 @@ namespace Library_MIRENO_Dalverex
             reader = cmd.ExecuteReader();
             while (reader.Read())
             {
-                String fkct = string.Format("{0}", reader[0]);
+                String Cit = string.Format("{0}", reader[0]);
 
-                count = int.Parse(fkct);
+                count = int.Parse(Cit);
 
             }
             reader.Close();
@@ -852,9 +852,9 @@ namespace Library_MIRENO_Dalverex
             reader = cmd.ExecuteReader();
             while (reader.Read())
             {
-                String fkct = string.Format("{0}", reader[0]);
+                String Cit = string.Format("{0}", reader[0]);
 
-                count = int.Parse(fkct);
+                count = int.Parse(Cit);
 
             }
             reader.Close();
@@ -904,9 +904,9 @@ namespace Library_MIRENO_Dalverex
             reader = cmd.ExecuteReader();
             while (reader.Read())
             {
-                String fkct = string.Format("{0}", reader[0]);
+                String Cit = string.Format("{0}", reader[0]);
 
-                count = int.Parse(fkct);
+                count = int.Parse(Cit);
 
             }
             reader.Close();
@@ -956,9 +956,9 @@ namespace Library_MIRENO_Dalverex
             reader = cmd.ExecuteReader();
             while (reader.Read())
             {
-                String fkct = string.Format("{0}", reader[0]);
+                String Cit = string.Format("{0}", reader[0]);
 
-                count = int.Parse(fkct);
+                count = int.Parse(Cit);
 
             }
             reader.Close();
@@ -1029,9 +1029,9 @@ namespace Library_MIRENO_Dalverex
             Count_Item = 0;
             while (reader.Read())
             {
-                String fkct = string.Format("{0}", reader[0]);
+                String Cit = string.Format("{0}", reader[0]);
 
-                Count_Item = int.Parse(fkct);
+                Count_Item = int.Parse(Cit);
             }
             reader.Close();
 
@@ -1136,9 +1136,9 @@ namespace Library_MIRENO_Dalverex
             Count_Item = 0;
             while (reader.Read())
             {
-                String fkct = string.Format("{0}", reader[0]);
+                String Cit = string.Format("{0}", reader[0]);
 
-                Count_Item = int.Parse(fkct);
+                Count_Item = int.Parse(Cit);
             }
             reader.Close();
 

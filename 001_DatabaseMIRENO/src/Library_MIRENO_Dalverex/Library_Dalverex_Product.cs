@@ -702,8 +702,6 @@ namespace Library_MIRENO_Dalverex
             }
         }
 
-        private string str = "Data Source=.\\SQLEXPRESS;AttachDbFilename=C:\\WorkSuPr\\v5v1\\Dalverex_Consol_Bd_v4_2014_07_21_1.mdf;Integrated Security=True;Connect Timeout=60";
-
         /// <summary>
         /// Возвращает общее число препаратов, представленных в базе
         /// </summary>
@@ -1184,42 +1182,42 @@ namespace Library_MIRENO_Dalverex
                 else
                     tmp="";
 
-                bool a_0, a_1, a_2, a_3, a_4, a_5, a_6;
+                bool prescr, pgr, gnvls, dlo, strong, poison, minAs;
 
                 if (temp[9]=="" || temp[9]=="ЛП целиком")
-                    a_0 = false;
+                    prescr = false;
                 else
-                    a_0 = true;
+                    prescr = true;
                 if (temp[10]=="" || temp[10]=="Нет")
-                    a_1 = false;
+                    pgr = false;
                 else
-                    a_1 = true;
+                    pgr = true;
                 if (temp[11]=="" || temp[11]=="Нет")
-                    a_2 = false;
+                    gnvls = false;
                 else
-                    a_2 = true;
+                    gnvls = true;
                 if (temp[12]=="" || temp[12]=="Нет")
-                    a_3 = false;
+                    dlo = false;
                 else
-                    a_3 = true;
+                    dlo = true;
                 if (temp[15]=="" || temp[15]=="Только с одного из произво")
-                    a_4 = false;
+                    strong = false;
                 else
-                    a_4 = true;
+                    strong = true;
                 if (temp[16]=="" || temp[16]=="Нет")
-                    a_5 = false;
+                    poison = false;
                 else
-                    a_5 = true;
+                    poison = true;
                 if (temp[17]=="" || temp[17]=="Нет")
-                    a_6 = false;
+                    minAs = false;
                 else
-                    a_6 = true;
+                    minAs = true;
 
                 Product tot=new Product(int.Parse(temp[0]), temp[1],
                 temp[2], temp[3], temp[4], temp[5], temp[6],
-                temp[7], tmp, a_0, a_1, a_2,
-                a_3, temp[13], temp[14], a_4, a_5,
-                a_6, temp[18], temp[19]);
+                temp[7], tmp, prescr, pgr, gnvls,
+                dlo, temp[13], temp[14], strong, poison,
+                minAs, temp[18], temp[19]);
 
                 rd.Close();
                 con.Close();
