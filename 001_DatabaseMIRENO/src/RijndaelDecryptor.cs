@@ -6,7 +6,6 @@ using System.IO;
 internal class RijndaelDecryptor
 {
     private static String keyText = "U!s96r_;";
-    private static String spareKeyText = "U!s96r_;";
     private static String ivText = "Health15";
     public static byte[] Key;
     public static byte[] Iv;

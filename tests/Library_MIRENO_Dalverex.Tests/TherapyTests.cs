@@ -6,7 +6,7 @@ using CT = Library_MIRENO_Dalverex.Library_Dalverex_Check_Therapy;
 
 namespace Library_MIRENO_Dalverex.Tests
 {
-    // Therapy checks (issue 6): duplicate therapy, cross-allergy, and the lookups beside them.
+    // Therapy checks: duplicate therapy, cross-allergy, and the lookups beside them.
     [Collection("db")]
     public class TherapyTests
     {

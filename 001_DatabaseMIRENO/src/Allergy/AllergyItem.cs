@@ -63,7 +63,7 @@ namespace Allergy
 
             List<AllergyItem> allergyclasses = new List<AllergyItem>();
             byte[] Key, IV;
-            int faturadoemdia;
+            int rowCount;
 
             string key = keySource.Remove(16);//Chave
             Key = System.Text.Encoding.Unicode.GetBytes(key);
@@ -82,20 +82,20 @@ namespace Allergy
 
 
             SqlDataReader DaReader = executesp.ExecuteReader();
-            faturadoemdia = 0;
+            rowCount = 0;
 
             if (DaReader.Read())
             {
 
                 id = string.Format(StringDecoder.Decode("iA4ypNr0A+bvD2ZeEBXfzg==", 5), DaReader[0]);
 
-                faturadoemdia = int.Parse(id);
+                rowCount = int.Parse(id);
             }
 
             DaReader.Close();
 
 
-            if (faturadoemdia == 0)
+            if (rowCount == 0)
             {
                 conn.Close();
                 return null;
@@ -173,9 +173,7 @@ namespace Allergy
 
         protected static string del_tegi(string ss)
         {
-            string noden = ss;
-            string newnoden = noden.Replace(StringDecoder.Decode("iA4ypNr0A+bvD2ZeEBXfzg==", 5), "");
-            return newnoden;
+            return ss.Replace(StringDecoder.Decode("iA4ypNr0A+bvD2ZeEBXfzg==", 5), "");
         }
 
         public static List<AllergyItem> getINPClass_byClId(string constring, int ClId)

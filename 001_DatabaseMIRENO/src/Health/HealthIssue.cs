@@ -109,7 +109,7 @@ namespace Health
             SqlConnection con = new SqlConnection(constring);
             string sql = "select syhdsy, syhdsydesc,pnt129 from bo002 where pnt129=@let";
             SqlCommand cmd = new SqlCommand(sql, con);
-            cmd.Parameters.AddWithValue("@let", (object)let ?? string.Empty);
+            cmd.Parameters.AddWithValue("@let", let ?? string.Empty);
             con.Open();
             SqlDataReader dr = cmd.ExecuteReader();
             while (dr.Read())

@@ -411,8 +411,7 @@ namespace Library_MIRENO_Dalverex
             {
                 get
                 {
-                    int r = id;
-                    return r;
+                    return id;
                 }
                 set
                 {
@@ -423,8 +422,7 @@ namespace Library_MIRENO_Dalverex
             {
                 get
                 {
-                    string r = r_name;
-                    return r;
+                    return r_name;
                 }
                 set
                 {
@@ -435,8 +433,7 @@ namespace Library_MIRENO_Dalverex
             {
                 get
                 {
-                    string r = e_name;
-                    return r;
+                    return e_name;
                 }
                 set
                 {
@@ -447,8 +444,7 @@ namespace Library_MIRENO_Dalverex
             {
                 get
                 {
-                    string r = date;
-                    return r;
+                    return date;
                 }
                 set
                 {
@@ -459,8 +455,7 @@ namespace Library_MIRENO_Dalverex
             {
                 get
                 {
-                    string r = number;
-                    return r;
+                    return number;
                 }
                 set
                 {
@@ -471,8 +466,7 @@ namespace Library_MIRENO_Dalverex
             {
                 get
                 {
-                    string r = zip;
-                    return r;
+                    return zip;
                 }
                 set
                 {
@@ -483,8 +477,7 @@ namespace Library_MIRENO_Dalverex
             {
                 get
                 {
-                    string r = compos;
-                    return r;
+                    return compos;
                 }
                 set
                 {
@@ -511,8 +504,7 @@ namespace Library_MIRENO_Dalverex
             {
                 get
                 {
-                    string r = code_value;
-                    return r;
+                    return code_value;
                 }
                 set
                 {
@@ -523,8 +515,7 @@ namespace Library_MIRENO_Dalverex
             {
                 get
                 {
-                    string r = name_value;
-                    return r;
+                    return name_value;
                 }
                 set
                 {

@@ -137,14 +137,14 @@ namespace Library_MIRENO_Dalverex
 				sql = "select [Base].[Morbus].[GALENID], [Base].[Morbus].[RNAME],[Base].[Morbus].[ENAME]  from  [Base].[Morbus]";
 				myCommand.CommandText = sql;
 				 Dr = myCommand.ExecuteReader();
-				 string str1,str2;
+				 string rname,ename;
 				List<IdRE> res = new List<IdRE>();
 				for (int i = 0; Dr.Read(); i++)
 				{
 					s = string.Format("{0}", Dr[0]);
-				    str1 = string.Format("{0}", Dr[1]);
-				    str2 = string.Format("{0}", Dr[2]);
-					res.Add(new IdRE(Int32.Parse(s), str1, str2));
+				    rname = string.Format("{0}", Dr[1]);
+				    ename = string.Format("{0}", Dr[2]);
+					res.Add(new IdRE(Int32.Parse(s), rname, ename));
 
 				}
 				Dr.Close();
@@ -193,14 +193,14 @@ namespace Library_MIRENO_Dalverex
 				}
 				myCommand.CommandText = sql;
 				Dr = myCommand.ExecuteReader();
-				string str1,str2;		
+				string rname,ename;		
 				List<IdRE> res = new List<IdRE>();
 				for (int i = 0; Dr.Read(); i++)
 				{
 					 s = String.Format("{0}", Dr[0]);
-					 str1 = String.Format("{0}", Dr[1]);
-					 str2 = String.Format("{0}", Dr[2]);
-					res.Add(new IdRE(Int32.Parse(s), str1, str2));
+					 rname = String.Format("{0}", Dr[1]);
+					 ename = String.Format("{0}", Dr[2]);
+					res.Add(new IdRE(Int32.Parse(s), rname, ename));
 					
 				}
 				Dr.Close();

@@ -72,7 +72,6 @@ namespace Library_MIRENO_Dalverex
             string g = default, sql = default;
             SqlCommand cmd = default;
             SqlDataReader dr = default;
-            int[] Temp = default; //Temp of array
 
              SqlConnection dbConnn = new SqlConnection( constring); //Connect database
 
@@ -96,7 +95,7 @@ namespace Library_MIRENO_Dalverex
             if (cou == 0) //Check the number is 0
             {
                 dbConnn.Close();
-                return Temp = null;
+                return null;
             }
 
 
@@ -122,7 +121,7 @@ namespace Library_MIRENO_Dalverex
 
 
 
-            return Temp = ICD_ID;
+            return ICD_ID;
         }
 
 
@@ -133,7 +132,6 @@ namespace Library_MIRENO_Dalverex
             string g = default, sql = default;
             SqlCommand cmd = default;
             SqlDataReader dr = default;
-            string[] Temp = default; //Temp of array
 
             SqlConnection dbConnn = new SqlConnection(constring); //Connect database
 
@@ -157,7 +155,7 @@ namespace Library_MIRENO_Dalverex
             if (cou == 0) //Check the number is 0
             {
                 dbConnn.Close();
-                return Temp = null;
+                return null;
             }
 
 
@@ -182,7 +180,7 @@ namespace Library_MIRENO_Dalverex
 
 
 
-            return Temp = ICD_ID;
+            return ICD_ID;
         }
 
         public static List<ProductRecord> Get_ICD_PIdREZDN_byICDCode(string constring,string Code)
@@ -191,7 +189,7 @@ namespace Library_MIRENO_Dalverex
             string g = default, sRName = default, sEName = default, sDate = default, sNumber = default, sZip = default, sCompos = default, sql = default;
             SqlCommand cmd = default;
             SqlDataReader dr = default;
-            List<ProductRecord> rlist = default, Temp = default;
+            List<ProductRecord> rlist = default;
 
             SqlConnection dbConnn = new SqlConnection(constring);//Connect database
 
@@ -214,7 +212,7 @@ namespace Library_MIRENO_Dalverex
             if (Cou == 0) //Check the number is 0
             {
                 dbConnn.Close();
-                return Temp = null;
+                return null;
             }
 
 
@@ -256,7 +254,7 @@ namespace Library_MIRENO_Dalverex
 
 
 
-            return Temp = rlist;
+            return rlist;
         }
 
 
@@ -268,7 +266,7 @@ namespace Library_MIRENO_Dalverex
             string g = default, sCode = default, sName = default, sql = default;
             SqlCommand cmd = default;
             SqlDataReader dr = default;
-            List<IcdEntry> rIcCN = default, Temp = default; //Temp of array
+            List<IcdEntry> rIcCN = default;
 
             SqlConnection dbConnn = new SqlConnection(constring); //Connect database
 
@@ -294,7 +292,7 @@ namespace Library_MIRENO_Dalverex
             if (Cou == 0) //Check the number is 0
             {
                 dbConnn.Close();
-                return Temp = null;
+                return null;
             }
             sql = StringDecoder.Decode("", 1);
 
@@ -321,7 +319,7 @@ namespace Library_MIRENO_Dalverex
 
 
 
-            return Temp = rIcCN;
+            return rIcCN;
         }
 
         public static List<IcdEntry> Get_ICD_IcCN_byLev1(string constring,string Code)  //Get Code and name for Level 1 (Classes)
@@ -332,7 +330,7 @@ namespace Library_MIRENO_Dalverex
             SqlConnection dbConnn = default;
             SqlCommand cmd = default;
             SqlDataReader dr = default;
-            List<IcdEntry> rIcCN = default, Temp = default; //Temp of array
+            List<IcdEntry> rIcCN = default;
             int lenCode; //Leantg of ICDcode
             prefix = new char[3]; //get a prefix of ICDCode in database
 
@@ -341,7 +339,7 @@ namespace Library_MIRENO_Dalverex
             if (7 < lenCode || lenCode < 7) //Check the length of Code
             {
                 rIcCN.Add(new IcdEntry(StringDecoder.Decode("", 0), StringDecoder.Decode("", 8), StringDecoder.Decode("", 5))); //Add to rIcCN
-                return Temp = rIcCN;
+                return rIcCN;
             }
 
             sprefix = Code.Remove(3);
@@ -373,7 +371,7 @@ namespace Library_MIRENO_Dalverex
             if (Cou == 0) //Check the number is 0
             {
                 dbConnn.Close();
-                return Temp = null;
+                return null;
             }
 
 
@@ -401,7 +399,7 @@ namespace Library_MIRENO_Dalverex
 
 
 
-            return Temp = rIcCN;
+            return rIcCN;
         }
 
 
@@ -413,7 +411,7 @@ namespace Library_MIRENO_Dalverex
             SqlConnection dbConnn = default;
             SqlCommand cmd = default;
             SqlDataReader dr = default;
-            List<IcdEntry> rIcCN = default, Temp = default; //Temp of array
+            List<IcdEntry> rIcCN = default;
             int lenCode; //Leantg of ICDcode
             prefix = new char[3]; //get a prefix of ICDCode in database
 
@@ -422,7 +420,7 @@ namespace Library_MIRENO_Dalverex
             if (7 < lenCode || lenCode < 7) //Check the length of Code
             {
                 rIcCN.Add(new IcdEntry(StringDecoder.Decode("", 5), StringDecoder.Decode("", 3), StringDecoder.Decode("", 1))); //Add to rIcCN
-                return Temp = rIcCN;
+                return rIcCN;
             }
 
             sprefix = Code.Remove(3);
@@ -454,7 +452,7 @@ namespace Library_MIRENO_Dalverex
             if (Cou == 0) //Check the number is 0
             {
                 dbConnn.Close();
-                return Temp = null;
+                return null;
             }
 
             sql = StringDecoder.Decode("", 6) + EscapeSqlText(sprefix) + StringDecoder.Decode("", 2) + EscapeSqlText(sgroup) + StringDecoder.Decode("", 3); //Loop a Fetch list
@@ -481,7 +479,7 @@ namespace Library_MIRENO_Dalverex
 
 
 
-            return Temp = rIcCN;
+            return rIcCN;
         }
 
 
@@ -493,7 +491,7 @@ namespace Library_MIRENO_Dalverex
             SqlConnection dbConnn = default;
             SqlCommand cmd = default;
             SqlDataReader dr = default;
-            List<IcdEntry> rIcCN = default, Temp = default; //Temp of array
+            List<IcdEntry> rIcCN = default;
             int lenCode; //Leantg of ICDcode
 
             rIcCN = new List<IcdEntry>();
@@ -502,7 +500,7 @@ namespace Library_MIRENO_Dalverex
             if (3 < lenCode || lenCode < 3) //Check the length of Code
             {
                 rIcCN.Add(new IcdEntry(StringDecoder.Decode("", 7), StringDecoder.Decode("", 2), StringDecoder.Decode("", 8))); //Add to rIcCN
-                return Temp = rIcCN;
+                return rIcCN;
             }
 
             dbConnn = new SqlConnection(constring);
@@ -528,7 +526,7 @@ namespace Library_MIRENO_Dalverex
             if (Cou == 0) //Check the number is 0
             {
                 dbConnn.Close();
-                return Temp = null;
+                return null;
             }
 
             sql = StringDecoder.Decode("", 5) + EscapeSqlText(Code) + StringDecoder.Decode("", 6);//Loop a Fetch list
@@ -555,7 +553,7 @@ namespace Library_MIRENO_Dalverex
 
 
 
-            return Temp = rIcCN;
+            return rIcCN;
         }
 
 
