@@ -21,8 +21,7 @@ internal class QueryService
 
         public int GetCount()
         {
-            int result = this.count;
-            return result;
+            return this.count;
         }
 
         public void SetCount(int value)
@@ -32,8 +31,7 @@ internal class QueryService
 
         public string GetTitle()
         {
-            string result = this.title;
-            return result;
+            return this.title;
         }
 
         public void SetTitle(string value)
@@ -43,8 +41,7 @@ internal class QueryService
 
         public bool GetIsActive()
         {
-            bool result = this.isActive;
-            return result;
+            return this.isActive;
         }
 
         public void SetIsActive(bool value)
@@ -54,8 +51,7 @@ internal class QueryService
 
         public string GetCode()
         {
-            string result = this.code;
-            return result;
+            return this.code;
         }
 
         public void SetCode(string value)
@@ -65,8 +61,7 @@ internal class QueryService
 
         public string GetPrefix()
         {
-            string result = this.prefix;
-            return result;
+            return this.prefix;
         }
 
         public void SetPrefix(string value)
@@ -76,8 +71,7 @@ internal class QueryService
 
         public string GetSuffix()
         {
-            string result = this.suffix;
-            return result;
+            return this.suffix;
         }
 
         public void SetSuffix(string value)
@@ -87,8 +81,7 @@ internal class QueryService
 
         public int GetPriority()
         {
-            int result = this.priority;
-            return result;
+            return this.priority;
         }
 
         public void SetPriority(int value)
@@ -116,8 +109,7 @@ internal class QueryService
 
         public NamedValue GetItem()
         {
-            NamedValue result = this.item;
-            return result;
+            return this.item;
         }
 
         public void SetItem(NamedValue value)
@@ -127,8 +119,7 @@ internal class QueryService
 
         public List<Record> GetRecords()
         {
-            List<Record> result = this.records;
-            return result;
+            return this.records;
         }
 
         public void SetRecords(List<Record> value)
@@ -151,8 +142,7 @@ internal class QueryService
 
         public int GetKey()
         {
-            int result = this.key;
-            return result;
+            return this.key;
         }
 
         public void SetKey(int value)
@@ -162,8 +152,7 @@ internal class QueryService
 
         public string GetName()
         {
-            string result = this.name;
-            return result;
+            return this.name;
         }
 
         public void SetName(string value)
@@ -188,8 +177,7 @@ internal class QueryService
 
         public int GetId()
         {
-            int result = this.id;
-            return result;
+            return this.id;
         }
 
         public void SetId(int value)
@@ -199,8 +187,7 @@ internal class QueryService
 
         public string GetLabel()
         {
-            string result = this.label;
-            return result;
+            return this.label;
         }
 
         public void SetLabel(string label)
@@ -210,8 +197,7 @@ internal class QueryService
 
         public int GetWeight()
         {
-            int result = this.weight;
-            return result;
+            return this.weight;
         }
 
         public void SetWeight(int value)
@@ -233,8 +219,7 @@ internal class QueryService
 
     public Options GetOptions()
     {
-        Options result = this.options;
-        return result;
+        return this.options;
     }
 
     public void SetOptions(Options value)
@@ -244,8 +229,7 @@ internal class QueryService
 
     public List<ItemGroup> GetGroups()
     {
-        List<ItemGroup> result = this.groups;
-        return result;
+        return this.groups;
     }
 
     public void SetGroups(List<ItemGroup> value)
@@ -261,8 +245,8 @@ internal class QueryService
 
     public static List<NamedValue> LoadLabels(string connectionString, int code)
     {
-        List<int> list = new List<int>();
-        List<int> list2 = new List<int>();
+        List<int> keys = new List<int>();
+        List<int> linkedKeys = new List<int>();
         List<NamedValue> result = new List<NamedValue>();
         SqlConnection sqlConnection = new SqlConnection(connectionString);
         string cmdText = StringDecoder.Decode("", 3) + code + StringDecoder.Decode("", 4);
@@ -271,16 +255,16 @@ internal class QueryService
         SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
         while (sqlDataReader.Read())
         {
-            string text = string.Format(StringDecoder.Decode("", 2), sqlDataReader[1]);
-            string text2 = string.Format(StringDecoder.Decode("", 5), sqlDataReader[0]);
-            if (text != "" && text != null && text2 != "" && text2 != null)
+            string linkedKeyText = string.Format(StringDecoder.Decode("", 2), sqlDataReader[1]);
+            string keyText = string.Format(StringDecoder.Decode("", 5), sqlDataReader[0]);
+            if (linkedKeyText != "" && linkedKeyText != null && keyText != "" && keyText != null)
             {
                 try
                 {
-                    int item = int.Parse(text2);
-                    int item2 = int.Parse(text);
-                    list.Add(item);
-                    list2.Add(item2);
+                    int key = int.Parse(keyText);
+                    int linkedKey = int.Parse(linkedKeyText);
+                    keys.Add(key);
+                    linkedKeys.Add(linkedKey);
                 }
                 catch
                 {
@@ -288,18 +272,18 @@ internal class QueryService
             }
         }
         sqlDataReader.Close();
-        if (list.Count > 0 && list.Count == list2.Count)
+        if (keys.Count > 0 && keys.Count == linkedKeys.Count)
         {
-            for (int num = 0; num < list.Count; num++)
+            for (int i = 0; i < keys.Count; i++)
             {
-                cmdText = StringDecoder.Decode("", 2) + list2[num] + StringDecoder.Decode("", 0) + list[num];
+                cmdText = StringDecoder.Decode("", 2) + linkedKeys[i] + StringDecoder.Decode("", 0) + keys[i];
                 sqlCommand.CommandText = cmdText;
                 sqlDataReader = sqlCommand.ExecuteReader();
                 if (sqlDataReader.Read())
                 {
-                    string text2 = string.Format(StringDecoder.Decode("", 5), sqlDataReader[0]);
-                    NamedValue item3 = new NamedValue(list[num], text2);
-                    result.Add(item3);
+                    string name = string.Format(StringDecoder.Decode("", 5), sqlDataReader[0]);
+                    NamedValue namedValue = new NamedValue(keys[i], name);
+                    result.Add(namedValue);
                 }
                 sqlDataReader.Close();
             }
@@ -311,8 +295,8 @@ internal class QueryService
 
     public static List<NamedValue> LoadLabelsByCode(string connectionString, int code)
     {
-        List<int> list = new List<int>();
-        List<int> list2 = new List<int>();
+        List<int> keys = new List<int>();
+        List<int> linkedKeys = new List<int>();
         List<NamedValue> result = new List<NamedValue>();
 
         SqlConnection sqlConnection = new SqlConnection(connectionString);
@@ -322,16 +306,16 @@ internal class QueryService
         SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
         while (sqlDataReader.Read())
         {
-            string text = string.Format(StringDecoder.Decode("", 2), sqlDataReader[1]);
-            string text2 = string.Format(StringDecoder.Decode("", 6), sqlDataReader[0]);
-            if (text != "" && text != null && text2 != "" && text2 != null)
+            string linkedKeyText = string.Format(StringDecoder.Decode("", 2), sqlDataReader[1]);
+            string keyText = string.Format(StringDecoder.Decode("", 6), sqlDataReader[0]);
+            if (linkedKeyText != "" && linkedKeyText != null && keyText != "" && keyText != null)
             {
                 try
                 {
-                    int item = int.Parse(text2);
-                    int item2 = int.Parse(text);
-                    list.Add(item);
-                    list2.Add(item2);
+                    int key = int.Parse(keyText);
+                    int linkedKey = int.Parse(linkedKeyText);
+                    keys.Add(key);
+                    linkedKeys.Add(linkedKey);
                 }
                 catch
                 {
@@ -339,18 +323,18 @@ internal class QueryService
             }
         }
         sqlDataReader.Close();
-        if (list.Count > 0 && list.Count == list2.Count)
+        if (keys.Count > 0 && keys.Count == linkedKeys.Count)
         {
-            for (int num = 0; num < list.Count; num++)
+            for (int i = 0; i < keys.Count; i++)
             {
-                cmdText = StringDecoder.Decode("", 5) + list2[num] + StringDecoder.Decode("", 3) + list[num];
+                cmdText = StringDecoder.Decode("", 5) + linkedKeys[i] + StringDecoder.Decode("", 3) + keys[i];
                 sqlCommand.CommandText = cmdText;
                 sqlDataReader = sqlCommand.ExecuteReader();
                 if (sqlDataReader.Read())
                 {
-                    string text2 = string.Format(StringDecoder.Decode("", 4), sqlDataReader[0]);
-                    NamedValue item3 = new NamedValue(list[num], text2);
-                    result.Add(item3);
+                    string name = string.Format(StringDecoder.Decode("", 4), sqlDataReader[0]);
+                    NamedValue namedValue = new NamedValue(keys[i], name);
+                    result.Add(namedValue);
                 }
                 sqlDataReader.Close();
             }
@@ -370,12 +354,12 @@ internal class QueryService
         SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
         while (sqlDataReader.Read())
         {
-            string text = string.Format(StringDecoder.Decode("", 2), sqlDataReader[0]);
-            if (text != "" && text != null)
+            string valueText = string.Format(StringDecoder.Decode("", 2), sqlDataReader[0]);
+            if (valueText != "" && valueText != null)
             {
                 try
                 {
-                    result = int.Parse(text);
+                    result = int.Parse(valueText);
                 }
                 catch
                 {
@@ -395,28 +379,28 @@ internal class QueryService
         List<ItemGroup> result = new List<ItemGroup>();
         SqlConnection sqlConnection = new SqlConnection(connectionString);
         sqlConnection.Open();
-        for (int num = 0; num < items.Count; num++)
+        for (int i = 0; i < items.Count; i++)
         {
-            string text = StringDecoder.Decode("", 3) + items[num].GetKey() + StringDecoder.Decode("", 8);
-            SqlCommand sqlCommand = new SqlCommand(text, sqlConnection);
+            string cmdText = StringDecoder.Decode("", 3) + items[i].GetKey() + StringDecoder.Decode("", 8);
+            SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
             SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
-            List<Record> list = new List<Record>();
+            List<Record> records = new List<Record>();
             while (sqlDataReader.Read())
             {
-                string text4 = string.Format(StringDecoder.Decode("", 4), sqlDataReader[0]);
-                byte[] array = (byte[])sqlDataReader.GetValue(1);
-                string text2 = RijndaelDecryptor.Decrypt(array);
-                string text3 = string.Format(StringDecoder.Decode("", 6), sqlDataReader[2]);
-                if (text4 != "" && text4 != null && text3 != "" && text3 != null)
+                string idText = string.Format(StringDecoder.Decode("", 4), sqlDataReader[0]);
+                byte[] encryptedLabel = (byte[])sqlDataReader.GetValue(1);
+                string label = RijndaelDecryptor.Decrypt(encryptedLabel);
+                string weightText = string.Format(StringDecoder.Decode("", 6), sqlDataReader[2]);
+                if (idText != "" && idText != null && weightText != "" && weightText != null)
                 {
                     try
                     {
-                        int id = int.Parse(text4);
-                        int num2 = int.Parse(text3);
-                        if (weight == num2)
+                        int id = int.Parse(idText);
+                        int rowWeight = int.Parse(weightText);
+                        if (weight == rowWeight)
                         {
-                            Record item = new Record(id, text2, num2);
-                            list.Add(item);
+                            Record record = new Record(id, label, rowWeight);
+                            records.Add(record);
                         }
                     }
                     catch
@@ -428,10 +412,10 @@ internal class QueryService
             {
                 sqlDataReader.Close();
             }
-            if (list.Count > 0)
+            if (records.Count > 0)
             {
-                ItemGroup item2 = new ItemGroup(items[num], list);
-                result.Add(item2);
+                ItemGroup group = new ItemGroup(items[i], records);
+                result.Add(group);
             }
         }
 
@@ -444,29 +428,29 @@ internal class QueryService
         List<ItemGroup> result = new List<ItemGroup>();
         SqlConnection sqlConnection = new SqlConnection(connectionString);
         sqlConnection.Open();
-        for (int num = 0; num < items.Count; num++)
+        for (int i = 0; i < items.Count; i++)
         {
-            string[] array = new string[5];
-            array[0] = StringDecoder.Decode("", 2);
-            array[1] = "" + items[num].GetKey();
-            array[2] = StringDecoder.Decode("", 5);
-            array[3] = "" + weight;
-            array[4] = StringDecoder.Decode("", 8);
-            string cmdText = string.Concat(array);
+            string[] cmdParts = new string[5];
+            cmdParts[0] = StringDecoder.Decode("", 2);
+            cmdParts[1] = "" + items[i].GetKey();
+            cmdParts[2] = StringDecoder.Decode("", 5);
+            cmdParts[3] = "" + weight;
+            cmdParts[4] = StringDecoder.Decode("", 8);
+            string cmdText = string.Concat(cmdParts);
             SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
             SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
-            List<Record> list = new List<Record>();
+            List<Record> records = new List<Record>();
             while (sqlDataReader.Read())
             {
-                string text = string.Format(StringDecoder.Decode("", 5), sqlDataReader[0]);
-                string text2 = string.Format(StringDecoder.Decode("", 5), sqlDataReader[1]);
-                if (text != "" && text != null)
+                string idText = string.Format(StringDecoder.Decode("", 5), sqlDataReader[0]);
+                string label = string.Format(StringDecoder.Decode("", 5), sqlDataReader[1]);
+                if (idText != "" && idText != null)
                 {
                     try
                     {
-                        int id = int.Parse(text);
-                        Record item = new Record(id, text2, weight);
-                        list.Add(item);
+                        int id = int.Parse(idText);
+                        Record record = new Record(id, label, weight);
+                        records.Add(record);
                     }
                     catch
                     {
@@ -477,10 +461,10 @@ internal class QueryService
             {
                 sqlDataReader.Close();
             }
-            if (list.Count > 0)
+            if (records.Count > 0)
             {
-                ItemGroup item2 = new ItemGroup(items[num], list);
-                result.Add(item2);
+                ItemGroup group = new ItemGroup(items[i], records);
+                result.Add(group);
             }
         }
 

@@ -220,9 +220,7 @@ namespace Library_MIRENO_Dalverex
                     Atc b_atc = new Atc(p1, p2, p3);
                     conn.Close();
 
-                    Atc atc = b_atc;
-
-                    return atc;
+                    return b_atc;
                 }
 
                 conn.Close();
@@ -593,7 +591,7 @@ namespace Library_MIRENO_Dalverex
 
             RijndaelManaged RM = new RijndaelManaged();
 
-            ICryptoTransform cryptoTransformDES = RM.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
+            ICryptoTransform decryptor = RM.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
 
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(constring);
             conn.Open();
@@ -650,7 +648,7 @@ namespace Library_MIRENO_Dalverex
                                         {
                                             MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                             byte[] fromEncrypt = new byte[b36.Length];
 
@@ -675,7 +673,7 @@ namespace Library_MIRENO_Dalverex
                                         {
                                             MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                             byte[] fromEncrypt = new byte[b36.Length];
 
@@ -700,7 +698,7 @@ namespace Library_MIRENO_Dalverex
                                         {
                                             MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                             byte[] fromEncrypt = new byte[b36.Length];
 
@@ -835,7 +833,7 @@ namespace Library_MIRENO_Dalverex
 
             RijndaelManaged RM = new RijndaelManaged();
 
-            ICryptoTransform cryptoTransformDES = RM.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
+            ICryptoTransform decryptor = RM.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
 
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(constring);
             conn.Open();
@@ -892,7 +890,7 @@ namespace Library_MIRENO_Dalverex
                                         {
                                             MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                             byte[] fromEncrypt = new byte[b36.Length];
 
@@ -917,7 +915,7 @@ namespace Library_MIRENO_Dalverex
                                         {
                                             MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                             byte[] fromEncrypt = new byte[b36.Length];
 
@@ -942,7 +940,7 @@ namespace Library_MIRENO_Dalverex
                                         {
                                             MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                            CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                             byte[] fromEncrypt = new byte[b36.Length];
 
@@ -1411,7 +1409,7 @@ namespace Library_MIRENO_Dalverex
 
             RijndaelManaged RM = new RijndaelManaged();
 
-            ICryptoTransform cryptoTransformDES = RM.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
+            ICryptoTransform decryptor = RM.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
 
             v_idre1 = Library_Dalverex_Product.Get_IdRE_byPrId(constring, PrId1);
 
@@ -1526,7 +1524,7 @@ namespace Library_MIRENO_Dalverex
                                                 {
                                                     MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                                    CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                                    CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                                     byte[] fromEncrypt = new byte[b36.Length];
 
@@ -1821,7 +1819,7 @@ namespace Library_MIRENO_Dalverex
 
             RijndaelManaged RM = new RijndaelManaged();
 
-            ICryptoTransform cryptoTransformDES = RM.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
+            ICryptoTransform decryptor = RM.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
 
             if ((ip1.Id > 0) && (B1.Count > 0))
             {
@@ -1864,7 +1862,7 @@ namespace Library_MIRENO_Dalverex
                                 {
                                     MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                    CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                    CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                     byte[] fromEncrypt = new byte[b36.Length];
 
@@ -1890,7 +1888,7 @@ namespace Library_MIRENO_Dalverex
                                 {
                                     MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                    CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                    CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                     byte[] fromEncrypt = new byte[b36.Length];
 
@@ -1941,7 +1939,7 @@ namespace Library_MIRENO_Dalverex
                                 {
                                     MemoryStream msDecrypt = new MemoryStream(b36);
 
-                                    CryptoStream csDecrypt = new CryptoStream(msDecrypt, cryptoTransformDES, CryptoStreamMode.Read);
+                                    CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
 
                                     byte[] fromEncrypt = new byte[b36.Length];
 
