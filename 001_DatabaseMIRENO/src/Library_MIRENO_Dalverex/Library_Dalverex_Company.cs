@@ -6,8 +6,6 @@ namespace Library_MIRENO_Dalverex
 {
     public class Library_Dalverex_Company
     {
-        private string S = @"";
-
         //-------------------Компания-----------------------
         public static int Tot_Num_Comp(string constring)
         {

@@ -83,8 +83,7 @@ namespace Library_MIRENO_Dalverex
             if (count == 0)
             {
                 conDalverex.Close();
-                Output = null;
-                return Output;
+                return null;
             }
 
             Output = new Int32[count];
@@ -172,8 +171,7 @@ namespace Library_MIRENO_Dalverex
             if (count == 0)
             {
                 conDalverex.Close();
-                Output = null;
-                return Output;
+                return null;
             }
 
             if (poz)
@@ -217,7 +215,7 @@ namespace Library_MIRENO_Dalverex
 
             if (reader.Read())
             {
-                String myID = String.Format("{0}", reader[0]);
+                String docType = String.Format("{0}", reader[0]);
 
                 read = (Byte[])reader.GetValue(1);
                 System.IO.MemoryStream
@@ -247,7 +245,7 @@ namespace Library_MIRENO_Dalverex
                 read = (Byte[])reader.GetValue(3);
                 Output[2] = new System.Text.UnicodeEncoding().GetString(read);
 
-                if (myID == "Drug" || myID == "Form")
+                if (docType == "Drug" || docType == "Form")
                 {
                     read = (Byte[])reader.GetValue(4);
                     msDecrypt = new System.IO.MemoryStream(read);
@@ -272,7 +270,7 @@ namespace Library_MIRENO_Dalverex
                 read = (Byte[])reader.GetValue(7);
                 Output[6] = new System.Text.UnicodeEncoding().GetString(read);
 
-                if (myID == "FarmGr" || myID == "Company")
+                if (docType == "FarmGr" || docType == "Company")
                 {
                     read = (Byte[])reader.GetValue(8);
                     msDecrypt = new System.IO.MemoryStream(read);
@@ -335,10 +333,10 @@ namespace Library_MIRENO_Dalverex
             SqlCommand command = new SqlCommand(commandtext, conDalverex);
             conDalverex.Open();
             SqlDataReader reader = command.ExecuteReader();
-            String myID = "";
+            String docType = "";
             if (reader.Read())
             {
-               myID = String.Format("{0}", reader[0]);
+               docType = String.Format("{0}", reader[0]);
 
                 read = (Byte[])reader.GetValue(1);
                 System.IO.MemoryStream
@@ -368,7 +366,7 @@ namespace Library_MIRENO_Dalverex
                 read = (Byte[])reader.GetValue(3);
                 Output[2] = new System.Text.UnicodeEncoding().GetString(read);
 
-                if (myID == "Drug")
+                if (docType == "Drug")
                 {
                     read = (Byte[])reader.GetValue(4);
                     msDecrypt = new System.IO.MemoryStream(read);
@@ -393,7 +391,7 @@ namespace Library_MIRENO_Dalverex
                 read = (Byte[])reader.GetValue(7);
                 Output[6] = new System.Text.UnicodeEncoding().GetString(read);
 
-                if (myID == "Company")
+                if (docType == "Company")
                 {
                     read = (Byte[])reader.GetValue(8);
                     msDecrypt = new System.IO.MemoryStream(read);
@@ -563,8 +561,7 @@ namespace Library_MIRENO_Dalverex
             if (Outprecaut[6] != "") { hepato = new Prec(Outprecaut[5], Outprecaut[6]); } else { hepato = null; };
             if (Outprecaut[8] != "") { elderly = new Prec(Outprecaut[7], Outprecaut[8]); } else { elderly = null; };
             if (Outprecaut[10] != "") { child = new Prec(Outprecaut[9], Outprecaut[10]); } else { child = null; };
-            DocPrec output = new DocPrec(preg, nurs, renal, hepato, elderly,child);
-            return output;
+            return new DocPrec(preg, nurs, renal, hepato, elderly,child);
         }
 
         public static DocPrec Get_Prec_byPrID(string constring, Int32 ID)
@@ -615,8 +612,7 @@ namespace Library_MIRENO_Dalverex
             if (Outprecaut[6] != "") { hepato = new Prec(Outprecaut[5], Outprecaut[6]); } else { hepato = null; };
             if (Outprecaut[8] != "") { elderly = new Prec(Outprecaut[7], Outprecaut[8]); } else { elderly = null; };
             if (Outprecaut[10] != "") { child = new Prec(Outprecaut[9], Outprecaut[10]); } else { child = null; };
-            DocPrec output = new DocPrec(preg, nurs, renal, hepato, elderly, child);
-            return output;
+            return new DocPrec(preg, nurs, renal, hepato, elderly, child);
         }
 
     }

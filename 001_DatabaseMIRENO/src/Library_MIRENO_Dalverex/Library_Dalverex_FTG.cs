@@ -151,8 +151,7 @@ namespace Library_MIRENO_Dalverex
                     var Short_Name = String.Format("{0}", reader[4]);
                     var RUS_Name = String.Format("{0}", reader[5]);
                     var NZP = String.Format("{0}", reader[6]);
-                    var idrdnzczlass = new Library_Dalverex_ATC.ProductRecord(int.Parse(Id), ATC, Reestr, Pharm_Registration, Short_Name, RUS_Name, NZP);
-                    names.Add(idrdnzczlass);
+                    names.Add(new Library_Dalverex_ATC.ProductRecord(int.Parse(Id), ATC, Reestr, Pharm_Registration, Short_Name, RUS_Name, NZP));
                 }
                 reader.Close();
                 conn.Close();

@@ -132,7 +132,7 @@ namespace Library_MIRENO_Dalverex
             int[] ids;
             int k, count_rows;
             string skl;
-            string query,countstring;
+            string cell,countstring;
             SqlConnection Con = new SqlConnection(constring);
             string[] words;
             
@@ -203,8 +203,8 @@ namespace Library_MIRENO_Dalverex
                 Reader = Command.ExecuteReader();
                 for (k = 0; Reader.Read(); k++)
                 {
-                    query = string.Format("{0}", Reader[0]);
-                    ids[k] = Int32.Parse(query);
+                    cell = string.Format("{0}", Reader[0]);
+                    ids[k] = Int32.Parse(cell);
                 }
                 Reader.Close();
 
@@ -218,7 +218,7 @@ namespace Library_MIRENO_Dalverex
             int[] ids;
             int k, count_rows;
             string skl;
-            string query,countstring;
+            string cell,countstring;
             SqlConnection Con = new SqlConnection(constring);
 
             skl = "SELECT COUNT(Prod_Id) FROM PH_Prod";
@@ -253,8 +253,8 @@ namespace Library_MIRENO_Dalverex
                 Reader = Command.ExecuteReader();
                 for (k = 0; Reader.Read(); k++)
                 {
-                    query = string.Format("{0}", Reader[0]);
-                    ids[k] = Int32.Parse(query);
+                    cell = string.Format("{0}", Reader[0]);
+                    ids[k] = Int32.Parse(cell);
                 }
                 Reader.Close();
 
@@ -266,8 +266,8 @@ namespace Library_MIRENO_Dalverex
 
         static public List<MIdRE> Get_ALL_MIdRE(string constring)
         {
-            int ilevel, k;
-            string query,skl;
+            int count_rows, k;
+            string cell,skl;
             string rusname, engname;
             SqlConnection Con = new SqlConnection(constring);
             
@@ -277,17 +277,17 @@ namespace Library_MIRENO_Dalverex
 
             SqlDataReader Reader;
             Reader = Command.ExecuteReader();
-            ilevel = 0;
+            count_rows = 0;
             while (Reader.Read())
             {
-                query = string.Format("{0}", Reader[0]);
-                ilevel = Int32.Parse(query);
+                cell = string.Format("{0}", Reader[0]);
+                count_rows = Int32.Parse(cell);
             }
             
             Reader.Close();
 
             List<MIdRE> md = new List<MIdRE>();
-            if (ilevel == 0)
+            if (count_rows == 0)
             {
                 Con.Close();
                 return null;
@@ -301,10 +301,10 @@ namespace Library_MIRENO_Dalverex
                 Reader = Command.ExecuteReader();
                 for (k = 0; Reader.Read(); k++)
                 {
-                    query = string.Format("{0}", Reader[0]);
+                    cell = string.Format("{0}", Reader[0]);
                     rusname = string.Format("{0}", Reader[1]);
                     engname = string.Format("{0}", Reader[2]);
-                    md.Add(new MIdRE(Int32.Parse(query), rusname, engname));
+                    md.Add(new MIdRE(Int32.Parse(cell), rusname, engname));
                 }
                 Reader.Close();
 
@@ -317,7 +317,7 @@ namespace Library_MIRENO_Dalverex
         {
          	
             int k, count_rows;
-            string query,skl;
+            string cell,skl;
             string rusname, engname;
             string[] words;
             SqlConnection Con = new SqlConnection(constring);
@@ -350,8 +350,8 @@ namespace Library_MIRENO_Dalverex
             count_rows = 0;
             while (Reader.Read())
             {
-            	query = string.Format("{0}", Reader[0]);
-                count_rows = Int32.Parse(query);
+            	cell = string.Format("{0}", Reader[0]);
+                count_rows = Int32.Parse(cell);
             }
             Reader.Close();
 
@@ -389,10 +389,10 @@ namespace Library_MIRENO_Dalverex
                 Reader = Command.ExecuteReader();
                 for (k = 0; Reader.Read(); k++)
                 {
-                    query = string.Format("{0}", Reader[0]);
+                    cell = string.Format("{0}", Reader[0]);
                     rusname = string.Format("{0}", Reader[1]);
                     engname = string.Format("{0}", Reader[2]);
-                    md.Add(new MIdRE(Int32.Parse(query), rusname, engname));
+                    md.Add(new MIdRE(Int32.Parse(cell), rusname, engname));
                 }
                 Reader.Close();
 
@@ -404,8 +404,8 @@ namespace Library_MIRENO_Dalverex
         }
         static public List<MIdRE> Get_MIdRE_byPrId(string constring, int ProdId)
         {
-            int ilevel, k;
-            string query,skl;
+            int count_rows, k;
+            string cell,skl;
             string rusname, engname;
             SqlConnection Con = new SqlConnection(constring);
 
@@ -416,17 +416,17 @@ namespace Library_MIRENO_Dalverex
 
             SqlDataReader Reader;
             Reader = Command.ExecuteReader();
-            ilevel = 0;
+            count_rows = 0;
             while (Reader.Read())
             {
-                query = string.Format("{0}", Reader[0]);
-                ilevel = Int32.Parse(query);
+                cell = string.Format("{0}", Reader[0]);
+                count_rows = Int32.Parse(cell);
             }
             
             Reader.Close();
 
             List<MIdRE> md = new List<MIdRE>();
-            if (ilevel == 0)
+            if (count_rows == 0)
             {
                 Con.Close();
                 return null;
@@ -441,10 +441,10 @@ namespace Library_MIRENO_Dalverex
                 Reader = Command.ExecuteReader();
                 for (k = 0; Reader.Read(); k++)
                 {
-                    query = string.Format("{0}", Reader[0]);
+                    cell = string.Format("{0}", Reader[0]);
                     rusname = string.Format("{0}", Reader[1]);
                     engname = string.Format("{0}", Reader[2]);
-                    md.Add(new MIdRE(Int32.Parse(query), rusname, engname));
+                    md.Add(new MIdRE(Int32.Parse(cell), rusname, engname));
                 }
                 Reader.Close();
 
@@ -455,8 +455,8 @@ namespace Library_MIRENO_Dalverex
         }
         static public List<IdREA> Get_DIdREA_byMolId(string constring, int MolId)
         {
-            int ilevel, k;
-            string query,skl;
+            int count_rows, k;
+            string cell,skl;
             string rusname, engname, art;
             SqlConnection Con = new SqlConnection(constring);
 
@@ -467,17 +467,17 @@ namespace Library_MIRENO_Dalverex
 
             SqlDataReader Reader;
             Reader = Command.ExecuteReader();
-            ilevel = 0;
+            count_rows = 0;
             while (Reader.Read())
             {
-                query = string.Format("{0}", Reader[0]);
-                ilevel = Int32.Parse(query);
+                cell = string.Format("{0}", Reader[0]);
+                count_rows = Int32.Parse(cell);
             }
 
             Reader.Close();
 
             List<IdREA> ia = new List<IdREA>();
-            if (ilevel == 0)
+            if (count_rows == 0)
             {
                 Con.Close();
                 return null;
@@ -491,11 +491,11 @@ namespace Library_MIRENO_Dalverex
                 Reader = Command.ExecuteReader();
                 for (k = 0; Reader.Read(); k++)
                 {
-                    query = string.Format("{0}", Reader[0]);
+                    cell = string.Format("{0}", Reader[0]);
                     rusname = string.Format("{0}", Reader[1]);
                     engname = string.Format("{0}", Reader[2]);
                     art = string.Format("{0}", Reader[3]);
-                    ia.Add(new IdREA(Int32.Parse(query), rusname, engname, Int32.Parse(art)));
+                    ia.Add(new IdREA(Int32.Parse(cell), rusname, engname, Int32.Parse(art)));
                 }
                 Reader.Close();
 
@@ -506,8 +506,8 @@ namespace Library_MIRENO_Dalverex
         }
         static public List<IdRE> Get_PIdRE_byMolID(string constring, int MolId)
         {
-            int ilevel, k;
-            string query,skl;
+            int count_rows, k;
+            string cell,skl;
             string rusname, engname;
             SqlConnection Con = new SqlConnection(constring);
 
@@ -518,17 +518,17 @@ namespace Library_MIRENO_Dalverex
 
             SqlDataReader Reader;
             Reader = Command.ExecuteReader();
-            ilevel = 0;
+            count_rows = 0;
             while (Reader.Read())
             {
-                query = string.Format("{0}", Reader[0]);
-                ilevel = Int32.Parse(query);
+                cell = string.Format("{0}", Reader[0]);
+                count_rows = Int32.Parse(cell);
             }
 
             Reader.Close();
 
             List<IdRE> rn = new List<IdRE>();
-            if (ilevel == 0)
+            if (count_rows == 0)
             {
                 Con.Close();
                 return null;
@@ -542,10 +542,10 @@ namespace Library_MIRENO_Dalverex
                 Reader = Command.ExecuteReader();
                 for (k = 0; Reader.Read(); k++)
                 {
-                    query = string.Format("{0}", Reader[0]);
+                    cell = string.Format("{0}", Reader[0]);
                     rusname = string.Format("{0}", Reader[1]);
                     engname = string.Format("{0}", Reader[2]);
-                    rn.Add(new IdRE(Int32.Parse(query), rusname, engname));
+                    rn.Add(new IdRE(Int32.Parse(cell), rusname, engname));
                 }
                 Reader.Close();
 
@@ -556,8 +556,8 @@ namespace Library_MIRENO_Dalverex
         }
         static public List<IdREDNZC> Get_PIdREDNZC_byMolID(string constring, int MolId)
         {
-            int ilevel, k;
-            string query,skl;
+            int count_rows, k;
+            string cell,skl;
             string rusname, engname, date, number, zip, compos;
             SqlConnection Con = new SqlConnection(constring);
 
@@ -568,17 +568,17 @@ namespace Library_MIRENO_Dalverex
 
             SqlDataReader Reader;
             Reader = Command.ExecuteReader();
-            ilevel = 0;
+            count_rows = 0;
             while (Reader.Read())
             {
-                query = string.Format("{0}", Reader[0]);
-                ilevel = Int32.Parse(query);
+                cell = string.Format("{0}", Reader[0]);
+                count_rows = Int32.Parse(cell);
             }
 
             Reader.Close();
 
             List<IdREDNZC> rn = new List<IdREDNZC>();
-            if (ilevel == 0)
+            if (count_rows == 0)
             {
                 Con.Close();
                 return null;
@@ -593,14 +593,14 @@ namespace Library_MIRENO_Dalverex
                 Reader = Command.ExecuteReader();
                 for (k = 0; Reader.Read(); k++)
                 {
-                    query = string.Format("{0}", Reader[0]);
+                    cell = string.Format("{0}", Reader[0]);
                     rusname = string.Format("{0}", Reader[1]);
                     engname = string.Format("{0}", Reader[2]);
                     date = string.Format("{0}", Reader[3]);
                     number = string.Format("{0}", Reader[4]);
                     zip = string.Format("{0}", Reader[5]);
                     compos = string.Format("{0}", Reader[6]);
-                    rn.Add(new IdREDNZC(Int32.Parse(query), rusname, engname, date, number, zip, compos));
+                    rn.Add(new IdREDNZC(Int32.Parse(cell), rusname, engname, date, number, zip, compos));
                 }
                 Reader.Close();
 
@@ -613,8 +613,8 @@ namespace Library_MIRENO_Dalverex
         {
             byte[] protection1;
             byte[] protection2;
-            int ilevel;
-            string query;
+            int count_rows;
+            string cell;
             string[] words = new string[9];
             SqlConnection Con = new SqlConnection(constring);
 
@@ -633,17 +633,17 @@ namespace Library_MIRENO_Dalverex
 
             SqlDataReader Reader;
             Reader = Command.ExecuteReader();
-            ilevel = 0;
+            count_rows = 0;
             while (Reader.Read())
             {
-                query = string.Format("{0}", Reader[0]);
-                ilevel = Int32.Parse(query);
+                cell = string.Format("{0}", Reader[0]);
+                count_rows = Int32.Parse(cell);
             }
 
             Reader.Close();
 
 
-            if (ilevel == 0)
+            if (count_rows == 0)
             {
                 Con.Close();
                 return null;
