@@ -751,7 +751,7 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Clear();
             listBox2.Items.Add("Получить упаковки для  ид. продукта = 850");
             listBox2.Items.Add("");
-            List<Library_Dalverex_Export.Pack> pack = new List<Library_Dalverex_Export.Pack>();
+            List<Library_Dalverex_Export.Pack> pack;
             pack = Library_Dalverex_Export.Get_Packing_Product(constring, 850);
             if (pack == null)
             {
