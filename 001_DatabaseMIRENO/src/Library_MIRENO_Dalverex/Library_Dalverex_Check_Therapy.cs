@@ -481,11 +481,11 @@ namespace Library_MIRENO_Dalverex
         public static InteractionResult Check_Therapy_Interaction(string constring, int PrId1, int PrId2)
         {
 
-            List<QueryService.ItemGroup> BH1;
-            List<QueryService.ItemGroup> BH2;
-            List<QueryService.NamedValue> BI1;
-            List<QueryService.NamedValue> BI2;
-            List<QueryService> B1;
+            List<QueryService.ItemGroup> groups1;
+            List<QueryService.ItemGroup> groups2;
+            List<QueryService.NamedValue> labels1;
+            List<QueryService.NamedValue> labels2;
+            List<QueryService> services;
 
             int MnnId1;
             int MnnId2;
@@ -493,15 +493,15 @@ namespace Library_MIRENO_Dalverex
 
             Library_Dalverex_Product.ProductName v_idre1;
             Library_Dalverex_Product.ProductName v_idre2;
-            QueryService.Options g1;
-            QueryService b1;
+            QueryService.Options options;
+            QueryService service;
 
             InteractionResult n_nfs;
 
             List<string> line1 = new List<string>();
             List<string> ref1 = new List<string>();
 
-            B1 = new List<QueryService>();
+            services = new List<QueryService>();
 
             v_idre1 = Library_Dalverex_Product.Get_IdRE_byPrId(constring, PrId1);
             if (v_idre1 == null)
@@ -515,31 +515,31 @@ namespace Library_MIRENO_Dalverex
                 return null;
             }
 
-            BI1 = QueryService.LoadLabels(constring, v_idre1.Id);
-            if (BI1.Count == 0)
+            labels1 = QueryService.LoadLabels(constring, v_idre1.Id);
+            if (labels1.Count == 0)
             {
                 return null;
             }
 
-            BH1 = QueryService.LoadGroups(constring, BI1, MnnId1);
-            if (BH1 == null)
+            groups1 = QueryService.LoadGroups(constring, labels1, MnnId1);
+            if (groups1 == null)
             {
                 return null;
             }
 
-            g1 = new QueryService.Options(true, v_idre1.RName, v_idre1.Id, "", "", "", MnnId1);
-            if (g1 == null)
+            options = new QueryService.Options(true, v_idre1.RName, v_idre1.Id, "", "", "", MnnId1);
+            if (options == null)
             {
                 return null;
             }
 
-            b1 = new QueryService(g1, BH1);
-            if (b1 == null)
+            service = new QueryService(options, groups1);
+            if (service == null)
             {
                 return null;
             }
 
-            B1.Add(b1);
+            services.Add(service);
 
 
             v_idre2 = Library_Dalverex_Product.Get_IdRE_byPrId(constring, PrId2);
@@ -554,33 +554,33 @@ namespace Library_MIRENO_Dalverex
                 return null;
             }
 
-            BI2 = QueryService.LoadLabels(constring, v_idre2.Id);
-            if (BI2.Count == 0)
+            labels2 = QueryService.LoadLabels(constring, v_idre2.Id);
+            if (labels2.Count == 0)
             {
                 return null;
             }
 
-            BH2 = QueryService.LoadGroups(constring, BI2, MnnId2);
-            if (BH2 == null)
+            groups2 = QueryService.LoadGroups(constring, labels2, MnnId2);
+            if (groups2 == null)
             {
                 return null;
             }
 
-            g1 = new QueryService.Options(true, v_idre2.RName, v_idre2.Id, "", "", "", MnnId2);
-            if (g1 == null)
+            options = new QueryService.Options(true, v_idre2.RName, v_idre2.Id, "", "", "", MnnId2);
+            if (options == null)
             {
                 return null;
             }
 
-            b1 = new QueryService(g1, BH2);
-            if (b1 == null)
+            service = new QueryService(options, groups2);
+            if (service == null)
             {
                 return null;
             }
 
-            B1.Add(b1);
+            services.Add(service);
 
-            if (B1.Count < 2)
+            if (services.Count < 2)
             {
                 return null;
             }
@@ -613,21 +613,21 @@ namespace Library_MIRENO_Dalverex
             byte[] b36;
 
 
-            for (cnt = 0; cnt < B1.Count - 1; cnt++)
+            for (cnt = 0; cnt < services.Count - 1; cnt++)
             {
-                for (f1 = 0; f1 < B1[cnt].GetGroups().Count; f1++)
+                for (f1 = 0; f1 < services[cnt].GetGroups().Count; f1++)
                 {
-                    for (r1 = 0; r1 < B1[cnt].GetGroups()[f1].GetRecords().Count; r1++)
+                    for (r1 = 0; r1 < services[cnt].GetGroups()[f1].GetRecords().Count; r1++)
                     {
-                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
+                        i1 = services[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
 
-                        for (int cnt1 = cnt + 1; cnt1 < B1.Count; cnt1++)
+                        for (int cnt1 = cnt + 1; cnt1 < services.Count; cnt1++)
                         {
-                            for (f2 = 0; f2 < B1[cnt1].GetGroups().Count; f2++)
+                            for (f2 = 0; f2 < services[cnt1].GetGroups().Count; f2++)
                             {
-                                for (r2 = 0; r2 < B1[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
+                                for (r2 = 0; r2 < services[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
                                 {
-                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
+                                    i2 = services[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
 
                                     sqltext = " SELECT H_Interactions_desc.Description, H_Interactions_desc.Link_ref, H_Interactions.IN_Link_ref1 FROM H_Interactions_desc INNER JOIN H_Interactions ON H_Interactions_desc.ID_Interactions = H_Interactions.ID_Interactions where H_Interactions.MI1ID = @id1 AND H_Interactions.MI1TID  = 1 AND H_Interactions.MI2ID = @id2 AND H_Interactions.MI2TID = 1 AND type_interactions = 3 AND t_desc = 'RU' UNION SELECT H_Interactions_desc.Description, H_Interactions_desc.Link_ref, H_Interactions.IN_Link_ref1 FROM H_Interactions_desc INNER JOIN H_Interactions ON H_Interactions_desc.ID_Interactions = H_Interactions.ID_Interactions where H_Interactions.MI2ID = @id1 AND H_Interactions.MI2TID  = 1 AND H_Interactions.MI1ID = @id2 AND H_Interactions.MI1TID = 1  AND type_interactions = 3 AND t_desc = 'RU'";
 
@@ -744,17 +744,17 @@ namespace Library_MIRENO_Dalverex
 
         public static InteractionResult Check_Therapy_Interaction_Molecule(string constring, int MolId1, int MolId2)
         {
-            List<QueryService.ItemGroup> BH1;
-            List<QueryService.ItemGroup> BH2;
-            List<QueryService.NamedValue> BI1;
-            List<QueryService.NamedValue> BI2;
-            List<QueryService> B1;
+            List<QueryService.ItemGroup> groups1;
+            List<QueryService.ItemGroup> groups2;
+            List<QueryService.NamedValue> labels1;
+            List<QueryService.NamedValue> labels2;
+            List<QueryService> services;
 
             int cnt;
 
 
-            QueryService.Options g1;
-            QueryService b1;
+            QueryService.Options options;
+            QueryService service;
             string aa1;
             string aa2;
 
@@ -763,66 +763,66 @@ namespace Library_MIRENO_Dalverex
             List<string> line1 = new List<string>();
             List<string> ref1 = new List<string>();
 
-            B1 = new List<QueryService>();
+            services = new List<QueryService>();
 
-            BI1 = QueryService.LoadLabelsByCode(constring, MolId1);
-            if (BI1.Count == 0)
+            labels1 = QueryService.LoadLabelsByCode(constring, MolId1);
+            if (labels1.Count == 0)
             {
                 return null;
             }
 
-            aa1 = BI1[0].GetName();
+            aa1 = labels1[0].GetName();
 
-            BH1 = QueryService.LoadGroups(constring, BI1, 1);
-            if (BH1 == null)
+            groups1 = QueryService.LoadGroups(constring, labels1, 1);
+            if (groups1 == null)
             {
                 return null;
             }
 
-            g1 = new QueryService.Options(true, "", -1, "", "", "", 1);
-            if (g1 == null)
+            options = new QueryService.Options(true, "", -1, "", "", "", 1);
+            if (options == null)
             {
                 return null;
             }
 
-            b1 = new QueryService(g1, BH1);
-            if (b1 == null)
+            service = new QueryService(options, groups1);
+            if (service == null)
             {
                 return null;
             }
 
-            B1.Add(b1);
+            services.Add(service);
 
 
-            BI2 = QueryService.LoadLabelsByCode(constring, MolId2);
-            if (BI2.Count == 0)
+            labels2 = QueryService.LoadLabelsByCode(constring, MolId2);
+            if (labels2.Count == 0)
             {
                 return null;
             }
 
-            aa2 = BI2[0].GetName();
+            aa2 = labels2[0].GetName();
 
-            BH2 = QueryService.LoadGroups(constring, BI2, 1);
-            if (BH2 == null)
+            groups2 = QueryService.LoadGroups(constring, labels2, 1);
+            if (groups2 == null)
             {
                 return null;
             }
 
-            g1 = new QueryService.Options(true, "", -1, "", "", "", 1);
-            if (g1 == null)
+            options = new QueryService.Options(true, "", -1, "", "", "", 1);
+            if (options == null)
             {
                 return null;
             }
 
-            b1 = new QueryService(g1, BH2);
-            if (b1 == null)
+            service = new QueryService(options, groups2);
+            if (service == null)
             {
                 return null;
             }
 
-            B1.Add(b1);
+            services.Add(service);
 
-            if (B1.Count < 2)
+            if (services.Count < 2)
             {
                 return null;
             }
@@ -855,21 +855,21 @@ namespace Library_MIRENO_Dalverex
             byte[] b36;
 
 
-            for (cnt = 0; cnt < B1.Count - 1; cnt++)
+            for (cnt = 0; cnt < services.Count - 1; cnt++)
             {
-                for (f1 = 0; f1 < B1[cnt].GetGroups().Count; f1++)
+                for (f1 = 0; f1 < services[cnt].GetGroups().Count; f1++)
                 {
-                    for (r1 = 0; r1 < B1[cnt].GetGroups()[f1].GetRecords().Count; r1++)
+                    for (r1 = 0; r1 < services[cnt].GetGroups()[f1].GetRecords().Count; r1++)
                     {
-                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
+                        i1 = services[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
 
-                        for (int cnt1 = cnt + 1; cnt1 < B1.Count; cnt1++)
+                        for (int cnt1 = cnt + 1; cnt1 < services.Count; cnt1++)
                         {
-                            for (f2 = 0; f2 < B1[cnt1].GetGroups().Count; f2++)
+                            for (f2 = 0; f2 < services[cnt1].GetGroups().Count; f2++)
                             {
-                                for (r2 = 0; r2 < B1[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
+                                for (r2 = 0; r2 < services[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
                                 {
-                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
+                                    i2 = services[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
 
                                     sqltext = " SELECT H_Interactions_desc.Description, H_Interactions_desc.Link_ref, H_Interactions.IN_Link_ref1 FROM H_Interactions_desc INNER JOIN H_Interactions ON H_Interactions_desc.ID_Interactions = H_Interactions.ID_Interactions where H_Interactions.MI1ID = @id1 AND H_Interactions.MI1TID  = 1 AND H_Interactions.MI2ID = @id2 AND H_Interactions.MI2TID = 1 AND type_interactions = 3 AND t_desc = 'RU' UNION SELECT H_Interactions_desc.Description, H_Interactions_desc.Link_ref, H_Interactions.IN_Link_ref1 FROM H_Interactions_desc INNER JOIN H_Interactions ON H_Interactions_desc.ID_Interactions = H_Interactions.ID_Interactions where H_Interactions.MI2ID = @id1 AND H_Interactions.MI2TID  = 1 AND H_Interactions.MI1ID = @id2 AND H_Interactions.MI1TID = 1  AND type_interactions = 3 AND t_desc = 'RU'";
 
@@ -1031,11 +1031,11 @@ namespace Library_MIRENO_Dalverex
         public static InteractionResult Check_Therapy_Interaction_Prec(string constring, int PrId1, int PrId2)
         {
 
-            List<QueryService.ItemGroup> BH1;
-            List<QueryService.ItemGroup> BH2;
-            List<QueryService.NamedValue> BI1;
-            List<QueryService.NamedValue> BI2;
-            List<QueryService> B1;
+            List<QueryService.ItemGroup> groups1;
+            List<QueryService.ItemGroup> groups2;
+            List<QueryService.NamedValue> labels1;
+            List<QueryService.NamedValue> labels2;
+            List<QueryService> services;
 
             int MnnId1;
             int MnnId2;
@@ -1043,15 +1043,15 @@ namespace Library_MIRENO_Dalverex
 
             Library_Dalverex_Product.ProductName v_idre1;
             Library_Dalverex_Product.ProductName v_idre2;
-            QueryService.Options g1;
-            QueryService b1;
+            QueryService.Options options;
+            QueryService service;
 
             InteractionResult n_nfs;
 
             List<string> line1 = new List<string>();
             List<string> ref1 = new List<string>();
 
-            B1 = new List<QueryService>();
+            services = new List<QueryService>();
 
             v_idre1 = Library_Dalverex_Product.Get_IdRE_byPrId(constring, PrId1);
             if (v_idre1 == null)
@@ -1065,31 +1065,31 @@ namespace Library_MIRENO_Dalverex
                 return null;
             }
 
-            BI1 = QueryService.LoadLabels(constring, v_idre1.Id);
-            if (BI1.Count == 0)
+            labels1 = QueryService.LoadLabels(constring, v_idre1.Id);
+            if (labels1.Count == 0)
             {
                 return null;
             }
 
-            BH1 = QueryService.LoadGroups(constring, BI1, MnnId1);
-            if (BH1 == null)
+            groups1 = QueryService.LoadGroups(constring, labels1, MnnId1);
+            if (groups1 == null)
             {
                 return null;
             }
 
-            g1 = new QueryService.Options(true, v_idre1.RName, v_idre1.Id, "", "", "", MnnId1);
-            if (g1 == null)
+            options = new QueryService.Options(true, v_idre1.RName, v_idre1.Id, "", "", "", MnnId1);
+            if (options == null)
             {
                 return null;
             }
 
-            b1 = new QueryService(g1, BH1);
-            if (b1 == null)
+            service = new QueryService(options, groups1);
+            if (service == null)
             {
                 return null;
             }
 
-            B1.Add(b1);
+            services.Add(service);
 
 
             v_idre2 = Library_Dalverex_Product.Get_IdRE_byPrId(constring, PrId2);
@@ -1104,33 +1104,33 @@ namespace Library_MIRENO_Dalverex
                 return null;
             }
 
-            BI2 = QueryService.LoadLabels(constring, v_idre2.Id);
-            if (BI2.Count == 0)
+            labels2 = QueryService.LoadLabels(constring, v_idre2.Id);
+            if (labels2.Count == 0)
             {
                 return null;
             }
 
-            BH2 = QueryService.LoadGroups(constring, BI2, MnnId2);
-            if (BH2 == null)
+            groups2 = QueryService.LoadGroups(constring, labels2, MnnId2);
+            if (groups2 == null)
             {
                 return null;
             }
 
-            g1 = new QueryService.Options(true, v_idre2.RName, v_idre2.Id, "", "", "", MnnId2);
-            if (g1 == null)
+            options = new QueryService.Options(true, v_idre2.RName, v_idre2.Id, "", "", "", MnnId2);
+            if (options == null)
             {
                 return null;
             }
 
-            b1 = new QueryService(g1, BH2);
-            if (b1 == null)
+            service = new QueryService(options, groups2);
+            if (service == null)
             {
                 return null;
             }
 
-            B1.Add(b1);
+            services.Add(service);
 
-            if (B1.Count < 2)
+            if (services.Count < 2)
             {
                 return null;
             }
@@ -1156,21 +1156,21 @@ namespace Library_MIRENO_Dalverex
             int r2;
             string desc1 = "";
 
-            for (cnt = 0; cnt < B1.Count - 1; cnt++)
+            for (cnt = 0; cnt < services.Count - 1; cnt++)
             {
-                for (f1 = 0; f1 < B1[cnt].GetGroups().Count; f1++)
+                for (f1 = 0; f1 < services[cnt].GetGroups().Count; f1++)
                 {
-                    for (r1 = 0; r1 < B1[cnt].GetGroups()[f1].GetRecords().Count; r1++)
+                    for (r1 = 0; r1 < services[cnt].GetGroups()[f1].GetRecords().Count; r1++)
                     {
-                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
+                        i1 = services[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
 
-                        for (int cnt1 = cnt + 1; cnt1 < B1.Count; cnt1++)
+                        for (int cnt1 = cnt + 1; cnt1 < services.Count; cnt1++)
                         {
-                            for (f2 = 0; f2 < B1[cnt1].GetGroups().Count; f2++)
+                            for (f2 = 0; f2 < services[cnt1].GetGroups().Count; f2++)
                             {
-                                for (r2 = 0; r2 < B1[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
+                                for (r2 = 0; r2 < services[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
                                 {
-                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
+                                    i2 = services[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
 
                                     sqltext = "SELECT prec82.PrecNames.PrefPrecName FROM prec82.PrecNames INNER JOIN prec82.PrecLinksFreeTxt ON prec82.PrecNames.PrecNameID = prec82.PrecLinksFreeTxt.PrecNameID where prec82.PrecLinksFreeTxt.G1  = @id1 AND prec82.PrecLinksFreeTxt.G1_MNN_ATC_IDType = 'MNN' AND prec82.PrecLinksFreeTxt.G2 = @id2 AND prec82.PrecLinksFreeTxt.G2_MNN_ATC_IDType = 'MNN' UNION SELECT prec82.PrecNames.PrefPrecName FROM prec82.PrecNames INNER JOIN prec82.PrecLinksFreeTxt ON prec82.PrecNames.PrecNameID = prec82.PrecLinksFreeTxt.PrecNameID where prec82.PrecLinksFreeTxt.G1  = @id2 AND prec82.PrecLinksFreeTxt.G1_MNN_ATC_IDType = 'MNN' AND prec82.PrecLinksFreeTxt.G2 = @id1 AND prec82.PrecLinksFreeTxt.G2_MNN_ATC_IDType = 'MNN'";
                                     command1.CommandText = sqltext;
@@ -1211,17 +1211,17 @@ namespace Library_MIRENO_Dalverex
         public static InteractionResult Check_Therapy_Interaction_Prec_Molecule(string constring, int MolId1, int MolId2)
         {
 
-            List<QueryService.ItemGroup> BH1;
-            List<QueryService.ItemGroup> BH2;
-            List<QueryService.NamedValue> BI1;
-            List<QueryService.NamedValue> BI2;
-            List<QueryService> B1;
+            List<QueryService.ItemGroup> groups1;
+            List<QueryService.ItemGroup> groups2;
+            List<QueryService.NamedValue> labels1;
+            List<QueryService.NamedValue> labels2;
+            List<QueryService> services;
 
             int cnt;
 
 
-            QueryService.Options g1;
-            QueryService b1;
+            QueryService.Options options;
+            QueryService service;
             string aa1;
             string aa2;
 
@@ -1230,66 +1230,66 @@ namespace Library_MIRENO_Dalverex
             List<string> line1 = new List<string>();
             List<string> ref1 = new List<string>();
 
-            B1 = new List<QueryService>();
+            services = new List<QueryService>();
 
-            BI1 = QueryService.LoadLabelsByCode(constring, MolId1);
-            if (BI1.Count == 0)
+            labels1 = QueryService.LoadLabelsByCode(constring, MolId1);
+            if (labels1.Count == 0)
             {
                 return null;
             }
 
-            aa1 = BI1[0].GetName();
+            aa1 = labels1[0].GetName();
 
-            BH1 = QueryService.LoadGroups(constring, BI1, 1);
-            if (BH1 == null)
+            groups1 = QueryService.LoadGroups(constring, labels1, 1);
+            if (groups1 == null)
             {
                 return null;
             }
 
-            g1 = new QueryService.Options(true, "", -1, "", "", "", 1);
-            if (g1 == null)
+            options = new QueryService.Options(true, "", -1, "", "", "", 1);
+            if (options == null)
             {
                 return null;
             }
 
-            b1 = new QueryService(g1, BH1);
-            if (b1 == null)
+            service = new QueryService(options, groups1);
+            if (service == null)
             {
                 return null;
             }
 
-            B1.Add(b1);
+            services.Add(service);
 
 
-            BI2 = QueryService.LoadLabelsByCode(constring, MolId2);
-            if (BI2.Count == 0)
+            labels2 = QueryService.LoadLabelsByCode(constring, MolId2);
+            if (labels2.Count == 0)
             {
                 return null;
             }
 
-            aa2 = BI2[0].GetName();
+            aa2 = labels2[0].GetName();
 
-            BH2 = QueryService.LoadGroups(constring, BI2, 1);
-            if (BH2 == null)
+            groups2 = QueryService.LoadGroups(constring, labels2, 1);
+            if (groups2 == null)
             {
                 return null;
             }
 
-            g1 = new QueryService.Options(true, "", -1, "", "", "", 1);
-            if (g1 == null)
+            options = new QueryService.Options(true, "", -1, "", "", "", 1);
+            if (options == null)
             {
                 return null;
             }
 
-            b1 = new QueryService(g1, BH2);
-            if (b1 == null)
+            service = new QueryService(options, groups2);
+            if (service == null)
             {
                 return null;
             }
 
-            B1.Add(b1);
+            services.Add(service);
 
-            if (B1.Count < 2)
+            if (services.Count < 2)
             {
                 return null;
             }
@@ -1310,21 +1310,21 @@ namespace Library_MIRENO_Dalverex
             int r2;
             string desc1 = "";
 
-            for (cnt = 0; cnt < B1.Count - 1; cnt++)
+            for (cnt = 0; cnt < services.Count - 1; cnt++)
             {
-                for (f1 = 0; f1 < B1[cnt].GetGroups().Count; f1++)
+                for (f1 = 0; f1 < services[cnt].GetGroups().Count; f1++)
                 {
-                    for (r1 = 0; r1 < B1[cnt].GetGroups()[f1].GetRecords().Count; r1++)
+                    for (r1 = 0; r1 < services[cnt].GetGroups()[f1].GetRecords().Count; r1++)
                     {
-                        i1 = B1[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
+                        i1 = services[cnt].GetGroups()[f1].GetRecords()[r1].GetId();
 
-                        for (int cnt1 = cnt + 1; cnt1 < B1.Count; cnt1++)
+                        for (int cnt1 = cnt + 1; cnt1 < services.Count; cnt1++)
                         {
-                            for (f2 = 0; f2 < B1[cnt1].GetGroups().Count; f2++)
+                            for (f2 = 0; f2 < services[cnt1].GetGroups().Count; f2++)
                             {
-                                for (r2 = 0; r2 < B1[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
+                                for (r2 = 0; r2 < services[cnt1].GetGroups()[f2].GetRecords().Count; r2++)
                                 {
-                                    i2 = B1[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
+                                    i2 = services[cnt1].GetGroups()[f2].GetRecords()[r2].GetId();
 
                                     sqltext = "SELECT prec82.PrecNames.PrefPrecName FROM prec82.PrecNames INNER JOIN prec82.PrecLinksFreeTxt ON prec82.PrecNames.PrecNameID = prec82.PrecLinksFreeTxt.PrecNameID where prec82.PrecLinksFreeTxt.G1  = @id1 AND prec82.PrecLinksFreeTxt.G1_MNN_ATC_IDType = 'MNN' AND prec82.PrecLinksFreeTxt.G2 = @id2 AND prec82.PrecLinksFreeTxt.G2_MNN_ATC_IDType = 'MNN' UNION SELECT prec82.PrecNames.PrefPrecName FROM prec82.PrecNames INNER JOIN prec82.PrecLinksFreeTxt ON prec82.PrecNames.PrecNameID = prec82.PrecLinksFreeTxt.PrecNameID where prec82.PrecLinksFreeTxt.G1  = @id2 AND prec82.PrecLinksFreeTxt.G1_MNN_ATC_IDType = 'MNN' AND prec82.PrecLinksFreeTxt.G2 = @id1 AND prec82.PrecLinksFreeTxt.G2_MNN_ATC_IDType = 'MNN'";
                                     command1.CommandText = sqltext;
@@ -1736,9 +1736,9 @@ namespace Library_MIRENO_Dalverex
 
             Health.HealthIssue ip1;
 
-            List<QueryService.NamedValue> BI1;
-            List<QueryService.ItemGroup> BH1;
-            List<QueryService> B1 = new List<QueryService>();
+            List<QueryService.NamedValue> labels1;
+            List<QueryService.ItemGroup> groups1;
+            List<QueryService> services = new List<QueryService>();
 
             Library_Dalverex_Product.ProductName v_idre;
             int i = 0;
@@ -1748,8 +1748,8 @@ namespace Library_MIRENO_Dalverex
             int DID;
             int kd;
 
-            QueryService.Options g1;
-            QueryService b1;
+            QueryService.Options options;
+            QueryService service;
             string desc = "";
             string refs = "";
             string qq;
@@ -1784,35 +1784,35 @@ namespace Library_MIRENO_Dalverex
                 return null;
             }
 
-            BI1 = QueryService.LoadLabels(constring, v_idre.Id);
+            labels1 = QueryService.LoadLabels(constring, v_idre.Id);
 
-            if (BI1.Count == 0)
+            if (labels1.Count == 0)
             {
                 return null;
             }
 
-            BH1 = QueryService.LoadGroupsByName(constring, BI1, MnnId);
+            groups1 = QueryService.LoadGroupsByName(constring, labels1, MnnId);
 
-            if (BH1 == null)
+            if (groups1 == null)
             {
                 return null;
             }
 
-            g1 = new QueryService.Options(true, v_idre.RName, v_idre.Id, "", "", "", MnnId);
+            options = new QueryService.Options(true, v_idre.RName, v_idre.Id, "", "", "", MnnId);
 
-            if (g1 == null)
+            if (options == null)
             {
                 return null;
             }
 
-            b1 = new QueryService(g1, BH1);
+            service = new QueryService(options, groups1);
 
-            if (b1 == null)
+            if (service == null)
             {
                 return null;
             }
 
-            B1.Add(b1);
+            services.Add(service);
 
 
             RijndaelDecryptor.InitializeKeys();
@@ -1821,7 +1821,7 @@ namespace Library_MIRENO_Dalverex
 
             ICryptoTransform decryptor = RM.CreateDecryptor(RijndaelDecryptor.Key, RijndaelDecryptor.Iv);
 
-            if ((ip1.Id > 0) && (B1.Count > 0))
+            if ((ip1.Id > 0) && (services.Count > 0))
             {
 
                 System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(constring);
@@ -1832,13 +1832,13 @@ namespace Library_MIRENO_Dalverex
 
                 DID = ip1.Id;
 
-                for (i = 0; i < B1.Count; i++)
+                for (i = 0; i < services.Count; i++)
                 {
-                    for (j = 0; j < B1[i].GetGroups().Count; j++)
+                    for (j = 0; j < services[i].GetGroups().Count; j++)
                     {
-                        for (r = 0; r < B1[i].GetGroups()[j].GetRecords().Count; r++)
+                        for (r = 0; r < services[i].GetGroups()[j].GetRecords().Count; r++)
                         {
-                            kd = B1[i].GetGroups()[j].GetRecords()[r].GetId();
+                            kd = services[i].GetGroups()[j].GetRecords()[r].GetId();
 
                             sqltext = "select Advice, Advice_Ref from INPHealthIssues_MNN where INPHealthIssues_ID  = @did and ID_Type = 2 AND ID_Prod_Subst = @subst";
                             command1.CommandText = sqltext;

@@ -662,23 +662,23 @@ namespace Test_MIRENO_Lib_Dalverex
             listBox2.Items.Add("Прочитать инф. о продукте (расш. описание), используя его ID.");
             listBox2.Items.Add("");
 
-            Library_Dalverex_Product.Product list = Library_Dalverex_Product.Get_Product_byProdID(constring, 222);
-            if (list == null)
+            Library_Dalverex_Product.Product product = Library_Dalverex_Product.Get_Product_byProdID(constring, 222);
+            if (product == null)
             {
                 listBox2.Items.Add("Поиск по id = 222:  ничего не найдено");
                 return;
             }
             listBox2.Items.Add("Поиск по id = 222: ");
             listBox2.Items.Add("");
-            listBox2.Items.Add(list.PrId.ToString() + ", " + list.RName + ", " + list.EName);
-            listBox2.Items.Add("Дата рег.:  " + list.DATE.ToString());
-            listBox2.Items.Add("Рег. номер: " + list.NUMBER);
-            listBox2.Items.Add("Форма выпуска: " + list.ZIP);
-            listBox2.Items.Add("Состав: " + list.COMPOS);
-            listBox2.Items.Add("Тип: " + list.Type);
-            listBox2.Items.Add("Статус рег. уд.: " + list.Market);
-            listBox2.Items.Add("Жнвлс: " + list.Gnvls);
-            listBox2.Items.Add("ДЛО: " + list.DLO);
+            listBox2.Items.Add(product.PrId.ToString() + ", " + product.RName + ", " + product.EName);
+            listBox2.Items.Add("Дата рег.:  " + product.DATE.ToString());
+            listBox2.Items.Add("Рег. номер: " + product.NUMBER);
+            listBox2.Items.Add("Форма выпуска: " + product.ZIP);
+            listBox2.Items.Add("Состав: " + product.COMPOS);
+            listBox2.Items.Add("Тип: " + product.Type);
+            listBox2.Items.Add("Статус рег. уд.: " + product.Market);
+            listBox2.Items.Add("Жнвлс: " + product.Gnvls);
+            listBox2.Items.Add("ДЛО: " + product.DLO);
             listBox2.Items.Add("");
         }
 
